@@ -1,0 +1,4541 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Security.Principal;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
+using AutoSizeMode = Aspose.BarCode.Generation.AutoSizeMode;
+using BarcodeGenerator = Aspose.BarCode.Generation.BarcodeGenerator;
+using BarCodeImageFormat = Aspose.BarCode.Generation.BarCodeImageFormat;
+using CodeLocation = Aspose.BarCode.Generation.CodeLocation;
+using ECIEncodings = Aspose.BarCode.Generation.ECIEncodings;
+using EncodeTypes = Aspose.BarCode.Generation.EncodeTypes;
+using FontMode = Aspose.BarCode.Generation.FontMode;
+using QREncodeMode = Aspose.BarCode.Generation.QREncodeMode;
+using TextAlignment = Aspose.BarCode.Generation.TextAlignment;
+using BarCodeReader = Aspose.BarCode.BarCodeRecognition.BarCodeReader;
+using BarCodeResult = Aspose.BarCode.BarCodeRecognition.BarCodeResult;
+using DecodeType = Aspose.BarCode.BarCodeRecognition.DecodeType;
+using DocxSaveOptions = Aspose.Cells.DocxSaveOptions;
+using GridlineType = Aspose.Cells.GridlineType;
+using ReplaceOptions = Aspose.Cells.ReplaceOptions;
+using TextCrossType = Aspose.Cells.TextCrossType;
+using Workbook = Aspose.Cells.Workbook;
+using SheetRender = Aspose.Cells.Rendering.SheetRender;
+using BitmapCompression = Aspose.Imaging.FileFormats.Bmp.BitmapCompression;
+using ColorPaletteHelper = Aspose.Imaging.ColorPaletteHelper;
+using Image = Aspose.Imaging.Image;
+using ImageOptionsBase = Aspose.Imaging.ImageOptionsBase;
+using JpegCompressionColorMode = Aspose.Imaging.FileFormats.Jpeg.JpegCompressionColorMode;
+using JpegCompressionMode = Aspose.Imaging.FileFormats.Jpeg.JpegCompressionMode;
+using PngColorType = Aspose.Imaging.FileFormats.Png.PngColorType;
+using TiffExpectedFormat = Aspose.Imaging.FileFormats.Tiff.Enums.TiffExpectedFormat;
+using TiffPhotometrics = Aspose.Imaging.FileFormats.Tiff.Enums.TiffPhotometrics;
+using BmpOptions = Aspose.Imaging.ImageOptions.BmpOptions;
+using GifOptions = Aspose.Imaging.ImageOptions.GifOptions;
+using IcoOptions = Aspose.Imaging.ImageOptions.IcoOptions;
+using JpegOptions = Aspose.Imaging.ImageOptions.JpegOptions;
+using PngOptions = Aspose.Imaging.ImageOptions.PngOptions;
+using SvgRasterizationOptions = Aspose.Imaging.ImageOptions.SvgRasterizationOptions;
+using TiffOptions = Aspose.Imaging.ImageOptions.TiffOptions;
+using VectorRasterizationOptions = Aspose.Imaging.ImageOptions.VectorRasterizationOptions;
+using Artifact = Aspose.Pdf.Artifact;
+using BackgroundArtifact = Aspose.Pdf.BackgroundArtifact;
+using ConvertErrorAction = Aspose.Pdf.ConvertErrorAction;
+using DocSaveOptions = Aspose.Pdf.DocSaveOptions;
+using ExcelSaveOptions = Aspose.Pdf.ExcelSaveOptions;
+using HorizontalAlignment = Aspose.Pdf.HorizontalAlignment;
+using ImageStamp = Aspose.Pdf.ImageStamp;
+using PdfFormat = Aspose.Pdf.PdfFormat;
+using PptxSaveOptions = Aspose.Pdf.PptxSaveOptions;
+using ProgressEventType = Aspose.Pdf.ProgressEventType;
+using UnifiedSaveOptions = Aspose.Pdf.UnifiedSaveOptions;
+using VerticalAlignment = Aspose.Pdf.VerticalAlignment;
+using WatermarkArtifact = Aspose.Pdf.WatermarkArtifact;
+using Annotation = Aspose.Pdf.Annotations.Annotation;
+using BmpDevice = Aspose.Pdf.Devices.BmpDevice;
+using ImageDevice = Aspose.Pdf.Devices.ImageDevice;
+using JpegDevice = Aspose.Pdf.Devices.JpegDevice;
+using PngDevice = Aspose.Pdf.Devices.PngDevice;
+using Resolution = Aspose.Pdf.Devices.Resolution;
+using Bookmark = Aspose.Pdf.Facades.Bookmark;
+using Bookmarks = Aspose.Pdf.Facades.Bookmarks;
+using PdfBookmarkEditor = Aspose.Pdf.Facades.PdfBookmarkEditor;
+using PdfFileEditor = Aspose.Pdf.Facades.PdfFileEditor;
+using ImageCompressionVersion = Aspose.Pdf.Optimization.ImageCompressionVersion;
+using ImageEncoding = Aspose.Pdf.Optimization.ImageEncoding;
+using OptimizationOptions = Aspose.Pdf.Optimization.OptimizationOptions;
+using FontRepository = Aspose.Pdf.Text.FontRepository;
+using TextState = Aspose.Pdf.Text.TextState;
+using ISlide = Aspose.Slides.ISlide;
+using ISlideCollection = Aspose.Slides.ISlideCollection;
+using Presentation = Aspose.Slides.Presentation;
+using SlideSizeScaleType = Aspose.Slides.SlideSizeScaleType;
+using SlideSizeType = Aspose.Slides.SlideSizeType;
+using NotesCommentsLayoutingOptions = Aspose.Slides.Export.NotesCommentsLayoutingOptions;
+using NotesPositions = Aspose.Slides.Export.NotesPositions;
+using DocumentBuilder = Aspose.Words.DocumentBuilder;
+using HeaderFooterType = Aspose.Words.HeaderFooterType;
+using HeightRule = Aspose.Words.HeightRule;
+using ImportFormatMode = Aspose.Words.ImportFormatMode;
+using NodeType = Aspose.Words.NodeType;
+using ParagraphAlignment = Aspose.Words.ParagraphAlignment;
+using SaveFormat = Aspose.Words.SaveFormat;
+using Section = Aspose.Words.Section;
+using WarningInfo = Aspose.Words.WarningInfo;
+using Shape = Aspose.Words.Drawing.Shape;
+using FontSettings = Aspose.Words.Fonts.FontSettings;
+using EditingLanguage = Aspose.Words.Loading.EditingLanguage;
+using LoadOptions = Aspose.Words.Loading.LoadOptions;
+using FindReplaceOptions = Aspose.Words.Replacing.FindReplaceOptions;
+using ColorMode = Aspose.Words.Saving.ColorMode;
+using CompressionLevel = Aspose.Words.Saving.CompressionLevel;
+using DocumentSplitCriteria = Aspose.Words.Saving.DocumentSplitCriteria;
+using HeaderFooterBookmarksExportMode = Aspose.Words.Saving.HeaderFooterBookmarksExportMode;
+using HtmlSaveOptions = Aspose.Words.Saving.HtmlSaveOptions;
+using ImageSaveOptions = Aspose.Words.Saving.ImageSaveOptions;
+using OoxmlCompliance = Aspose.Words.Saving.OoxmlCompliance;
+using OoxmlSaveOptions = Aspose.Words.Saving.OoxmlSaveOptions;
+using PageSet = Aspose.Words.Saving.PageSet;
+using PdfFontEmbeddingMode = Aspose.Words.Saving.PdfFontEmbeddingMode;
+using PdfImageColorSpaceExportMode = Aspose.Words.Saving.PdfImageColorSpaceExportMode;
+using PdfImageCompression = Aspose.Words.Saving.PdfImageCompression;
+using PdfPageMode = Aspose.Words.Saving.PdfPageMode;
+using PdfSaveOptions = Aspose.Words.Saving.PdfSaveOptions;
+using PdfZoomBehavior = Aspose.Words.Saving.PdfZoomBehavior;
+using XlsxSaveOptions = Aspose.Words.Saving.XlsxSaveOptions;
+using XlsxSectionMode = Aspose.Words.Saving.XlsxSectionMode;
+using MsWordVersion = Aspose.Words.Settings.MsWordVersion;
+using CellVerticalAlignment = Aspose.Words.Tables.CellVerticalAlignment;
+using Table = Aspose.Words.Tables.Table;
+using TextWrapping = Aspose.Words.Tables.TextWrapping;
+using ZipEntry = ICSharpCode.SharpZipLib.Zip.ZipEntry;
+using ZipInputStream = ICSharpCode.SharpZipLib.Zip.ZipInputStream;
+using CommonFileDialogFilter = Microsoft.WindowsAPICodePack.Dialogs.CommonFileDialogFilter;
+using CommonFileDialogResult = Microsoft.WindowsAPICodePack.Dialogs.CommonFileDialogResult;
+using CommonOpenFileDialog = Microsoft.WindowsAPICodePack.Dialogs.CommonOpenFileDialog;
+using DataFlow = NAudio.CoreAudioApi.DataFlow;
+using MMDevice = NAudio.CoreAudioApi.MMDevice;
+using MMDeviceEnumerator = NAudio.CoreAudioApi.MMDeviceEnumerator;
+using Role = NAudio.CoreAudioApi.Role;
+using StreamMediaFoundationReader = NAudio.Wave.StreamMediaFoundationReader;
+using WaveOut = NAudio.Wave.WaveOut;
+using Cv2 = OpenCvSharp.Cv2;
+using ImreadModes = OpenCvSharp.ImreadModes;
+using Mat = OpenCvSharp.Mat;
+using Scalar = OpenCvSharp.Scalar;
+using IBrowser = PuppeteerSharp.IBrowser;
+using IPage = PuppeteerSharp.IPage;
+using LaunchOptions = PuppeteerSharp.LaunchOptions;
+using PdfOptions = PuppeteerSharp.PdfOptions;
+using Puppeteer = PuppeteerSharp.Puppeteer;
+using MarginOptions = PuppeteerSharp.Media.MarginOptions;
+using PaperFormat = PuppeteerSharp.Media.PaperFormat;
+using PaddleDevice = Sdcb.PaddleInference.PaddleDevice;
+using PaddleOcrAll = Sdcb.PaddleOCR.PaddleOcrAll;
+using PaddleOcrResultRegion = Sdcb.PaddleOCR.PaddleOcrResultRegion;
+using FullOcrModel = Sdcb.PaddleOCR.Models.FullOcrModel;
+using LocalFullModels = Sdcb.PaddleOCR.Models.Local.LocalFullModels;
+
+namespace DocumentTools
+{
+    /// <summary>
+    /// Static helpers shared by the forms. Methods that hand back an OleDbConnection leave it open,
+    /// and the caller closes it after using the reader, adapter or value. Several methods also
+    /// write directly to controls on BodyForm.MainForm.
+    /// </summary>
+    internal class Util
+    {
+        /// <summary>
+        /// Builds an 8-bit indexed copy whose palette entry i is the gray (i,i,i), so each byte
+        /// written is both the palette index and the brightness. The caller owns and disposes the
+        /// returned bitmap; the input is only read.
+        /// </summary>
+        private static unsafe Bitmap ConvertTo256Color(Bitmap inputBitmap)
+        {
+            Bitmap bitmap = new Bitmap(inputBitmap.Width, inputBitmap.Height, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            System.Drawing.Imaging.ColorPalette palette = bitmap.Palette;
+            for (int i = 0; i < 256; i++)
+            {
+                palette.Entries[i] = Color.FromArgb(i, i, i);
+            }
+            bitmap.Palette = palette;
+            // Locking as 24bppRgb makes GDI+ supply three bytes per pixel whatever the source
+            // format, so the fixed 3-byte step below also holds for 32-bit or indexed inputs.
+            System.Drawing.Imaging.BitmapData bitmapData = inputBitmap.LockBits(new Rectangle(0, 0, inputBitmap.Width, inputBitmap.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            System.Drawing.Imaging.BitmapData bitmapData2 = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            byte* ptr = (byte*)(void*)bitmapData.Scan0;
+            byte* ptr2 = (byte*)(void*)bitmapData2.Scan0;
+            for (int j = 0; j < inputBitmap.Height; j++)
+            {
+                for (int k = 0; k < inputBitmap.Width; k++)
+                {
+                    // The bytes arrive in B, G, R order, so offset 2 is red and offset 0 is blue.
+                    byte b = ptr[2];
+                    byte b2 = ptr[1];
+                    byte b3 = *ptr;
+                    // The weights add up to 1.0, so the result never exceeds 255, and the cast
+                    // truncates. R=200, G=100, B=50 gives 59.8 + 58.7 + 5.7 = 124.2, stored as
+                    // 124.
+                    byte b4 = (byte)(b * 0.299 + b2 * 0.587 + b3 * 0.114);
+                    *ptr2 = b4;
+                    ptr += 3;
+                    ptr2++;
+                }
+                // Each row is padded to a multiple of four bytes. A 5-pixel row uses 15 source
+                // bytes of a 16-byte stride, so 1 byte is skipped. Its 8-bit row uses 5 bytes of
+                // an 8-byte stride, so 3 are skipped.
+                ptr += bitmapData.Stride - inputBitmap.Width * 3;
+                ptr2 += bitmapData2.Stride - bitmap.Width;
+            }
+            inputBitmap.UnlockBits(bitmapData);
+            bitmap.UnlockBits(bitmapData2);
+            return bitmap;
+        }
+
+        /// <summary>
+        /// Opens the 64-bit view on a 64-bit OS so a 32-bit process reaches the native hive rather
+        /// than the WOW6432Node copy. A missing subkey or value leaves the registry untouched.
+        /// </summary>
+        private static void DeleteRegistryKey(RegistryHive OpenRegistryHive, string OpenRegistryPath, string DeleteName)
+        {
+            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath, writable: true);
+            if (registryKey2 != null && registryKey2.GetValueNames().Contains(DeleteName))
+            {
+                // Only the named value is removed; the subkey stays.
+                registryKey2.DeleteValue(DeleteName);
+                registryKey2.Close();
+            }
+            registryKey.Dispose();
+        }
+
+        /// <summary>
+        /// OLE DB binds "?" placeholders by position and ignores the "?" name passed here, so
+        /// QueryParameters must follow the order of the placeholders in the SQL. A null array adds
+        /// nothing.
+        /// </summary>
+        private static void AddAccessParameters(OleDbCommand AccessCommand, object[] QueryParameters)
+        {
+            if (QueryParameters == null)
+            {
+                return;
+            }
+            foreach (object parameterValue in QueryParameters)
+            {
+                // A null value would leave the parameter unset, so it is sent as DBNull to store
+                // SQL NULL.
+                AccessCommand.Parameters.AddWithValue("?", parameterValue ?? DBNull.Value);
+            }
+        }
+
+        /// <summary>
+        /// Doubles single quotes for text placed inside '...' in Access SQL, so it's becomes it''s.
+        /// Null passes through as null.
+        /// </summary>
+        private static string EscapeAccessText(string InputText)
+        {
+            return InputText?.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Escapes text for a quoted WQL string. Backslashes are doubled before quotes get their
+        /// backslash; doing it the other way round would double the backslash just added. a\b'c
+        /// becomes a\\b\'c.
+        /// </summary>
+        private static string EscapeWqlText(string InputText)
+        {
+            return InputText?.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
+        /// <summary>
+        /// The connection is opened here and must stay open while the adapter fills; the caller
+        /// closes it afterwards.
+        /// </summary>
+        private static (OleDbDataAdapter, OleDbConnection) GetAccessDataAdapter(string DataBaseFile, string QuerySqlString)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            OleDbDataAdapter item = new OleDbDataAdapter(new OleDbCommand(QuerySqlString, accessConnection));
+            return (item: item, item2: accessConnection);
+        }
+
+        /// <summary>
+        /// The reader needs the connection open until reading ends, so both are returned and the
+        /// caller closes the connection.
+        /// </summary>
+        private static (OleDbDataReader, OleDbConnection) GetAccessDataReader(string DataBaseFile, string QuerySqlString, params object[] QueryParameters)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
+            AddAccessParameters(oleDbCommand, QueryParameters);
+            OleDbDataReader item = oleDbCommand.ExecuteReader();
+            return (item: item, item2: accessConnection);
+        }
+
+        /// <summary>
+        /// ExecuteScalar yields the first column of the first row: null when no row matches, DBNull
+        /// when that field is empty.
+        /// </summary>
+        public static (object, OleDbConnection) GetAccessDataByOne(string DataBaseFile, string QuerySqlString)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
+            object item = oleDbCommand.ExecuteScalar();
+            return (item: item, item2: accessConnection);
+        }
+
+        private static (object, OleDbConnection) GetAccessDataByOneWithParameters(string DataBaseFile, string QuerySqlString, params object[] QueryParameters)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
+            AddAccessParameters(oleDbCommand, QueryParameters);
+            object item = oleDbCommand.ExecuteScalar();
+            return (item: item, item2: accessConnection);
+        }
+
+        /// <summary>
+        /// Returns the bookmark that follows TempCurrentMark in the list, matched by reference.
+        /// Returns null when it is the last entry or not in the list; SplitPdf uses null to run the
+        /// last part to the final page.
+        /// </summary>
+        private static Bookmark GetPdfNextBookMark(Bookmarks TempBookMarks, Bookmark TempCurrentMark)
+        {
+            foreach (Bookmark TempBookMark in TempBookMarks)
+            {
+                if (TempBookMark == TempCurrentMark)
+                {
+                    int num = TempBookMarks.IndexOf(TempBookMark);
+                    if (num < TempBookMarks.Count - 1)
+                    {
+                        return TempBookMarks[num + 1];
+                    }
+                }
+            }
+            return null;
+        }
+
+        private static string GetRandomString(int StringLength)
+        {
+            Random TempRandom = new Random();
+            return new string((from s in Enumerable.Repeat("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789", StringLength)
+                               select s[TempRandom.Next(s.Length)]).ToArray());
+        }
+
+        /// <summary>
+        /// True when the text holds any of the listed punctuation marks; letters, digits and spaces
+        /// pass. A null string makes Regex.IsMatch throw.
+        /// </summary>
+        public static bool CheckInsertExamSpecialChar(string CheckString)
+        {
+            string pattern = "[\"/&\\:\\*\\?\\,\\<\\>\\|\\.\\+\\-\\=\\^\\%\\$\\#\\@\\!\\~\\`\\;\\'\\,]";
+            return Regex.IsMatch(CheckString, pattern);
+        }
+
+        /// <summary>
+        /// Uses the same 64-bit view choice as DeleteRegistryKey. Returns null when the subkey or
+        /// the value is absent.
+        /// </summary>
+        private static object GetRegistryValue(RegistryHive OpenRegistryHive, string OpenRegistryPath, string RegistryName)
+        {
+            object result = null;
+            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath);
+            if (registryKey2 != null)
+            {
+                result = registryKey2.GetValue(RegistryName);
+            }
+            if (result != null)
+            {
+                registryKey2.Close();
+            }
+            registryKey.Dispose();
+            return result;
+        }
+
+        /// <summary>
+        /// Returns the value of the first match, or an empty string when nothing matches.
+        /// </summary>
+        private static string GetReportContentText(Regex RegexClass, string ContentString)
+        {
+            Match match = RegexClass.Match(ContentString);
+            string result = string.Empty;
+            if (match.Success)
+            {
+                result = match.Value;
+            }
+            return result;
+        }
+
+        private static List<string> GetReportContentTexts(Regex RegexClass, string ContentString)
+        {
+            MatchCollection matchCollection = RegexClass.Matches(ContentString);
+            List<string> list = new List<string>();
+            foreach (Match item in matchCollection)
+            {
+                if (item.Success)
+                {
+                    list.Add(item.Value);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The pattern is the first argument and the text the second, the reverse of Regex.Match.
+        /// </summary>
+        private static bool MatchRegexStatus(string MachMode, string InputText)
+        {
+            return Regex.Match(InputText, MachMode).Success;
+        }
+
+        /// <summary>
+        /// Returns an unopened connection. The ACE OLE DB 12.0 provider must be installed with the
+        /// same bitness as the process.
+        /// </summary>
+        private static OleDbConnection OpenAccessConnection(string DataBaseFile)
+        {
+            return new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + DataBaseFile + ";Persist Security Info=False;");
+        }
+
+        /// <summary>
+        /// Applies each pattern in turn to the output of the previous one, with Multiline so ^ and
+        /// $ work per line. The Match test only saves a Replace pass when nothing matches.
+        /// </summary>
+        private static string RemoveSpeciCharacter(string[] SpecialCharacters, string InputText)
+        {
+            for (int i = 0; i < SpecialCharacters.Length; i++)
+            {
+                if (Regex.Match(InputText, SpecialCharacters[i], RegexOptions.Multiline).Success)
+                {
+                    InputText = Regex.Replace(InputText, SpecialCharacters[i], string.Empty, RegexOptions.Multiline);
+                }
+            }
+            return InputText;
+        }
+
+        /// <summary>
+        /// Deletes the per-user icon cache so Explorer rebuilds its icons after the Shell Icons
+        /// change.
+        /// </summary>
+        private static void SetIconCacheAttr()
+        {
+            string text = Environment.GetEnvironmentVariable("userprofile") + "\\AppData\\Local\\iconcache.db";
+            if (File.Exists(text))
+            {
+                // File.Delete refuses a read-only file, so the attributes are reset first.
+                File.SetAttributes(text, FileAttributes.Normal);
+                File.Delete(text);
+            }
+        }
+
+        /// <summary>
+        /// CreateSubKey builds any missing part of the path before the writable open. Writing under
+        /// LocalMachine needs an elevated process.
+        /// </summary>
+        private static void SetRegistryValue(RegistryHive OpenRegistryHive, string OpenRegistryPath, string WriteRegistryName, object WriteRegistryValue, RegistryValueKind WriteKind)
+        {
+            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            registryKey.CreateSubKey(OpenRegistryPath, writable: true);
+            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath, writable: true);
+            if (registryKey2 != null)
+            {
+                registryKey2.SetValue(WriteRegistryName, WriteRegistryValue, WriteKind);
+                registryKey2.Close();
+            }
+            registryKey.Dispose();
+        }
+
+        /// <summary>
+        /// Turns pasted text into a list of cleaned names. Output keeps the input order unless
+        /// NameStorke sorts it. Items that end up empty after cleaning are dropped.
+        /// </summary>
+        public static string[] AddText2List(string InputText, bool RemoveNumber, bool RemoveSquare, bool NameStorke, bool NameReplace, string SearchText, string ReplaceText)
+        {
+            List<string> list = new List<string>();
+
+            // If the text contains a tab anywhere, it is treated as tab-separated cells. Line
+            // breaks are removed first, then tabs become the separators. "A\tB\nC" becomes the
+            // items "A" and "BC".
+            if (MatchRegexStatus("\\t", InputText))
+            {
+                InputText = Regex.Replace(InputText, "\n", string.Empty, RegexOptions.Multiline);
+                InputText = Regex.Replace(InputText, "\t", "\n", RegexOptions.Multiline);
+                string[] array = InputText.Split(new char[1]
+                {
+                '\n'
+                });
+                // Whitespace, the circle and square marks and the pound sign are removed from
+                // every item. \s also catches the \r left over from CRLF.
+                string[] specialCharacters = new String[4]
+                {
+                    "\\s",
+                    "○",
+                    "□",
+                    "£"
+                };
+                string[] array2 = array;
+                foreach (string inputText in array2)
+                {
+                    string text = RemoveSpeciCharacter(specialCharacters, inputText);
+                    if (RemoveNumber)
+                    {
+                        // [0-9] matches ASCII digits only, so full-width digits stay.
+                        text = RemoveSpeciCharacter(new string[1] { "[0-9]" }, text);
+                    }
+                    if (RemoveSquare)
+                    {
+                        // Removes text in ASCII or full-width parentheses, brackets included, plus
+                        // empty pairs. The lazy .+? turns "a(1)b(2)" into "ab" instead of cutting
+                        // from the first "(" to the last ")".
+                        text = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, text);
+                    }
+                    if (NameReplace && SearchText != string.Empty)
+                    {
+                        // In regex mode SearchText is a pattern and ReplaceText may use $1-style
+                        // groups; otherwise both are literal text.
+                        if (BodyForm.MainForm.NameReplaceMode)
+                        {
+                            text = Regex.Replace(text, SearchText, ReplaceText, RegexOptions.Multiline);
+                        }
+                        else
+                        {
+                            text = text.Replace(SearchText, ReplaceText);
+                        }
+                    }
+                    if (text != string.Empty)
+                    {
+                        list.Add(text);
+                    }
+                }
+            }
+            else
+            {
+                // Without tabs, each line is one item. Lines are split on \n only; the \r of CRLF
+                // is removed by the \s pass below.
+                string[] array4 = InputText.Split(new char[1]
+                {
+                '\n'
+                });
+                foreach (string text2 in array4)
+                {
+                    if (text2 != string.Empty)
+                    {
+                        string text3 = RemoveSpeciCharacter(new string[1] { "\\s" }, text2);
+                        if (RemoveNumber)
+                        {
+                            text3 = RemoveSpeciCharacter(new string[1] { "[0-9]" }, text3);
+                        }
+                        if (RemoveSquare)
+                        {
+                            text3 = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, text3);
+                        }
+                        if (NameReplace && SearchText != string.Empty)
+                        {
+                            if (BodyForm.MainForm.NameReplaceMode)
+                            {
+                                text3 = Regex.Replace(text3, SearchText, ReplaceText, RegexOptions.Multiline);
+                            }
+                            else
+                            {
+                                text3 = text3.Replace(SearchText, ReplaceText);
+                            }
+                        }
+                        if (text3 != string.Empty)
+                        {
+                            list.Add(text3);
+                        }
+                    }
+                }
+            }
+            string[] array5 = list.ToArray();
+            if (NameStorke)
+            {
+                // Array.Sort compares using the thread culture, so the culture is set before
+                // sorting. It stays set on the calling thread after return, which also affects
+                // later culture-sensitive formatting and comparison on that thread.
+                CultureInfo cultureInfo = new CultureInfo(133124);
+                Thread.CurrentThread.CurrentCulture = cultureInfo;
+                Array.Sort(array5);
+            }
+            return array5;
+        }
+
+        /// <summary>
+        /// Older background-image watermark. Alignment indices outside 0-5 (horizontal) and 0-3
+        /// (vertical) leave the artifact's default alignment.
+        /// </summary>
+        [Obsolete]
+        public static void AddWaterMark2Pdf(string DocuementFileName, string SaveFileName, float WaterMarkOpactiyNum, string WaterMarkRotateDegNum, int WaterMarkHorAlignIndex, int WaterMarkVerAlignIndex, string AddBackGroundImageFileName)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocuementFileName))
+            {
+                foreach (Aspose.Pdf.Page page in document.Pages)
+                {
+                    BackgroundArtifact item = new BackgroundArtifact
+                    {
+                        BackgroundImage = File.OpenRead(AddBackGroundImageFileName)
+                    };
+                    switch (WaterMarkHorAlignIndex)
+                    {
+                        case 0:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.None;
+                            break;
+                        case 1:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Left;
+                            break;
+                        case 2:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
+                            break;
+                        case 3:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Right;
+                            break;
+                        case 4:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Justify;
+                            break;
+                        case 5:
+                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.FullJustify;
+                            break;
+                    }
+                    switch (WaterMarkVerAlignIndex)
+                    {
+                        case 0:
+                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.None;
+                            break;
+                        case 1:
+                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
+                            break;
+                        case 2:
+                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
+                            break;
+                        case 3:
+                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Bottom;
+                            break;
+                    }
+                    // Convert.ToInt32 returns 0 for null and throws FormatException for "45.5" or
+                    // "abc", so the rotation must be a whole-number string.
+                    item.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                    item.Opacity = WaterMarkOpactiyNum;
+                    page.Artifacts.Add(item);
+                    item.Dispose();
+                }
+                document.Save(SaveFileName, Aspose.Pdf.SaveFormat.Pdf);
+            }
+        }
+
+        /// <summary>
+        /// Adds an image or text watermark to every page and saves a new file. A non-empty
+        /// AddImageFileName selects the image path, and the text arguments are then ignored.
+        /// </summary>
+        public static void AddWaterMark2Pdf(string DocuementFileName, string SaveFileName, string WaterMarkContent, float WaterMarkOpactiyNum, string WaterMarkRotateDegNum, int WaterMarkHorAlignIndex, int WaterMarkVerAlignIndex, Color WaterMarkFontColor, string WaterMarkFontName = "宋体", float WaterMarkFontSize = 12, string AddImageFileName = "", string AddImageHeight = "100", string AddImageWidth = "100", bool FullScreenMode = false, int WaterDmi_Hor = 25, int WaterDmi_Ver = 25, bool CustomPostion = false, double CustomPostion_X = 0, double CustomPostion_Y = 0)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocuementFileName))
+            {
+                foreach (Aspose.Pdf.Page page in document.Pages)
+                {
+                    double num = page.Rect.Width;
+                    // Tile counts for full-screen mode. On a 595 x 842 pt page with both spacings
+                    // at 25, 842/25 = 33 and 595/25 = 23; the inclusive loops give 34 x 24 = 816
+                    // placements per page.
+                    int num2 = (int)(page.Rect.Height / WaterDmi_Hor);
+                    int num3 = (int)(num / WaterDmi_Ver);
+                    if (!string.IsNullOrEmpty(AddImageFileName))
+                    {
+                        lock (page)
+                        {
+                            if (FullScreenMode)
+                            {
+                                for (int i = 0; i <= num2; i++)
+                                {
+                                    for (int j = 0; j <= num3; j++)
+                                    {
+                                        WatermarkArtifact watermarkArtifact = new WatermarkArtifact();
+                                        watermarkArtifact.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
+                                        watermarkArtifact.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
+                                        watermarkArtifact.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                                        watermarkArtifact.Opacity = WaterMarkOpactiyNum;
+                                        watermarkArtifact.IsBackground = false;
+                                        watermarkArtifact.SetImage(AddImageFileName);
+                                        watermarkArtifact.Position = new Aspose.Pdf.Point(j * WaterDmi_Hor, i * WaterDmi_Ver);
+                                        WatermarkArtifact watermarkArtifact2 = watermarkArtifact;
+                                        lock (watermarkArtifact2)
+                                        {
+                                            page.Artifacts.Add(watermarkArtifact);
+                                        }
+                                    }
+                                }
+                                continue;
+                            }
+                            // Outside full-screen mode a single ImageStamp is used. Width and
+                            // height are parsed with the current culture and throw on non-numeric
+                            // text.
+                            ImageStamp imageStamp = new ImageStamp(AddImageFileName)
+                            {
+                                Opacity = WaterMarkOpactiyNum,
+                                RotateAngle = Convert.ToInt32(WaterMarkRotateDegNum),
+                                Width = double.Parse(AddImageWidth),
+                                Height = double.Parse(AddImageHeight),
+                                HorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex),
+                                VerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex),
+                                XIndent = 100.0,
+                                YIndent = 100.0
+                            };
+                            page.AddStamp(imageStamp);
+                            // Skips the text watermark for this page, since the image path has
+                            // already run.
+                            continue;
+                        }
+                    }
+                    lock (page)
+                    {
+                        WatermarkArtifact watermarkArtifact3 = new WatermarkArtifact();
+                        TextState state = new TextState
+                        {
+                            Font = FontRepository.FindFont(WaterMarkFontName),
+                            FontSize = WaterMarkFontSize,
+                            ForegroundColor = Aspose.Pdf.Color.FromArgb(WaterMarkFontColor.R, WaterMarkFontColor.G, WaterMarkFontColor.B)
+                        };
+                        watermarkArtifact3.SetTextAndState(WaterMarkContent, state);
+                        watermarkArtifact3.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
+                        watermarkArtifact3.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
+                        watermarkArtifact3.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                        watermarkArtifact3.Opacity = WaterMarkOpactiyNum;
+                        watermarkArtifact3.IsBackground = false;
+                        // In full-screen mode, the tile loop below overwrites this custom
+                        // position.
+                        if (CustomPostion)
+                        {
+                            watermarkArtifact3.Position = new Aspose.Pdf.Point(CustomPostion_X, CustomPostion_Y);
+                        }
+                        WatermarkArtifact watermarkArtifact4 = watermarkArtifact3;
+                        lock (watermarkArtifact4)
+                        {
+                            if (FullScreenMode)
+                            {
+                                for (int k = 0; k <= num2; k++)
+                                {
+                                    for (int l = 0; l <= num3; l++)
+                                    {
+                                        watermarkArtifact3.Position = new Aspose.Pdf.Point(l * WaterDmi_Hor, k * WaterDmi_Ver);
+                                        page.Artifacts.Add(watermarkArtifact3);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                page.Artifacts.Add(watermarkArtifact3);
+                            }
+                        }
+                    }
+                }
+                document.Save(SaveFileName, Aspose.Pdf.SaveFormat.Pdf);
+            }
+        }
+
+        /// <summary>
+        /// Index order: 0 None through 5 FullJustify; anything else falls back to None.
+        /// </summary>
+        private static HorizontalAlignment GetHorizontalAlignment(int index)
+        {
+            return index switch
+            {
+                0 => HorizontalAlignment.None,
+                1 => HorizontalAlignment.Left,
+                2 => HorizontalAlignment.Center,
+                3 => HorizontalAlignment.Right,
+                4 => HorizontalAlignment.Justify,
+                5 => HorizontalAlignment.FullJustify,
+                _ => HorizontalAlignment.None,
+            };
+        }
+
+        /// <summary>
+        /// 0 None, 1 Top, 2 Center, 3 Bottom; anything else None.
+        /// </summary>
+        private static VerticalAlignment GetVerticalAlignment(int index)
+        {
+            return index switch
+            {
+                0 => VerticalAlignment.None,
+                1 => VerticalAlignment.Top,
+                2 => VerticalAlignment.Center,
+                3 => VerticalAlignment.Bottom,
+                _ => VerticalAlignment.None,
+            };
+        }
+
+        /// <summary>
+        /// Binary gigabytes: 8,589,934,592 bytes gives 8.0.
+        /// </summary>
+        public static double Byte2GB(long byteNumber)
+        {
+            return byteNumber / Math.Pow(1024.0, 3.0);
+        }
+
+        /// <summary>
+        /// Builds UPDATE statements for the caller to run; nothing is written here. ReportId is
+        /// inserted as an unquoted number.
+        /// </summary>
+        public static List<string> ChangeExamReportContent(string DataBaseFile, string ReportId, string ChangeType, bool ChangeItemName, bool ChangeItemDataFormat, bool ChangeItemRaid, string ChangeItemText, string ChangeItemDataFormatText, string ChangeItemRaidText, string ItemDataFormatText = "", string ItemRaidText = "")
+        {
+            List<string> result = new List<string>();
+            new List<string>();
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            while (oleDbDataReader.Read())
+            {
+                string item2 = oleDbDataReader["Content"].ToString();
+                // "所有项目" is the first entry GetReportItems adds, standing for every item in the
+                // report.
+                if (string.Compare(ChangeType, "所有项目", StringComparison.Ordinal) == 0)
+                {
+                    if (ChangeItemDataFormat)
+                    {
+                        foreach (string reportContentText in GetReportContentTexts(VF_Report.KindFormat_Regex, item2))
+                        {
+                            // Access Replace swaps every occurrence inside Content. This statement
+                            // has no Content filter, so it applies to every row of the report and
+                            // is emitted once for each Kind match found.
+                            result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(reportContentText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId);
+                        }
+                    }
+                    if (!ChangeItemRaid)
+                    {
+                        continue;
+                    }
+                    // Raid changes are limited to the row whose Content was just read.
+                    foreach (string reportContentText2 in GetReportContentTexts(VF_Report.RaidFormat_Regex, item2))
+                    {
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(reportContentText2) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content='" + EscapeAccessText(item2) + "'");
+                    }
+                }
+                else if (string.Compare(ChangeType, GetReportContentText(VF_Report.ExamItemFormat_Regex, item2).Replace("Item=", string.Empty), StringComparison.Ordinal) == 0)
+                {
+                    // Reached only for rows whose Item= value equals ChangeType exactly. The old
+                    // Kind and Raid texts come from the caller, not from the row.
+                    if (ChangeItemName)
+                    {
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Item=" + EscapeAccessText(ChangeType) + "','Item=" + EscapeAccessText(ChangeItemText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                    }
+                    if (ChangeItemDataFormat)
+                    {
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Kind=" + EscapeAccessText(ItemDataFormatText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                    }
+                    if (ChangeItemRaid)
+                    {
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Raid=" + EscapeAccessText(ItemRaidText) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                    }
+                }
+            }
+            item.Close();
+            return result;
+        }
+
+        /// <summary>
+        /// Writes format rows into Report_Detail for a line of grid cells. Row mode walks columns
+        /// RowMode_Col_Start to RowMode_Col_End on RowMode_Row. Column mode walks rows
+        /// ColMode_Row_Start to ColMode_Row_End in ColMode_Col. Both ends are inclusive and parsed
+        /// with int.Parse. The caller sets the progress bar's Maximum and Step, and the bar is
+        /// reset to 0 between phases.
+        /// </summary>
+        public static void ChangeExamReportParaContent(string DataBaseFile, string ReportId, bool isRowMode, string DataFormatKind, string DataFormatRaid, string DataFormatNumberPointSelectIndex, string DataFormatFontSetString, string RowMode_Row, string RowMode_Col_Start, string RowMode_Col_End, string RowMode_ItemName, string RowMode_ItemSelector, bool RowMode_InsertSameItemSelector, string ColMode_Col, string ColMode_Row_Start, string ColMode_Row_End, string ColMode_ItemName, string ColMode_ItemSelector, bool ColMode_InsertSameItemItem, ProgressBar ChangeExamReporParaProgressBar)
+        {
+            // The parameter names below are labels only, because OLE DB binds by position. They
+            // must be added in ReportID, Kind, Item, Content order and cleared after each
+            // execution so the command can be reused for the next row.
+            string cmdText = "INSERT INTO Report_Detail (ReportID,Kind,Item,Content) Values (?,?,?,?)";
+            using (OleDbConnection oleDbConnection = OpenAccessConnection(DataBaseFile))
+            {
+                oleDbConnection.Open();
+                using (OleDbCommand oleDbCommand = new OleDbCommand(cmdText, oleDbConnection))
+                {
+                    string parameterName = "@ReportID";
+                    string parameterName2 = "@Kind";
+                    string parameterName3 = "@Item";
+                    string parameterName4 = "@Content";
+                    string value = "单个项目";
+                    string value2 = "999";
+                    string value3 = "ReserveDec=0";
+                    HashSet<string> hashSet = new HashSet<string>();
+                    HashSet<string> hashSet2 = new HashSet<string>();
+                    Dictionary<string, string> dictionary = new Dictionary<string, string>();
+                    // A font setting needs exactly three comma-separated parts; anything else
+                    // becomes the default "宋体,11,0".
+                    DataFormatFontSetString = ((string.IsNullOrEmpty(DataFormatFontSetString) || DataFormatFontSetString.Split(new char[1] { ',' }).Length != 3) ? "宋体,11,0" : DataFormatFontSetString);
+                    // Index 0-5 picks the number mask and its ReserveDec code together. Any other
+                    // index keeps the "999" and ReserveDec=0 defaults.
+                    switch (DataFormatNumberPointSelectIndex)
+                    {
+                        case "0":
+                            value2 = "999";
+                            value3 = "ReserveDec=0";
+                            break;
+                        case "1":
+                            value2 = "999.9";
+                            value3 = "ReserveDec=1";
+                            break;
+                        case "2":
+                            value2 = "999.99";
+                            value3 = "ReserveDec=2";
+                            break;
+                        case "3":
+                            value2 = "999%";
+                            value3 = "ReserveDec=3";
+                            break;
+                        case "4":
+                            value2 = "999.9%";
+                            value3 = "ReserveDec=4";
+                            break;
+                        case "5":
+                            value2 = "999.99%";
+                            value3 = "ReserveDec=5";
+                            break;
+                    }
+                    if (isRowMode)
+                    {
+                        for (int i = int.Parse(RowMode_Col_Start); i <= int.Parse(RowMode_Col_End); i++)
+                        {
+                            ChangeExamReporParaProgressBar.PerformStep();
+                            // Cell keys are "row|column": row 3, column 5 gives "3|5".
+                            string item = string.Format("{0}|{1}", RowMode_Row, i);
+                            // In row mode, item names, selectors and kinds are all '|' lists, and
+                            // every combination of the three yields one data string.
+                            string[] array = RowMode_ItemSelector.Split(new char[1] { '|' });
+                            string[] array2 = RowMode_ItemName.Split(new char[1] { '|' });
+                            string[] array3 = DataFormatKind.Split(new char[1] { '|' });
+                            foreach (string text in array2)
+                            {
+                                string[] array4 = array;
+                                foreach (string text2 in array4)
+                                {
+                                    string[] array5 = array3;
+                                    foreach (string text3 in array5)
+                                    {
+                                        // An '@' in a selector marks a multi-selector sum. "X@Y"
+                                        // for item A becomes "GridItem=A#X，A#Y" joined with a
+                                        // full-width comma, and Kind2 becomes the multi-item sum
+                                        // label.
+                                        string[] array6 = text2.Split(new char[1] { '@' });
+                                        string item2 = "Item=" + text + "&vftab;Selector=" + text2;
+                                        DataFormatKind = text3;
+                                        if (array6.Length > 1)
+                                        {
+                                            item2 = string.Empty;
+                                            value = "多项合计";
+                                            string[] array7 = array6;
+                                            foreach (string text4 in array7)
+                                            {
+                                                item2 = item2 + text + "#" + text4 + "，";
+                                            }
+                                            item2 = ("GridItem=" + item2).TrimEnd('，');
+                                        }
+                                        // Data string layout: Bool:Kind=..., Kind2=..., Raid=...,
+                                        // ReserveDec=n, then the Item/Selector or GridItem part,
+                                        // each joined by the "&vftab;" separator.
+                                        StringBuilder stringBuilder = new StringBuilder();
+                                        stringBuilder.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
+                                        stringBuilder.Append("Kind2=" + value + "&vftab;");
+                                        stringBuilder.Append("Raid=" + DataFormatRaid + "&vftab;");
+                                        stringBuilder.Append(value3 + "&vftab;" + item2);
+                                        // The sets drop the copies made on later columns, which
+                                        // repeat the same strings.
+                                        hashSet2.Add(stringBuilder.ToString());
+                                        hashSet.Add(item);
+                                        stringBuilder.Clear();
+                                    }
+                                }
+                            }
+                            // Every cell gets four format rows: number mask, font, alignment code
+                            // "4" and an empty border.
+                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatText");
+                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(parameterName4, value2);
+                            oleDbCommand.ExecuteNonQuery();
+                            oleDbCommand.Parameters.Clear();
+                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatFont");
+                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(parameterName4, DataFormatFontSetString);
+                            oleDbCommand.ExecuteNonQuery();
+                            oleDbCommand.Parameters.Clear();
+                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatTextAlign");
+                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(parameterName4, "4");
+                            oleDbCommand.ExecuteNonQuery();
+                            oleDbCommand.Parameters.Clear();
+                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatBorder");
+                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(parameterName4, string.Empty);
+                            oleDbCommand.ExecuteNonQuery();
+                            oleDbCommand.Parameters.Clear();
+                        }
+                        ChangeExamReporParaProgressBar.Value = 0;
+                        foreach (string item3 in hashSet)
+                        {
+                            ChangeExamReporParaProgressBar.PerformStep();
+                            foreach (string item4 in hashSet2)
+                            {
+                                // Each cell key receives at most one data string. With
+                                // RowMode_InsertSameItemSelector off, a string goes to one cell
+                                // only, so cells and strings pair off in enumeration order and
+                                // surplus cells get nothing. With it on, every cell gets the first
+                                // string. Example: cells 3|2, 3|3, 3|4 with strings for items A
+                                // and B. Off gives A, B and nothing; on gives A to all three.
+                                if (!RowMode_InsertSameItemSelector)
+                                {
+                                    if (!dictionary.ContainsKey(item3) && !dictionary.ContainsValue(item4))
+                                    {
+                                        dictionary.Add(item3, item4);
+                                    }
+                                }
+                                else if (!dictionary.ContainsKey(item3))
+                                {
+                                    dictionary.Add(item3, item4);
+                                }
+                            }
+                        }
+                        ChangeExamReporParaProgressBar.Value = 0;
+                        foreach (KeyValuePair<string, string> item5 in dictionary)
+                        {
+                            ChangeExamReporParaProgressBar.PerformStep();
+                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatData");
+                            oleDbCommand.Parameters.AddWithValue(parameterName3, item5.Key);
+                            oleDbCommand.Parameters.AddWithValue(parameterName4, item5.Value);
+                            oleDbCommand.ExecuteNonQuery();
+                            oleDbCommand.Parameters.Clear();
+                        }
+                        ChangeExamReporParaProgressBar.Value = 0;
+                        return;
+                    }
+                    // Column-mode counterpart of the loop above. Here Raid is the '|' list,
+                    // DataFormatKind stays a single value, and ColMode_ItemSelector is only split
+                    // on '@'.
+                    string text5 = string.Empty;
+                    for (int l = int.Parse(ColMode_Row_Start); l <= int.Parse(ColMode_Row_End); l++)
+                    {
+                        ChangeExamReporParaProgressBar.PerformStep();
+                        string item6 = string.Format("{0}|{1}", l, ColMode_Col);
+                        string[] array8 = ColMode_ItemName.Split(new char[1] { '|' });
+                        string[] array9 = DataFormatRaid.Split(new char[1] { '|' });
+                        string[] array10 = array8;
+                        foreach (string text6 in array10)
+                        {
+                            string[] array11 = array9;
+                            foreach (string text7 in array11)
+                            {
+                                DataFormatRaid = text7;
+                                string[] array12 = ColMode_ItemSelector.Split(new char[1] { '@' });
+                                text5 = "Item=" + text6 + "&vftab;Selector=" + ColMode_ItemSelector;
+                                if (array12.Length > 1)
+                                {
+                                    text5 = string.Empty;
+                                    value = "多项合计";
+                                    string[] array13 = array12;
+                                    foreach (string text8 in array13)
+                                    {
+                                        text5 = text5 + text6 + "#" + text8 + "，";
+                                    }
+                                    text5 = ("GridItem=" + text5).TrimEnd('，');
+                                }
+                                StringBuilder stringBuilder2 = new StringBuilder();
+                                stringBuilder2.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
+                                stringBuilder2.Append("Kind2=" + value + "&vftab;");
+                                stringBuilder2.Append("Raid=" + DataFormatRaid + "&vftab;");
+                                stringBuilder2.Append(value3 + "&vftab;" + text5);
+                                hashSet.Add(item6);
+                                hashSet2.Add(stringBuilder2.ToString());
+                                stringBuilder2.Clear();
+                            }
+                        }
+                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatText");
+                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
+                        oleDbCommand.Parameters.AddWithValue(parameterName4, value2);
+                        oleDbCommand.ExecuteNonQuery();
+                        oleDbCommand.Parameters.Clear();
+                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatFont");
+                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
+                        oleDbCommand.Parameters.AddWithValue(parameterName4, DataFormatFontSetString);
+                        oleDbCommand.ExecuteNonQuery();
+                        oleDbCommand.Parameters.Clear();
+                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatTextAlign");
+                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
+                        oleDbCommand.Parameters.AddWithValue(parameterName4, "4");
+                        oleDbCommand.ExecuteNonQuery();
+                        oleDbCommand.Parameters.Clear();
+                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatBorder");
+                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
+                        oleDbCommand.Parameters.AddWithValue(parameterName4, string.Empty);
+                        oleDbCommand.ExecuteNonQuery();
+                        oleDbCommand.Parameters.Clear();
+                    }
+                    ChangeExamReporParaProgressBar.Value = 0;
+                    foreach (string item7 in hashSet)
+                    {
+                        ChangeExamReporParaProgressBar.PerformStep();
+                        foreach (string item8 in hashSet2)
+                        {
+                            if (!ColMode_InsertSameItemItem)
+                            {
+                                if (!dictionary.ContainsKey(item7) && !dictionary.ContainsValue(item8))
+                                {
+                                    dictionary.Add(item7, item8);
+                                }
+                            }
+                            else if (!dictionary.ContainsKey(item7))
+                            {
+                                dictionary.Add(item7, item8);
+                            }
+                        }
+                    }
+                    ChangeExamReporParaProgressBar.Value = 0;
+                    foreach (KeyValuePair<string, string> item9 in dictionary)
+                    {
+                        ChangeExamReporParaProgressBar.PerformStep();
+                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatData");
+                        oleDbCommand.Parameters.AddWithValue(parameterName3, item9.Key);
+                        oleDbCommand.Parameters.AddWithValue(parameterName4, item9.Value);
+                        oleDbCommand.ExecuteNonQuery();
+                        oleDbCommand.Parameters.Clear();
+                    }
+                    ChangeExamReporParaProgressBar.Value = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds an UPDATE over every Result_Essinfo row. Access Replace matches substrings, so
+        /// renaming PC1 to PC9 also turns PC10 into PC90.
+        /// </summary>
+        public static string ChangeUnitExamComputerName(string ComputerName, string NewComputerName)
+        {
+            return "Update Result_Essinfo SET CompName = Replace(CompName,'" + EscapeAccessText(ComputerName) + "','" + EscapeAccessText(NewComputerName) + "')";
+        }
+
+        /// <summary>
+        /// Same substring replacement on PicPath: a folder path also matches longer paths that
+        /// begin with it.
+        /// </summary>
+        public static string ChangeUnitExamPicPath(string PicPath, string NewPicPath)
+        {
+            return "Update Result_Essinfo SET PicPath = Replace(PicPath,'" + EscapeAccessText(PicPath) + "','" + EscapeAccessText(NewPicPath) + "')";
+        }
+
+        /// <summary>
+        /// A build of 22000 or lower reports "10", and a higher build reports "11". Any other major
+        /// version returns an empty string, including the 6.2 that Environment.OSVersion reports
+        /// when the application manifest does not declare Windows 10 support.
+        /// </summary>
+        public static string Check_11_Or_10_Version()
+        {
+            string result = string.Empty;
+            if (Environment.OSVersion.Version.Major == 10 && Environment.OSVersion.Version.Build <= 22000)
+            {
+                result = "10";
+            }
+            else if (Environment.OSVersion.Version.Major == 10 && Environment.OSVersion.Version.Build > 22000)
+            {
+                result = "11";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Options are chosen by the source extension and the save format by the target extension.
+        /// When the two differ, the target uses default options. NeedCompress = true leaves every
+        /// option at its default. Extensions compare case-sensitively, so ".JPG" matches no branch.
+        /// </summary>
+        public static void CompressImage(string ImageFileName, string SavedFileName, JpegCompressionMode Compress_Jpeg_Mode, JpegCompressionColorMode Compress_Jpeg_ColorMode, int Compress_Jpeg_Quailty, int Compress_Png_Level, PngColorType Compress_Png_ColorType, BitmapCompression Compress_Bmp_Compression, int Compress_Bmp_Bits_Pixel, bool NeedCompress = false)
+        {
+            using (Image image = Image.Load(ImageFileName))
+            {
+                string extension = Path.GetExtension(ImageFileName);
+                JpegOptions jpegOptions = new JpegOptions();
+                PngOptions pngOptions = new PngOptions();
+                BmpOptions bmpOptions = new BmpOptions();
+                TiffOptions tiffOptions = new TiffOptions(TiffExpectedFormat.Default);
+                if (!NeedCompress)
+                {
+                    switch (extension)
+                    {
+                        case ".jpg":
+                            jpegOptions.CompressionType = Compress_Jpeg_Mode;
+                            jpegOptions.ColorType = Compress_Jpeg_ColorMode;
+                            jpegOptions.Quality = Compress_Jpeg_Quailty;
+                            break;
+                        case ".jpeg":
+                            jpegOptions.CompressionType = Compress_Jpeg_Mode;
+                            jpegOptions.ColorType = Compress_Jpeg_ColorMode;
+                            jpegOptions.Quality = Compress_Jpeg_Quailty;
+                            break;
+                        case ".png":
+                            pngOptions.CompressionLevel = Compress_Png_Level;
+                            pngOptions.ColorType = Compress_Png_ColorType;
+                            break;
+                        case ".bmp":
+                            bmpOptions.Compression = Compress_Bmp_Compression;
+                            bmpOptions.BitsPerPixel = Compress_Bmp_Bits_Pixel;
+                            // RLE4 with 4 bits and RLE8 with 8 bits per pixel each get a matching
+                            // palette; any other pairing gets a monochrome palette.
+                            if (Compress_Bmp_Compression == BitmapCompression.Rle4 && Compress_Bmp_Bits_Pixel == 4)
+                            {
+                                bmpOptions.Palette = ColorPaletteHelper.Create4Bit();
+                            }
+                            else if (Compress_Bmp_Compression == BitmapCompression.Rle8 && Compress_Bmp_Bits_Pixel == 8)
+                            {
+                                bmpOptions.Palette = ColorPaletteHelper.Create8Bit();
+                            }
+                            else
+                            {
+                                bmpOptions.Palette = ColorPaletteHelper.CreateMonochrome();
+                            }
+                            break;
+                    }
+                }
+                // Only .jpg, .jpeg, .png, .bmp, .svg and .tif targets are written; any other
+                // target extension writes nothing.
+                string extension2 = Path.GetExtension(SavedFileName);
+                if (!(extension2 == ".jpg" || extension2 == ".jpeg"))
+                {
+                    if (extension2 == ".png")
+                    {
+                        image.Save(SavedFileName, pngOptions);
+                    }
+                    else if (extension2 == ".bmp")
+                    {
+                        image.Save(SavedFileName, bmpOptions);
+                    }
+                    else if (extension2 == ".svg")
+                    {
+                        image.Save(SavedFileName);
+                    }
+                    else if (extension2 == ".tif")
+                    {
+                        // One 8-bit sample with MinIsBlack saves the TIFF as grayscale.
+                        tiffOptions.BitsPerSample = new ushort[1] { 8 };
+                        tiffOptions.Photometric = TiffPhotometrics.MinIsBlack;
+                        image.Save(SavedFileName, tiffOptions);
+                    }
+                }
+                else
+                {
+                    image.Save(SavedFileName, jpegOptions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each flag maps to one optimization option. An ImageMaxDPI of 0 or less leaves image
+        /// sizes alone.
+        /// </summary>
+        public static void CompressPDF(string DocumentFileName, string SavedFileName, bool CompressPDF_WEB, bool CommpressPDF_CompressImage, int CompressPDF_CompressImageQuailty, int CompressPDF_ImageMaxDPI, ImageCompressionVersion CompressPDF_CompressImageVersion, bool CompressPDF_UseFlateCode, bool CompressPDF_RemoveUnUseStream, bool CompressPDF_LinkeSameStream, bool CompressPDF_CancelEmbedFont, bool CompressPDF_RemoveForms, bool CompressPDF_RemoveUnUseObject)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumentFileName))
+            {
+                OptimizationOptions optimizationOptions = new OptimizationOptions();
+                if (CompressPDF_WEB)
+                {
+                    // Optimize prepares the file for fast web view and runs before the resource
+                    // pass below.
+                    document.Optimize();
+                }
+                if (CommpressPDF_CompressImage)
+                {
+                    optimizationOptions.ImageCompressionOptions.CompressImages = true;
+                    optimizationOptions.ImageCompressionOptions.ImageQuality = CompressPDF_CompressImageQuailty;
+                }
+                if (CompressPDF_ImageMaxDPI > 0)
+                {
+                    optimizationOptions.ImageCompressionOptions.ResizeImages = true;
+                    optimizationOptions.ImageCompressionOptions.MaxResolution = CompressPDF_ImageMaxDPI;
+                }
+                if (CompressPDF_UseFlateCode)
+                {
+                    optimizationOptions.ImageCompressionOptions.Encoding = ImageEncoding.Flate;
+                }
+                // Flattening merges each annotation, form fields included, into the page content,
+                // so the field data stays visible but can no longer be edited.
+                if (CompressPDF_RemoveForms)
+                {
+                    foreach (Aspose.Pdf.Page page in document.Pages)
+                    {
+                        foreach (Annotation annotation in page.Annotations)
+                        {
+                            annotation.Flatten();
+                        }
+                    }
+                }
+                optimizationOptions.ImageCompressionOptions.Version = CompressPDF_CompressImageVersion;
+                optimizationOptions.RemoveUnusedStreams = CompressPDF_RemoveUnUseStream;
+                optimizationOptions.LinkDuplcateStreams = CompressPDF_LinkeSameStream;
+                optimizationOptions.RemoveUnusedObjects = CompressPDF_RemoveUnUseObject;
+                optimizationOptions.UnembedFonts = CompressPDF_CancelEmbedFont;
+                document.OptimizeResources(optimizationOptions);
+                document.Save(SavedFileName);
+            }
+        }
+
+        /// <summary>
+        /// AdjustToWidestPage widens the page to fit the widest content.
+        /// </summary>
+        public static void ConvertEPUB2Pdf(string DocumentFileName, string SavedFileName)
+        {
+            Aspose.Html.HTMLDocument hTMLDocument = new Aspose.Html.HTMLDocument(DocumentFileName);
+            Aspose.Html.Saving.PdfSaveOptions pdfSaveOptions = new Aspose.Html.Saving.PdfSaveOptions
+            {
+                JpegQuality = 100
+            };
+            pdfSaveOptions.PageSetup.AdjustToWidestPage = true;
+            Aspose.Html.Converters.Converter.ConvertEPUB(DocumentFileName, pdfSaveOptions, SavedFileName);
+        }
+
+        public static void ConvertEPUB2Word(string DocumentFileName, string SavedFileName)
+        {
+            Aspose.Html.Saving.DocSaveOptions docSaveOptions = new Aspose.Html.Saving.DocSaveOptions
+            {
+                PageSetup = { AdjustToWidestPage = true }
+            };
+            Aspose.Html.Converters.Converter.ConvertEPUB(DocumentFileName, docSaveOptions, SavedFileName);
+        }
+
+        /// <summary>
+        /// PrintScalePercent_Enable selects Zoom; otherwise FitToPagesTall and FitToPagesWide
+        /// apply. Each sheet uses one scaling or the other.
+        /// </summary>
+        public static void ConvertExcel2Pdf(string ExcelFileName, string SavePdfFileName, bool ExportEachSheet, bool ForceSheetContentAtOnePage = false, bool Hor_Print = false, bool Ver_Print = false, int PrintScalePage_Row = 1, int PrintScalePage_Col = 1, bool PrintScalePercent_Enable = false, int PrintScalePercent_Value = 10)
+        {
+            using (Workbook workbook = new Workbook(ExcelFileName))
+            {
+                Aspose.Cells.PdfSaveOptions pdfSaveOptions = new Aspose.Cells.PdfSaveOptions
+                {
+                    OnePagePerSheet = ExportEachSheet,
+                    AllColumnsInOnePagePerSheet = ForceSheetContentAtOnePage,
+                    CalculateFormula = true
+                };
+                for (int i = 0; i < workbook.Worksheets.Count; i++)
+                {
+                    workbook.Worksheets[i].PageSetup.CenterHorizontally = Hor_Print;
+                    workbook.Worksheets[i].PageSetup.CenterVertically = Ver_Print;
+                    if (PrintScalePercent_Enable)
+                    {
+                        workbook.Worksheets[i].PageSetup.Zoom = PrintScalePercent_Value;
+                    }
+                    else
+                    {
+                        workbook.Worksheets[i].PageSetup.FitToPagesTall = PrintScalePage_Row;
+                        workbook.Worksheets[i].PageSetup.FitToPagesWide = PrintScalePage_Col;
+                    }
+                }
+                // Per-sheet export hides every other sheet before each save; only the in-memory
+                // workbook changes.
+                if (ExportEachSheet)
+                {
+                    for (int j = 0; j < workbook.Worksheets.Count; j++)
+                    {
+                        workbook.Worksheets[j].IsVisible = true;
+                        for (int k = 0; k < workbook.Worksheets.Count; k++)
+                        {
+                            if (k != j)
+                            {
+                                workbook.Worksheets[k].IsVisible = false;
+                            }
+                        }
+                        // "out.pdf" with sheet "Sheet1" gives "out_Sheet1.pdf". Replace is
+                        // case-sensitive and hits every ".pdf" in the path, so the extension must
+                        // be lower case.
+                        string text = SavePdfFileName.Replace(".pdf", "_" + workbook.Worksheets[j].Name + ".pdf");
+                        workbook.Save(text, pdfSaveOptions);
+                    }
+                }
+                else
+                {
+                    workbook.Save(SavePdfFileName, pdfSaveOptions);
+                }
+            }
+        }
+
+        public static void ConvertExcel2Word(string DocumentFileName, string SaveDocumentFileName)
+        {
+            using (Workbook workbook = new Workbook(DocumentFileName))
+            {
+                DocxSaveOptions saveOptions = new DocxSaveOptions
+                {
+                    AllColumnsInOnePagePerSheet = false,
+                    CheckWorkbookDefaultFont = true,
+                    MergeAreas = true,
+                    ValidateMergedAreas = true,
+                    GridlineType = GridlineType.Hair,
+                    TextCrossType = TextCrossType.Default,
+                    OnePagePerSheet = false
+                };
+                workbook.Save(SaveDocumentFileName, saveOptions);
+            }
+        }
+
+        public static void ConvertHtml2Pdf(string DocumentFileName, string SavedFileName)
+        {
+            using (Aspose.Html.HTMLDocument document = new Aspose.Html.HTMLDocument(DocumentFileName))
+            {
+                Aspose.Html.Saving.PdfSaveOptions options = new Aspose.Html.Saving.PdfSaveOptions();
+                Aspose.Html.Converters.Converter.ConvertHTML(document, options, SavedFileName);
+            }
+        }
+
+        /// <summary>
+        /// async void, so it returns to the caller at the first await; the caller cannot wait for
+        /// the PDF or catch its errors. A missing browser path returns with no output.
+        /// </summary>
+        public static async void ConvertHtml2PDFAsync(string DocumentFileName, string SavedFileName, string ChromeDriverPath, int PdfPaperSizeIndex, bool isLand, bool isUseCss, string TopPx, string LeftPx, string BottomPx, string RightPx, decimal DefaultTimeOut, decimal WaitTimeOut, bool WaitAllResouce)
+        {
+            if (string.IsNullOrEmpty(ChromeDriverPath) || !File.Exists(ChromeDriverPath))
+            {
+                return;
+            }
+            LaunchOptions TempLaunchOptions = new LaunchOptions
+            {
+                Headless = true,
+                IgnoreHTTPSErrors = false,
+                ExecutablePath = ChromeDriverPath
+            };
+            PdfOptions TempPdfOption = new PdfOptions();
+            using (IBrowser TempBrowser = await Puppeteer.LaunchAsync(TempLaunchOptions))
+            {
+                using (IPage TempPage = await TempBrowser.NewPageAsync())
+                {
+                    if (WaitAllResouce)
+                    {
+                        await TempPage.WaitForFrameAsync(TempPage.Url);
+                    }
+                    else
+                    {
+                        // Timeouts are given in seconds and the cast truncates, so 2.9 becomes
+                        // 2000 ms.
+                        TempPage.DefaultTimeout = (int)DefaultTimeOut * 1000;
+                        TempPage.DefaultNavigationTimeout = (int)WaitTimeOut * 1000;
+                    }
+                    await TempPage.GoToAsync(DocumentFileName);
+                    // Index 0-10 maps to A0 through Tabloid; anything else gives A4.
+                    TempPdfOption.Format = PdfPaperSizeIndex switch
+                    {
+                        0 => PaperFormat.A0,
+                        1 => PaperFormat.A1,
+                        2 => PaperFormat.A2,
+                        3 => PaperFormat.A3,
+                        4 => PaperFormat.A4,
+                        5 => PaperFormat.A5,
+                        6 => PaperFormat.A6,
+                        7 => PaperFormat.Ledger,
+                        8 => PaperFormat.Legal,
+                        9 => PaperFormat.Letter,
+                        10 => PaperFormat.Tabloid,
+                        _ => PaperFormat.A4,
+                    };
+                    TempPdfOption.DisplayHeaderFooter = false;
+                    TempPdfOption.Landscape = isLand;
+                    TempPdfOption.PrintBackground = true;
+                    if (isUseCss)
+                    {
+                        // With the CSS page size preferred, the page's @page rule wins over
+                        // Format, and no margins are set here.
+                        TempPdfOption.PreferCSSPageSize = true;
+                    }
+                    else
+                    {
+                        TempPdfOption.PreferCSSPageSize = false;
+                        // Margin values are bare numbers with "px" appended, so "10" becomes
+                        // "10px".
+                        MarginOptions MarginOption = new MarginOptions
+                        {
+                            Top = TopPx + "px",
+                            Left = LeftPx + "px",
+                            Bottom = BottomPx + "px",
+                            Right = RightPx + "px"
+                        };
+                        TempPdfOption.MarginOptions = MarginOption;
+                    }
+                    await TempPage.PdfAsync(SavedFileName, TempPdfOption);
+                    await TempPage.CloseAsync();
+                }
+                return;
+            }
+        }
+
+        /// <summary>
+        /// icoSize reaches the output only through the vector rasterization options.
+        /// </summary>
+        public static void ConvertImage2Ico(string ImageFileName, string SaveFileName, int icoSize)
+        {
+            using (Image image = Image.Load(ImageFileName))
+            {
+                IcoOptions saveOptions = new IcoOptions
+                {
+                    BitsPerPixel = 32,
+                    VectorRasterizationOptions = new VectorRasterizationOptions
+                    {
+                        PageHeight = icoSize,
+                        PageWidth = icoSize
+                    }
+                };
+                image.Save(SaveFileName, saveOptions);
+            }
+        }
+
+        /// <summary>
+        /// With IsNeedMerge, each entry of ImageFilesList becomes one page in list order and
+        /// ImageFileName is ignored; otherwise only ImageFileName is used.
+        /// </summary>
+        public static void ConvertImage2PDF(string ImageFileName, string SavedDocumentFileName, bool IsNeedMerge, List<string> ImageFilesList, int LandStyleIndex, bool AutoOptiomizePdf, bool CompressPdfImage, double Margin_TOP = 0.0, double Margin_LEFT = 0.0, double Margin_Bottom = 0.0, double Margin_RIGHT = 0.0)
+        {
+            Aspose.Pdf.Document BuilderDocument = new Aspose.Pdf.Document();
+            OptimizationOptions OptimizationOptionsClass = new OptimizationOptions
+            {
+                RemoveUnusedObjects = true,
+                RemoveUnusedStreams = true,
+                AllowReusePageContent = true,
+                LinkDuplcateStreams = true
+            };
+            if (CompressPdfImage)
+            {
+                OptimizationOptionsClass.ImageCompressionOptions.CompressImages = true;
+                OptimizationOptionsClass.ImageCompressionOptions.Encoding = ImageEncoding.Flate;
+            }
+            if (IsNeedMerge)
+            {
+                ImageFilesList.ForEach((file) =>
+                    {
+                        Aspose.Pdf.Page SourcePage = BuilderDocument.Pages.Add();
+                        Aspose.Pdf.Image image = new Aspose.Pdf.Image
+                        {
+                            File = file
+                        };
+                        // Style 0 sizes the page to the image's pixel count in points, so a 2480 x
+                        // 3508 px image gives a 2480 x 3508 pt page. Styles 1 and 2 only set the
+                        // orientation of the default page size.
+                        switch (LandStyleIndex)
+                        {
+                            case 0:
+                                SourcePage.PageInfo.Height = System.Drawing.Image.FromFile(file).Height;
+                                SourcePage.PageInfo.Width = System.Drawing.Image.FromFile(file).Width;
+                                break;
+                            case 1:
+                                SourcePage.PageInfo.IsLandscape = true;
+                                break;
+                            case 2:
+                                SourcePage.PageInfo.IsLandscape = false;
+                                break;
+                        }
+                        // Margins are in points and apply to every page.
+                        SourcePage.PageInfo.Margin.Top = Margin_TOP;
+                        SourcePage.PageInfo.Margin.Left = Margin_LEFT;
+                        SourcePage.PageInfo.Margin.Right = Margin_RIGHT;
+                        SourcePage.PageInfo.Margin.Bottom = Margin_Bottom;
+                        SourcePage.Paragraphs.Add(image);
+                    });
+                if (AutoOptiomizePdf)
+                {
+                    BuilderDocument.Optimize();
+                    BuilderDocument.OptimizeResources(OptimizationOptionsClass);
+                }
+                BuilderDocument.Save(SavedDocumentFileName);
+            }
+            else
+            {
+                Aspose.Pdf.Page SourcePage = BuilderDocument.Pages.Add();
+                Aspose.Pdf.Image Sourceimage = new Aspose.Pdf.Image
+                {
+                    File = ImageFileName
+                };
+                switch (LandStyleIndex)
+                {
+                    case 0:
+                        SourcePage.PageInfo.Height = System.Drawing.Image.FromFile(ImageFileName).Height;
+                        SourcePage.PageInfo.Width = System.Drawing.Image.FromFile(ImageFileName).Width;
+                        break;
+                    case 1:
+                        SourcePage.PageInfo.IsLandscape = true;
+                        break;
+                    case 2:
+                        SourcePage.PageInfo.IsLandscape = false;
+                        break;
+                }
+                SourcePage.PageInfo.Margin.Top = Margin_TOP;
+                SourcePage.PageInfo.Margin.Left = Margin_LEFT;
+                SourcePage.PageInfo.Margin.Right = Margin_RIGHT;
+                SourcePage.PageInfo.Margin.Bottom = Margin_Bottom;
+                SourcePage.Paragraphs.Add(Sourceimage);
+                if (AutoOptiomizePdf)
+                {
+                    BuilderDocument.Optimize();
+                    BuilderDocument.OptimizeResources(OptimizationOptionsClass);
+                }
+                BuilderDocument.Save(SavedDocumentFileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes 0-999 in Chinese numerals. The unit table has three places, so 1000 or more
+        /// indexes past it and throws. A negative input returns an empty string.
+        /// </summary>
+        public static string ConvertNumberToChinese(int number)
+        {
+            if (number == 0)
+            {
+                return "零";
+            }
+            string[] array = new string[10] { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
+            string[] array2 = new string[3] { "", "十", "百" };
+            string text = string.Empty;
+            int num = 0;
+            while (number > 0)
+            {
+                int num2 = number % 10;
+                // Zero digits add a single 零, and only between non-zero digits. 105 builds 五, then
+                // 零五, then 一百零五. 100 adds nothing for its zeros and gives 一百.
+                if (num2 != 0)
+                {
+                    text = array[num2] + array2[num] + text;
+                }
+                else if (!string.IsNullOrEmpty(text) && !text.StartsWith("零"))
+                {
+                    text = "零" + text;
+                }
+                number /= 10;
+                num++;
+            }
+            text = text.TrimEnd('零');
+            // A leading 一十 is shortened: 10 gives 十 and 15 gives 十五, while 110 stays 一百一十.
+            if (text.StartsWith("一十"))
+            {
+                text = text.Substring(1);
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Writes an amount in uppercase Chinese money figures. The sign is dropped and the value
+        /// is rounded to fen before conversion.
+        /// </summary>
+        public static string ConvertMoney2ChineseYulan(decimal num)
+        {
+            string text = "零壹贰叁肆伍陆柒捌玖";
+            string text2 = "万仟佰拾亿仟佰拾万仟佰拾元角分";
+            string text3 = string.Empty;
+            string text4 = string.Empty;
+            string text5 = string.Empty;
+            string text6 = string.Empty;
+            string text7 = string.Empty;
+            int num2 = 0;
+            num = Math.Round(Math.Abs(num), 2);
+            // The amount in whole fen: 1234.56 gives "123456".
+            text4 = ((long)(num * 100m)).ToString();
+            int length = text4.Length;
+            // More than 15 digits means 10,000,000,000,000 yuan or more, and returns the overflow
+            // text.
+            if (length > 15)
+            {
+                return "溢出";
+            }
+            // The tail of the unit string is lined up with the digits so the last digit always
+            // gets 分. Six digits take 仟佰拾元角分.
+            text2 = text2.Substring(15 - length);
+            for (int i = 0; i < length; i++)
+            {
+                text3 = text4.Substring(i, 1);
+                int num3 = Convert.ToInt32(text3);
+                // Positions length-3, -7, -11 and -15 hold the 元, 万, 亿 and leading 万 group units,
+                // which are written even when their digit is zero. Zero digits elsewhere write
+                // nothing and are counted as pending zeros.
+                if (i != length - 3 && i != length - 7 && i != length - 11 && i != length - 15)
+                {
+                    if (string.Compare(text3, "0", StringComparison.Ordinal) == 0)
+                    {
+                        text6 = string.Empty;
+                        text7 = string.Empty;
+                        num2++;
+                    }
+                    else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 != 0)
+                    {
+                        // A non-zero digit after pending zeros gets one 零 in front. 1005.00 gives
+                        // 壹仟, then two pending zeros, then 零伍元, then 整.
+                        text6 = "零" + text.Substring(num3, 1);
+                        text7 = text2.Substring(i, 1);
+                        num2 = 0;
+                    }
+                    else
+                    {
+                        text6 = text.Substring(num3, 1);
+                        text7 = text2.Substring(i, 1);
+                        num2 = 0;
+                    }
+                }
+                else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 != 0)
+                {
+                    text6 = "零" + text.Substring(num3, 1);
+                    text7 = text2.Substring(i, 1);
+                    num2 = 0;
+                }
+                else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 == 0)
+                {
+                    text6 = text.Substring(num3, 1);
+                    text7 = text2.Substring(i, 1);
+                    num2 = 0;
+                }
+                else if (string.Compare(text3, "0", StringComparison.Ordinal) == 0 && num2 >= 3)
+                {
+                    text6 = string.Empty;
+                    text7 = string.Empty;
+                    num2++;
+                }
+                else if (length >= 11)
+                {
+                    text6 = string.Empty;
+                    num2++;
+                }
+                else
+                {
+                    text6 = string.Empty;
+                    text7 = text2.Substring(i, 1);
+                    num2++;
+                }
+                if (i == length - 11 || i == length - 3)
+                {
+                    text7 = text2.Substring(i, 1);
+                }
+                text5 = text5 + text6 + text7;
+                // A zero in the 分 place appends 整. 1.50 gives 壹元伍角整, while 1.55 gives 壹元伍角伍分.
+                if (i == length - 1 && string.Compare(text3, "0", StringComparison.Ordinal) == 0)
+                {
+                    text5 += "整";
+                }
+            }
+            // Zero gives 零元整 whatever the loop produced.
+            if (num == decimal.Zero)
+            {
+                text5 = "零元整";
+            }
+            return text5;
+        }
+
+        /// <summary>
+        /// ExtractOcrSublayerOnly is always on. MergeAllPages packs the pages into as few
+        /// worksheets as possible.
+        /// </summary>
+        public static void ConvertPdf2Excel(string PdfFileName, string SaveExcelFileName, bool MergeAllPages)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(PdfFileName))
+            {
+                ExcelSaveOptions excelSaveOptions = new ExcelSaveOptions
+                {
+                    Format = ExcelSaveOptions.ExcelFormat.XLSX,
+                    ExtractOcrSublayerOnly = true
+                };
+                if (MergeAllPages)
+                {
+                    excelSaveOptions.MinimizeTheNumberOfWorksheets = true;
+                }
+                else
+                {
+                    excelSaveOptions.MinimizeTheNumberOfWorksheets = false;
+                }
+                document.Save(SaveExcelFileName, excelSaveOptions);
+            }
+        }
+
+        public static void ConvertPDF2PPT(string DocumnentFileName, string SavedFileName, bool ExtraOcr, bool SplitImageShape, bool RenderAsImage)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumnentFileName))
+            {
+                PptxSaveOptions pptxSaveOptions = new PptxSaveOptions
+                {
+                    ExtractOcrSublayerOnly = ExtraOcr,
+                    SeparateImages = SplitImageShape,
+                    SlidesAsImages = RenderAsImage
+                };
+                document.Save(SavedFileName, pptxSaveOptions);
+            }
+        }
+
+        /// <summary>
+        /// The password opens the source, and Decrypt removes the encryption before export. Author,
+        /// producer and creator are overwritten before saving.
+        /// </summary>
+        public static void ConvertPdf2Word(string pdfFileName, string SavePdfName, bool UseBullet, bool UseSubOcr, DocSaveOptions.RecognitionMode UseMode, string pdfLoadPassword)
+        {
+            DocSaveOptions docSaveOptions = new DocSaveOptions
+            {
+                ExtractOcrSublayerOnly = UseSubOcr,
+                Format = DocSaveOptions.DocFormat.DocX,
+                Mode = UseMode,
+                RecognizeBullets = UseBullet,
+                CustomProgressHandler = WritePdf2WordDebugInfo
+            };
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(pdfFileName, pdfLoadPassword))
+            {
+                document.Info.Author = "DocumentTools";
+                document.Info.Producer = "DocumentTools";
+                document.Info.Creator = "DocumentTools";
+                document.Decrypt();
+                document.Save(SavePdfName, docSaveOptions);
+            }
+        }
+
+        public static void ConvertPdfCompliance(string DocumentFileName, string SavedFileName, PdfFormat ConvertFormat)
+        {
+            using (Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumentFileName))
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    // The stream only receives the conversion log, which is discarded.
+                    // ConvertErrorAction.Delete removes objects that cannot meet the target
+                    // format, and the converted document is then saved.
+                    document.Convert(stream, ConvertFormat, ConvertErrorAction.Delete);
+                    document.Save(SavedFileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// ProtectedPassword is set on the output PDF options.
+        /// </summary>
+        public static void ConvertPPT2PDF(string DocumentFileName, string SavedFileName, bool DrawBlackLine, string ProtectedPassword, bool ExportHiddenPage, NotesPositions Position)
+        {
+            using (Presentation presentation = new Presentation(DocumentFileName))
+            {
+                Aspose.Slides.Export.PdfOptions pdfOptions = new Aspose.Slides.Export.PdfOptions
+                {
+                    DrawSlidesFrame = DrawBlackLine,
+                    JpegQuality = 100,
+                    ShowHiddenSlides = ExportHiddenPage,
+                    Password = ProtectedPassword,
+                    SlidesLayoutOptions = new NotesCommentsLayoutingOptions
+                    {
+                        NotesPosition = Position
+                    }
+                };
+                presentation.Save(SavedFileName, Aspose.Slides.Export.SaveFormat.Pdf, pdfOptions);
+            }
+        }
+
+        /// <summary>
+        /// The target extension picks the encoder: .jpg/.jpeg at quality 100, .png, .bmp or .gif.
+        /// The comparison is case-sensitive.
+        /// </summary>
+        public static void ConvertWeBp2Image(string ImageFileName, string SavedFileName)
+        {
+            using (Image image = Image.Load(ImageFileName))
+            {
+                ImageOptionsBase saveOptions = null;
+                switch (Path.GetExtension(SavedFileName))
+                {
+                    case ".jpg":
+                        saveOptions = new JpegOptions
+                        {
+                            Quality = 100
+                        };
+                        break;
+                    case ".jpeg":
+                        saveOptions = new JpegOptions
+                        {
+                            Quality = 100
+                        };
+                        break;
+                    case ".png":
+                        saveOptions = new PngOptions();
+                        break;
+                    case ".bmp":
+                        saveOptions = new BmpOptions();
+                        break;
+                    case ".gif":
+                        saveOptions = new GifOptions();
+                        break;
+                }
+                image.Save(SavedFileName, saveOptions);
+            }
+        }
+
+        /// <summary>
+        /// The cover comes from CoverImageFileName when that file exists; otherwise page 1 is
+        /// rendered as JPEG at CoverImageDpi (PageSet index 0 is the first page).
+        /// </summary>
+        public static void ConvertWord2EPUB(string DocumentFileName, string SavedFileName, string AuthorName, string CoverImageFileName, int CoverImageDpi)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(DocumentFileName);
+            ImageSaveOptions imageSaveOptions = new ImageSaveOptions(SaveFormat.Jpeg)
+            {
+                PageSet = new PageSet(0),
+                Resolution = CoverImageDpi
+            };
+            byte[] array;
+            if (!string.IsNullOrEmpty(CoverImageFileName) && File.Exists(CoverImageFileName))
+            {
+                array = File.ReadAllBytes(CoverImageFileName);
+            }
+            else
+            {
+                MemoryStream memoryStream = new MemoryStream();
+                document.Save(memoryStream, imageSaveOptions);
+                array = memoryStream.ToArray();
+                memoryStream.Close();
+            }
+            document.BuiltInDocumentProperties.Thumbnail = array;
+            document.BuiltInDocumentProperties.Title = "Title";
+            // An empty author name falls back to "DocumentTools".
+            document.BuiltInDocumentProperties.Author = ((string.Compare(AuthorName, string.Empty, StringComparison.Ordinal) == 0) ? "DocumentTools" : AuthorName);
+            document.BuiltInDocumentProperties.Company = "DocumentTools";
+            // The EPUB is split into parts at heading paragraphs.
+            HtmlSaveOptions saveOptions = new HtmlSaveOptions
+            {
+                Encoding = Encoding.UTF8,
+                DocumentSplitCriteria = DocumentSplitCriteria.HeadingParagraph,
+                ExportDocumentProperties = true,
+                ExportGeneratorName = false,
+                ExportPageMargins = true,
+                ExportPageSetup = true,
+                ExportTocPageNumbers = true,
+                SaveFormat = SaveFormat.Epub
+            };
+            document.Save(SavedFileName, saveOptions);
+        }
+
+        /// <summary>
+        /// By default every section goes onto one worksheet.
+        /// </summary>
+        public static void ConvertWord2Excel(string DocumentFileName, string SavedDcoumentFileName, bool ExportSignleSheet = true)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(DocumentFileName);
+            XlsxSaveOptions saveOptions = new XlsxSaveOptions
+            {
+                SaveFormat = SaveFormat.Xlsx,
+                CompressionLevel = CompressionLevel.Maximum,
+                SectionMode = ExportSignleSheet ? XlsxSectionMode.SingleWorksheet : XlsxSectionMode.MultipleWorksheets
+            };
+            document.Save(SavedDcoumentFileName, saveOptions);
+        }
+
+        /// <summary>
+        /// Renders Word, PDF or Excel pages to images. ConvertImageType must be ".jpg", ".png" or
+        /// ".bmp"; for any other value imageDevice stays null and the font setting below throws.
+        /// Source extensions compare case-sensitively.
+        /// </summary>
+        public static void ConvertWord2Image(string DocumentsFileName, string SavedImageFileName, string ConvertImageType, bool SetGrayMode, bool PageExport, int DpiValue = 150)
+        {
+            AspWordsWarningCallBack warningCallBack = new AspWordsWarningCallBack();
+            string extension = Path.GetExtension(DocumentsFileName);
+            ImageSaveOptions imageSaveOptions = new ImageSaveOptions(SaveFormat.Jpeg);
+            Aspose.Words.Document document = null;
+            Workbook workbook = null;
+            Aspose.Cells.Rendering.ImageOrPrintOptions cellSaveOptions = new Aspose.Cells.Rendering.ImageOrPrintOptions();
+            Aspose.Pdf.Document document2 = null;
+            ImageDevice imageDevice = null;
+            Resolution resolution = new Resolution(DpiValue);
+            JpegOptions saveOptions = new JpegOptions();
+            PngOptions saveOptions2 = new PngOptions();
+            BmpOptions saveOptions3 = new BmpOptions();
+            LoadOptions loadOptions = new LoadOptions
+            {
+                ConvertMetafilesToPng = false,
+                MswVersion = MsWordVersion.Word2010
+            };
+            loadOptions.LanguagePreferences.AddEditingLanguage(EditingLanguage.ChinesePRC);
+            switch (extension)
+            {
+                case ".doc":
+                    document = new Aspose.Words.Document(DocumentsFileName, loadOptions);
+                    document.WarningCallback = warningCallBack;
+                    document.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                    document.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                    break;
+                case ".docx":
+                    document = new Aspose.Words.Document(DocumentsFileName, loadOptions);
+                    document.WarningCallback = warningCallBack;
+                    document.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                    document.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                    break;
+                case ".pdf":
+                    document2 = new Aspose.Pdf.Document(DocumentsFileName);
+                    break;
+                case ".xls":
+                    workbook = new Workbook(DocumentsFileName);
+                    break;
+                case ".xlsx":
+                    workbook = new Workbook(DocumentsFileName);
+                    break;
+                case ".ppt":
+                    new Presentation(DocumentsFileName);
+                    break;
+                case ".pptx":
+                    new Presentation(DocumentsFileName);
+                    break;
+            }
+            switch (ConvertImageType)
+            {
+                case ".jpg":
+                    imageSaveOptions = new ImageSaveOptions(SaveFormat.Jpeg)
+                    {
+                        JpegQuality = 100,
+                        PrettyFormat = true
+                    };
+                    imageDevice = new JpegDevice(resolution, 100);
+                    cellSaveOptions.ImageType = Aspose.Cells.Drawing.ImageType.Jpeg;
+                    cellSaveOptions.Quality = 100;
+                    break;
+                case ".png":
+                    imageSaveOptions = new ImageSaveOptions(SaveFormat.Png);
+                    imageDevice = new PngDevice(resolution);
+                    cellSaveOptions.ImageType = Aspose.Cells.Drawing.ImageType.Png;
+                    break;
+                case ".bmp":
+                    imageSaveOptions = new ImageSaveOptions(SaveFormat.Bmp);
+                    imageDevice = new BmpDevice(resolution);
+                    cellSaveOptions.ImageType = Aspose.Cells.Drawing.ImageType.Bmp;
+                    break;
+            }
+            imageSaveOptions.UseHighQualityRendering = true;
+            imageSaveOptions.Resolution = DpiValue;
+            imageSaveOptions.ColorMode = ColorMode.Normal;
+            imageSaveOptions.UseAntiAliasing = true;
+            imageSaveOptions.AllowEmbeddingPostScriptFonts = true;
+            imageDevice.RenderingOptions.DefaultFontName = "SimSun";
+            cellSaveOptions.CheckWorkbookDefaultFont = true;
+            cellSaveOptions.HorizontalResolution = DpiValue;
+            cellSaveOptions.VerticalResolution = DpiValue;
+            cellSaveOptions.PixelFormat = System.Drawing.Imaging.PixelFormat.Format24bppRgb;
+            cellSaveOptions.CheckWorkbookDefaultFont = true;
+            cellSaveOptions.DefaultFont = "SimSun";
+            if (PageExport)
+            {
+                // Page mode writes one file per page: "out.png" page 3 becomes "out_第3页.png".
+                if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
+                {
+                    for (int i = 0; i < document.PageCount; i++)
+                    {
+                        string outputFile = SavedImageFileName.Replace(ConvertImageType, $"_第{i + 1}页{ConvertImageType}");
+                        imageSaveOptions.PageSet = new PageSet(i);
+                        document.Save(outputFile, imageSaveOptions);
+                        if (SetGrayMode)
+                        {
+                            // The gray option also writes an 8-bit gray BMP of each page into a
+                            // "word_8_bmp_image" folder next to the output.
+                            string text = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "word_8_bmp_image");
+                            Directory.CreateDirectory(text);
+                            string outputFile2 = text + "\\" + Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp");
+                            using Bitmap inputBitmap = new Bitmap(outputFile);
+                            using Bitmap bitmap = ConvertTo256Color(inputBitmap);
+                            bitmap.Save(outputFile2, System.Drawing.Imaging.ImageFormat.Bmp);
+                        }
+                    }
+                }
+                else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
+                {
+                    for (int j = 0; j < document2.Pages.Count; j++)
+                    {
+                        string text2 = SavedImageFileName.Replace(ConvertImageType, $"_第{j + 1}页{ConvertImageType}");
+                        // PDF pages are 1-based, hence j + 1.
+                        imageDevice.Process(document2.Pages[j + 1], text2);
+                        if (SetGrayMode)
+                        {
+                            string text3 = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "pdf_8_bmp_image");
+                            Directory.CreateDirectory(text3);
+                            string outputFile3 = text3 + "\\" + Path.GetFileName(text2).Replace(ConvertImageType, ".bmp");
+                            using Bitmap inputBitmap2 = new Bitmap(text2);
+                            using Bitmap bitmap2 = ConvertTo256Color(inputBitmap2);
+                            bitmap2.Save(outputFile3, System.Drawing.Imaging.ImageFormat.Bmp);
+                        }
+                    }
+                }
+                else
+                {
+                    for (int k = 0; k < workbook.Worksheets.Count; k++)
+                    {
+                        Aspose.Cells.Worksheet worksheet = workbook.Worksheets[k];
+                        string outputFile = SavedImageFileName.Replace(ConvertImageType, "_" + worksheet.Name + ConvertImageType);
+                        SheetRender sheetRender = new SheetRender(worksheet, cellSaveOptions);
+                        // Only the first rendered page of each sheet is written.
+                        sheetRender.ToImage(0, outputFile);
+                    }
+                }
+            }
+            else
+            {
+                // Outside page mode, only Word sources produce output. The document is saved as
+                // SVG next to the output, then rasterized at that SVG's size and DpiValue.
+                string text4 = SavedImageFileName.Replace(ConvertImageType, ".svg");
+                if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
+                {
+                    imageSaveOptions = new ImageSaveOptions(SaveFormat.Svg)
+                    {
+                        HorizontalResolution = DpiValue,
+                        VerticalResolution = DpiValue
+                    };
+                    document.Save(text4, imageSaveOptions);
+                    using (Image image = Image.Load(text4))
+                    {
+                        using SvgRasterizationOptions svgRasterizationOptions = new SvgRasterizationOptions();
+                        svgRasterizationOptions.PageHeight = image.Height;
+                        svgRasterizationOptions.PageWidth = image.Width;
+                        svgRasterizationOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                        svgRasterizationOptions.TextRenderingHint = Aspose.Imaging.TextRenderingHint.AntiAlias;
+                        switch (ConvertImageType)
+                        {
+                            case ".jpg":
+                                saveOptions.Quality = 100;
+                                saveOptions.VectorRasterizationOptions = svgRasterizationOptions;
+                                saveOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, saveOptions);
+                                break;
+                            case ".png":
+                                saveOptions2.VectorRasterizationOptions = svgRasterizationOptions;
+                                saveOptions2.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, saveOptions2);
+                                break;
+                            case ".bmp":
+                                saveOptions3.VectorRasterizationOptions = svgRasterizationOptions;
+                                saveOptions3.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, saveOptions3);
+                                break;
+                        }
+                    }
+                }
+            }
+            // The log is recreated on every run and holds warnings from Word sources only, since
+            // only those documents get the callback.
+            string text5 = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "告警日志_WORD转图片.log");
+            if (File.Exists(text5))
+            {
+                File.Delete(text5);
+            }
+            foreach (WarningInfo warning in warningCallBack.Warnings)
+            {
+                StringBuilder stringBuilder = new StringBuilder();
+                stringBuilder.Append("[" + GetNowDateTime() + "]:\t\t");
+                stringBuilder.Append("[告警文件：" + DocumentsFileName + "]");
+                stringBuilder.AppendLine(string.Empty);
+                stringBuilder.AppendLine(string.Empty);
+                stringBuilder.AppendLine($"[告警类型：{warning.WarningType}]");
+                stringBuilder.AppendLine(string.Empty);
+                stringBuilder.AppendLine("[告警内容：" + warning.Description + "]");
+                using StreamWriter streamWriter = File.AppendText(text5);
+                streamWriter.WriteLine(stringBuilder.ToString());
+            }
+            warningCallBack.Warnings.Clear();
+        }
+
+        /// <summary>
+        /// On the Aspose path, the document is first saved as DOCX into tempSaveDocxPath under its
+        /// own name, replacing any file with that name. It is then reloaded and converted, so the
+        /// PDF is built from the re-saved DOCX. UseLocalOffice drives an installed Word through COM
+        /// instead.
+        /// </summary>
+        public static void ConvertWord2Pdf(string documentFileName, string SavePdfName, string tempSaveDocxPath, Aspose.Words.Saving.PdfCompliance PdfComplanceOption, MsWordVersion OptiMizMswVersion, bool UpdateField, ColorMode SavePdfColorMode, bool EmbedFonts, string DocumentPassword, bool UseLocalOffice)
+        {
+            if (!UseLocalOffice)
+            {
+                LoadOptions loadOptions = new LoadOptions
+                {
+                    ConvertMetafilesToPng = false,
+                    MswVersion = OptiMizMswVersion,
+                    Password = DocumentPassword
+                };
+                loadOptions.LanguagePreferences.AddEditingLanguage(EditingLanguage.ChinesePRC);
+                AspWordsWarningCallBack warningCallBack = new AspWordsWarningCallBack();
+                FontSettings fontSettings = new FontSettings();
+                // Only default substitution is on, so every missing font becomes SimSun.
+                fontSettings.SubstitutionSettings.DefaultFontSubstitution.Enabled = true;
+                fontSettings.SubstitutionSettings.TableSubstitution.Enabled = false;
+                fontSettings.SubstitutionSettings.FontInfoSubstitution.Enabled = false;
+                fontSettings.SubstitutionSettings.FontConfigSubstitution.Enabled = false;
+                fontSettings.SubstitutionSettings.FontNameSubstitution.Enabled = false;
+                fontSettings.SubstitutionSettings.DefaultFontSubstitution.DefaultFontName = "SimSun";
+                loadOptions.FontSettings = fontSettings;
+                PdfSaveOptions pdfSaveOptions = new PdfSaveOptions
+                {
+                    AllowEmbeddingPostScriptFonts = true,
+                    EmbedFullFonts = EmbedFonts,
+                    FontEmbeddingMode = PdfFontEmbeddingMode.EmbedAll,
+                    ColorMode = SavePdfColorMode,
+                    ImageColorSpaceExportMode = PdfImageColorSpaceExportMode.Auto,
+                    ImageCompression = PdfImageCompression.Auto,
+                    PageMode = PdfPageMode.UseOutlines,
+                    ZoomBehavior = PdfZoomBehavior.None,
+                    SaveFormat = SaveFormat.Pdf,
+                    UseHighQualityRendering = true,
+                    UseAntiAliasing = true,
+                    PreblendImages = true,
+                    JpegQuality = 100,
+                    Compliance = PdfComplanceOption,
+                    ExportGeneratorName = false,
+                    UpdateFields = UpdateField
+                };
+                // Headings at levels 1-9 become PDF outline entries, with the first three levels
+                // expanded when the file opens.
+                pdfSaveOptions.OutlineOptions.DefaultBookmarksOutlineLevel = 0;
+                pdfSaveOptions.OutlineOptions.CreateMissingOutlineLevels = false;
+                pdfSaveOptions.OutlineOptions.ExpandedOutlineLevels = 3;
+                pdfSaveOptions.OutlineOptions.HeadingsOutlineLevels = 9;
+                pdfSaveOptions.HeaderFooterBookmarksExportMode = HeaderFooterBookmarksExportMode.All;
+                OoxmlSaveOptions saveOptions = new OoxmlSaveOptions
+                {
+                    Compliance = OoxmlCompliance.Iso29500_2008_Transitional,
+                    SaveFormat = SaveFormat.Docx,
+                    KeepLegacyControlChars = true,
+                    UpdateFields = UpdateField
+                };
+                Aspose.Words.Document aspDoc = new Aspose.Words.Document(documentFileName, loadOptions)
+                {
+                    RemovePersonalInformation = true
+                };
+                aspDoc.CompatibilityOptions.OptimizeFor(OptiMizMswVersion);
+                aspDoc.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                string fileName = Path.GetFileNameWithoutExtension(documentFileName);
+                string OutPutDocx = Path.Combine(tempSaveDocxPath, fileName + ".docx");
+                aspDoc.Save(OutPutDocx, saveOptions);
+                new Aspose.Words.Document(OutPutDocx, loadOptions)
+                {
+                    WarningCallback = warningCallBack
+                }.Save(SavePdfName, pdfSaveOptions);
+                // This log replaces the previous one on each Aspose run.
+                string outputFile = Path.Combine(Path.GetDirectoryName(SavePdfName), "告警日志_WORD转PDF.log");
+                if (File.Exists(outputFile))
+                {
+                    File.Delete(outputFile);
+                }
+                foreach (WarningInfo warning in warningCallBack.Warnings)
+                {
+                    StringBuilder stringBuilder = new StringBuilder();
+                    stringBuilder.Append("[" + GetNowDateTime() + "]:\t\t");
+                    stringBuilder.Append("[告警文件：" + OutPutDocx + "]");
+                    stringBuilder.AppendLine(string.Empty);
+                    stringBuilder.AppendLine(string.Empty);
+                    stringBuilder.AppendLine($"[告警类型：{warning.WarningType}]");
+                    stringBuilder.AppendLine(string.Empty);
+                    stringBuilder.AppendLine("[告警内容：" + warning.Description + "]");
+                    using StreamWriter streamWriter = File.AppendText(outputFile);
+                    streamWriter.WriteLine(stringBuilder.ToString());
+                }
+                warningCallBack.Warnings.Clear();
+            }
+            else
+            {
+                Word.Application application = new Word.Application();
+                Word.Documents documents = application.Documents;
+                object openFileName = documentFileName;
+                object openPassword = DocumentPassword;
+                object missing = Type.Missing;
+                Word.Document document = documents.Open(ref openFileName, ref missing, ref missing, ref missing, ref openPassword, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+                // From and To (1, 1) only matter for page ranges; with wdExportAllDocument the
+                // whole document is exported. The trailing flags skip document properties, keep
+                // IRM, build bookmarks from Word bookmarks, add structure tags, bitmap missing
+                // fonts and skip PDF/A.
+                object fixedFormatExtClass = Type.Missing;
+                ((Word._Document)document).ExportAsFixedFormat(SavePdfName, Word.WdExportFormat.wdExportFormatPDF, false, Word.WdExportOptimizeFor.wdExportOptimizeForPrint, Word.WdExportRange.wdExportAllDocument, 1, 1, Word.WdExportItem.wdExportDocumentContent, false, true, Word.WdExportCreateBookmarks.wdExportCreateWordBookmarks, true, true, false, ref fixedFormatExtClass);
+                object saveChanges = Type.Missing;
+                object originalFormat = Type.Missing;
+                object routeDocument = Type.Missing;
+                ((Word._Document)document).Close(ref saveChanges, ref originalFormat, ref routeDocument);
+                ((Word._Application)application).Quit(ref saveChanges, ref originalFormat, ref routeDocument);
+                Marshal.ReleaseComObject(document);
+            }
+        }
+
+        /// <summary>
+        /// Returns as soon as the download starts. WebClient raises its events on the caller's
+        /// synchronization context, so calling from the UI thread lets the handlers update the
+        /// controls.
+        /// </summary>
+        public static void DownloadFile(string FileUrl, string SavedFileName, ProgressBar DownloadProgressBar, Label DownloadStatusLabel)
+        {
+            DownloadProgressBar.Maximum = 100;
+            WebClient webClient = new WebClient();
+            Uri address = new Uri(FileUrl);
+            webClient.DownloadFileAsync(address, SavedFileName);
+            webClient.DownloadProgressChanged += delegate (object download_sender, DownloadProgressChangedEventArgs download_event)
+                {
+                    int progressPercentage = download_event.ProgressPercentage;
+                    DownloadProgressBar.Value = progressPercentage;
+                    DownloadStatusLabel.Text = $"下载进度：{progressPercentage}%";
+                };
+            webClient.DownloadFileCompleted += delegate (object download_sender, AsyncCompletedEventArgs download_event)
+                {
+                    if (download_event.Error != null)
+                    {
+                        MessageBox.Show("下载失败：" + download_event.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
+                    else
+                    {
+                        DownloadStatusLabel.Text = "下载完毕，文件名称为：" + SavedFileName;
+                        MessageBox.Show("下载完毕，文件在软件同目录下：" + SavedFileName, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                    // Progress bar and label are reset after both success and failure.
+                    DownloadProgressBar.Value = 0;
+                    DownloadStatusLabel.Text = "下载进度：0%";
+                };
+        }
+
+        /// <summary>
+        /// Any failure, a bad URL included, returns an empty string, the same as an empty response.
+        /// </summary>
+        public static string DownloadString(string Url)
+        {
+            try
+            {
+                using WebClient webClient = new WebClient();
+                webClient.Encoding = Encoding.UTF8;
+                return webClient.DownloadString(new Uri(Url));
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Returns the number of rows affected and the open connection, which the caller closes.
+        /// </summary>
+        public static (int, OleDbConnection) ExecuteAccessSql(string DataBaseFile, string ExecuteSqlString)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            int item = new OleDbCommand(ExecuteSqlString, accessConnection).ExecuteNonQuery();
+            return (item: item, item2: accessConnection);
+        }
+
+        private static (int, OleDbConnection) ExecuteAccessSqlWithParameters(string DataBaseFile, string ExecuteSqlString, params object[] QueryParameters)
+        {
+            OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
+            accessConnection.Open();
+            OleDbCommand oleDbCommand = new OleDbCommand(ExecuteSqlString, accessConnection);
+            AddAccessParameters(oleDbCommand, QueryParameters);
+            int item = oleDbCommand.ExecuteNonQuery();
+            return (item: item, item2: accessConnection);
+        }
+
+        /// <summary>
+        /// Appends the check character to the 6 + 8 + 3 digits. The first 17 characters must all be
+        /// digits: fewer throws, and any extra characters stay in place before the appended check
+        /// character.
+        /// </summary>
+        public static string GenChinaCard(string card_pac_code, string card_birthday, string card_end_code)
+        {
+            string text = card_pac_code + card_birthday + card_end_code;
+            int num = int.Parse(text[0].ToString());
+            int num2 = int.Parse(text[1].ToString());
+            int num3 = int.Parse(text[2].ToString());
+            int num4 = int.Parse(text[3].ToString());
+            int num5 = int.Parse(text[4].ToString());
+            int num6 = int.Parse(text[5].ToString());
+            int num7 = int.Parse(text[6].ToString());
+            int num8 = int.Parse(text[7].ToString());
+            int num9 = int.Parse(text[8].ToString());
+            int num10 = int.Parse(text[9].ToString());
+            int num11 = int.Parse(text[10].ToString());
+            int num12 = int.Parse(text[11].ToString());
+            int num13 = int.Parse(text[12].ToString());
+            int num14 = int.Parse(text[13].ToString());
+            int num15 = int.Parse(text[14].ToString());
+            int num16 = int.Parse(text[15].ToString());
+            int num17 = int.Parse(text[16].ToString());
+            // Weights are 7 9 10 5 8 4 2 1 6 3 7 9 10 5 8 4 2, and the sum mod 11 maps to 1 0 X 9
+            // 8 7 6 5 4 3 2. ValidateChinaCard uses the same table, so both must change together.
+            // "00000000000000001" sums to 2, which gives X.
+            switch ((num * 7 + num2 * 9 + num3 * 10 + num4 * 5 + num5 * 8 + num6 * 4 + num7 * 2 + num8 + 6 * num9 + 3 * num10 + 7 * num11 + 9 * num12 + 10 * num13 + 5 * num14 + 8 * num15 + 4 * num16 + 2 * num17) % 11)
+            {
+                case 0:
+                    text += "1";
+                    break;
+                case 1:
+                    text += "0";
+                    break;
+                case 2:
+                    text += "X";
+                    break;
+                case 3:
+                    text += "9";
+                    break;
+                case 4:
+                    text += "8";
+                    break;
+                case 5:
+                    text += "7";
+                    break;
+                case 6:
+                    text += "6";
+                    break;
+                case 7:
+                    text += "5";
+                    break;
+                case 8:
+                    text += "4";
+                    break;
+                case 9:
+                    text += "3";
+                    break;
+                case 10:
+                    text += "2";
+                    break;
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Copies are named "&lt;name&gt; - &lt;ReNameStr&gt; (&lt;n&gt;)&lt;ext&gt;", numbered
+        /// after the highest n already in OutPutPath. With (002) present, GenNumber 3 and
+        /// PrefixNumberCount "3" write (003), (004) and (005). An empty PrefixNumberCount gives
+        /// unpadded numbers. An empty or missing source returns without copying.
+        /// </summary>
+        public static void GenCopySameFile(string SourceFile, int GenNumber, Label StatusLabel, string ReNameStr, string PrefixNumberCount, string OutPutPath)
+        {
+            if (!(SourceFile != string.Empty) || !File.Exists(SourceFile))
+            {
+                return;
+            }
+            string SourceFileName = Path.GetFileNameWithoutExtension(SourceFile);
+            string extension = Path.GetExtension(SourceFile);
+
+            string[] existingSimilarFiles = new DirectoryInfo(OutPutPath).GetFiles("*", SearchOption.TopDirectoryOnly).Select(file => file.Name).Where((string file) => file.StartsWith(SourceFileName + " - " + ReNameStr)).ToArray();
+
+            Dictionary<string, int> existingNumbers = new Dictionary<string, int>();
+
+            foreach (string file in existingSimilarFiles)
+            {
+                string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(file);
+                if (fileNameWithoutExtension.StartsWith(SourceFileName + " - " + ReNameStr + " ("))
+                {
+                    int startIndex = fileNameWithoutExtension.LastIndexOf('(') + 1;
+                    int endIndex = fileNameWithoutExtension.LastIndexOf(')');
+                    // Names whose parentheses do not hold an integer are ignored.
+                    if (startIndex >= 0 && endIndex >= 0 && int.TryParse(fileNameWithoutExtension.Substring(startIndex, endIndex - startIndex), out int number))
+                    {
+                        existingNumbers[file] = number;
+                    }
+                }
+            }
+
+            int maxExistingNumber = 0;
+            if (existingNumbers.Count > 0)
+            {
+                maxExistingNumber = existingNumbers.Values.Max();
+            }
+
+            for (int i = 1; i <= GenNumber; i++)
+            {
+                string newFileName = SourceFileName + " - " + ReNameStr + " (" + (maxExistingNumber + i).ToString("D" + PrefixNumberCount) + ")" + extension;
+                string newFilePath = Path.Combine(OutPutPath, newFileName);
+
+                // File.Copy does not overwrite, so an existing name throws.
+                File.Copy(SourceFile, newFilePath);
+
+                StatusLabel.Text = $"目录内共有{maxExistingNumber + i}个该文件";
+            }
+        }
+
+        /// <summary>
+        /// Only "barcode_preview" returns a PNG in the stream, and the stream is left positioned at
+        /// its end, so the reader must rewind it. "barcode_mutil_save" writes a BMP to
+        /// savedFileName and returns an empty stream. Type indices outside 0-4 leave the generator
+        /// null, and the next line throws.
+        /// </summary>
+        public static MemoryStream GenerateBarCode(int barcodeTypeIndex, AutoSizeMode barcodeAutoSizeMode, float barcodeDmiValue, float barcodeRotateValue, float barcodeImageWidth, float barcodeImageHeight, float barcodeDpi, string barcodeTextContent, CodeLocation barcodeTextLocation, TextAlignment barcodeTextAlign, float barcodeTextSpace, int barcodePaddingSize, float barcodeTextFontSize, string useState, string savedFileName, string barcodeCaptionContent, int barcodeCaptionLocationIndex, float barcodeCaptionFontSize, int barcodeGenTypeIndex)
+        {
+            BarcodeGenerator barcodeGenerator = null;
+            MemoryStream stream = new MemoryStream();
+            switch (barcodeTypeIndex)
+            {
+                case 0:
+                    barcodeGenerator = new BarcodeGenerator(EncodeTypes.QR);
+                    break;
+                case 1:
+                    barcodeGenerator = new BarcodeGenerator(EncodeTypes.DataMatrix);
+                    break;
+                case 2:
+                    barcodeGenerator = new BarcodeGenerator(EncodeTypes.Pdf417);
+                    barcodeGenerator.Parameters.Barcode.Pdf417.Rows = 6;
+                    break;
+                case 3:
+                    barcodeGenerator = new BarcodeGenerator(EncodeTypes.Aztec);
+                    break;
+                case 4:
+                    barcodeGenerator = new BarcodeGenerator(EncodeTypes.HanXin);
+                    break;
+            }
+            // The QR settings are applied for every type. ECI with UTF-8 declares the text
+            // encoding inside the QR symbol.
+            barcodeGenerator.Parameters.Barcode.QR.QrEncodeMode = QREncodeMode.ECI;
+            barcodeGenerator.Parameters.Barcode.QR.QrECIEncoding = ECIEncodings.UTF8;
+            barcodeGenerator.CodeText = barcodeTextContent;
+            barcodeGenerator.Parameters.AutoSizeMode = barcodeAutoSizeMode;
+            barcodeGenerator.Parameters.Barcode.XDimension.Pixels = barcodeDmiValue;
+            barcodeGenerator.Parameters.RotationAngle = barcodeRotateValue;
+            barcodeGenerator.Parameters.Resolution = barcodeDpi;
+            barcodeGenerator.Parameters.Barcode.Padding.Left.Pixels = barcodePaddingSize;
+            barcodeGenerator.Parameters.Barcode.Padding.Top.Pixels = barcodePaddingSize;
+            barcodeGenerator.Parameters.Barcode.Padding.Right.Pixels = barcodePaddingSize;
+            barcodeGenerator.Parameters.Barcode.Padding.Bottom.Pixels = barcodePaddingSize;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.Location = barcodeTextLocation;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.Alignment = barcodeTextAlign;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.Space.Pixels = barcodeTextSpace;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.NoWrap = false;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.FontMode = FontMode.Manual;
+            barcodeGenerator.Parameters.Barcode.CodeTextParameters.Font.Size.Point = barcodeTextFontSize;
+            barcodeGenerator.Parameters.CaptionAbove.Font.Size.Point = barcodeCaptionFontSize;
+            barcodeGenerator.Parameters.CaptionBelow.Font.Size.Point = barcodeCaptionFontSize;
+            barcodeGenerator.Parameters.CaptionAbove.NoWrap = false;
+            barcodeGenerator.Parameters.CaptionBelow.NoWrap = false;
+            barcodeGenerator.Parameters.CaptionAbove.Alignment = TextAlignment.Center;
+            barcodeGenerator.Parameters.CaptionBelow.Alignment = TextAlignment.Center;
+            // Explicit width and height apply only in Interpolation mode.
+            if (barcodeAutoSizeMode == AutoSizeMode.Interpolation)
+            {
+                barcodeGenerator.Parameters.ImageWidth.Pixels = barcodeImageWidth;
+                barcodeGenerator.Parameters.ImageHeight.Pixels = barcodeImageHeight;
+            }
+            // An empty caption leaves both captions untouched. Index 0 hides both, 1 shows the
+            // caption above, 2 shows it below.
+            if (barcodeCaptionContent != string.Empty)
+            {
+                switch (barcodeCaptionLocationIndex)
+                {
+                    case 0:
+                        barcodeGenerator.Parameters.CaptionBelow.Visible = false;
+                        barcodeGenerator.Parameters.CaptionAbove.Visible = false;
+                        break;
+                    case 1:
+                        barcodeGenerator.Parameters.CaptionAbove.Visible = true;
+                        barcodeGenerator.Parameters.CaptionAbove.Text = barcodeCaptionContent;
+                        break;
+                    case 2:
+                        barcodeGenerator.Parameters.CaptionBelow.Visible = true;
+                        barcodeGenerator.Parameters.CaptionBelow.Text = barcodeCaptionContent;
+                        break;
+                }
+            }
+            switch (useState)
+            {
+                case "barcode_preview":
+                    barcodeGenerator.Save(stream, BarCodeImageFormat.Png);
+                    break;
+                case "barcode_mutil_save":
+                    barcodeGenerator.Save(savedFileName, BarCodeImageFormat.Bmp);
+                    break;
+            }
+            return stream;
+        }
+
+        /// <summary>
+        /// Fills a vote report template. %Report_Title%, %Report_Start%, %Report_End% and
+        /// %Report_Date% are replaced. The table is placed at the fifth body paragraph (index 4),
+        /// so the template needs at least five paragraphs.
+        /// </summary>
+        public static void GenerateVoteReportDocx(Stream DocumentStream, string Report_Title, string Report_Start_Text, string Report_Table_Name_Desc, string Report_Table_Agree_Desc, string Report_Table_UnAgree_Desc, string Report_Table_Abdon_Desc, string Report_End_Text, string Report_GenDate_Text, string[] Report_FillNames, string SavedFileName, bool Report_Random_VoteCounts, double Report_Table_Height, int Report_Table_FontSize, bool Report_Footer_Keep, bool Report_NumberIndex_Keep, bool Report_Need_Another_Table)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(DocumentStream);
+            DocumentBuilder documentBuilder = new DocumentBuilder(document);
+            List<string> list = new List<string>();
+            list.Add("序号");
+            list.Add(Report_Table_Name_Desc);
+            list.Add(Report_Table_Agree_Desc);
+            list.Add(Report_Table_UnAgree_Desc);
+            list.Add(Report_Table_Abdon_Desc);
+            List<string> list2 = new List<string>();
+            list2.Add("序号");
+            list2.Add("另选人姓名");
+            list2.Add(Report_Table_Agree_Desc);
+            document.Range.Replace("%Report_Title%", Report_Title);
+            document.Range.Replace("%Report_Start%", Report_Start_Text);
+            document.Range.Replace("%Report_End%", Report_End_Text);
+            document.Range.Replace("%Report_Date%", Report_GenDate_Text);
+            documentBuilder.MoveToParagraph(4, 0);
+            Table table = documentBuilder.StartTable();
+            // Without the index column, the first header entry is dropped from both tables.
+            if (!Report_NumberIndex_Keep)
+            {
+                list.RemoveAt(0);
+                list2.RemoveAt(0);
+            }
+            foreach (string item in list)
+            {
+                documentBuilder.InsertCell();
+                table.RelativeHorizontalAlignment = Aspose.Words.Drawing.HorizontalAlignment.Center;
+                table.TextWrapping = TextWrapping.None;
+                table.AllowAutoFit = false;
+                // Row height is fixed at Report_Table_Height times 28.4 points: 0.8 gives 22.72
+                // pt.
+                documentBuilder.RowFormat.Height = Report_Table_Height * 28.4;
+                documentBuilder.RowFormat.HeightRule = HeightRule.Exactly;
+                // Header rows repeat on every page. DocumentBuilder formatting carries over to
+                // later cells, so the data rows set HeadingFormat and shading back explicitly.
+                documentBuilder.RowFormat.HeadingFormat = true;
+                documentBuilder.ParagraphFormat.Alignment = ParagraphAlignment.Center;
+                documentBuilder.CellFormat.VerticalAlignment = CellVerticalAlignment.Center;
+                documentBuilder.CellFormat.Shading.BackgroundPatternColor = Color.LightYellow;
+                documentBuilder.CellFormat.WrapText = false;
+                documentBuilder.Font.Size = Report_Table_FontSize;
+                documentBuilder.Font.Name = "SimSun";
+                documentBuilder.Write(item);
+            }
+            documentBuilder.EndRow();
+            int num = 1;
+            Random random = new Random();
+            string[] report_FillNames = Report_FillNames;
+            foreach (string text in report_FillNames)
+            {
+                // Empty names create no row and use up no number.
+                if (!(text != string.Empty))
+                {
+                    continue;
+                }
+                documentBuilder.InsertCell();
+                documentBuilder.RowFormat.HeadingFormat = false;
+                documentBuilder.CellFormat.Shading.BackgroundPatternColor = Color.White;
+                documentBuilder.Font.Name = "SimSun";
+                if (Report_NumberIndex_Keep)
+                {
+                    documentBuilder.Write(num.ToString());
+                }
+                else
+                {
+                    documentBuilder.Write(text);
+                }
+                for (int j = 1; j < list.Count; j++)
+                {
+                    documentBuilder.InsertCell();
+                    if (j == 1 && Report_NumberIndex_Keep)
+                    {
+                        documentBuilder.Write(text);
+                    }
+                    else if (Report_Random_VoteCounts)
+                    {
+                        // Random counts run from the row number up to ten times it, exclusive: row
+                        // 1 gets 1-9, row 3 gets 3-29.
+                        int num2 = random.Next(num, num * 10);
+                        documentBuilder.Write(num2.ToString());
+                    }
+                    else
+                    {
+                        documentBuilder.Write("0");
+                    }
+                }
+                documentBuilder.EndRow();
+                num++;
+            }
+            documentBuilder.EndTable();
+            if (Report_Need_Another_Table)
+            {
+                documentBuilder.InsertParagraph();
+                documentBuilder.ParagraphFormat.FirstLineIndent = 15.0;
+                documentBuilder.ParagraphFormat.SpaceBeforeAuto = true;
+                documentBuilder.ParagraphFormat.SpaceAfter = 6.0;
+                documentBuilder.Font.Size = 16.0;
+                documentBuilder.Font.Name = "FangSong_GB2312";
+                documentBuilder.Write("另选人得票情况如下：");
+                Table table2 = documentBuilder.StartTable();
+                foreach (string item2 in list2)
+                {
+                    documentBuilder.InsertCell();
+                    table2.RelativeHorizontalAlignment = Aspose.Words.Drawing.HorizontalAlignment.Center;
+                    table2.TextWrapping = TextWrapping.None;
+                    table2.AllowAutoFit = false;
+                    documentBuilder.ParagraphFormat.SpaceAfter = 0.0;
+                    documentBuilder.RowFormat.Height = Report_Table_Height * 28.4;
+                    documentBuilder.RowFormat.HeightRule = HeightRule.Exactly;
+                    documentBuilder.RowFormat.HeadingFormat = true;
+                    documentBuilder.ParagraphFormat.FirstLineIndent = 0.0;
+                    documentBuilder.ParagraphFormat.Alignment = ParagraphAlignment.Center;
+                    documentBuilder.CellFormat.VerticalAlignment = CellVerticalAlignment.Center;
+                    documentBuilder.CellFormat.Shading.BackgroundPatternColor = Color.LightYellow;
+                    documentBuilder.CellFormat.WrapText = false;
+                    documentBuilder.Font.Size = Report_Table_FontSize;
+                    documentBuilder.Font.Name = "SimSun";
+                    documentBuilder.Write(item2);
+                }
+                documentBuilder.EndRow();
+                // The second table always gets three blank rows for write-in candidates.
+                for (int k = 0; k < 3; k++)
+                {
+                    documentBuilder.InsertCell();
+                    documentBuilder.RowFormat.HeadingFormat = false;
+                    documentBuilder.CellFormat.Shading.BackgroundPatternColor = Color.White;
+                    documentBuilder.Font.Name = "SimSun";
+                    if (Report_NumberIndex_Keep)
+                    {
+                        documentBuilder.Write((k + 1).ToString());
+                    }
+                    else
+                    {
+                        documentBuilder.Write(string.Empty);
+                    }
+                    for (int l = 1; l < list2.Count; l++)
+                    {
+                        documentBuilder.InsertCell();
+                        if (l == 1 && Report_NumberIndex_Keep)
+                        {
+                            documentBuilder.Write(string.Empty);
+                        }
+                    }
+                    documentBuilder.EndRow();
+                }
+                documentBuilder.EndTable();
+            }
+            // Footer removal applies to every section.
+            if (!Report_Footer_Keep)
+            {
+                foreach (Section section in document.Sections)
+                {
+                    section.HeadersFooters[HeaderFooterType.FooterEven]?.Remove();
+                    section.HeadersFooters[HeaderFooterType.FooterPrimary]?.Remove();
+                    section.HeadersFooters[HeaderFooterType.FooterFirst]?.Remove();
+                }
+            }
+            document.Save(SavedFileName, SaveFormat.Docx);
+        }
+
+        /// <summary>
+        /// The year is drawn from 1900 up to last year because the upper bound is exclusive, or up
+        /// to 19 years back when only_gen_18_year is set. The day is valid for the month, leap
+        /// years included. Output is yyyyMMdd, the eight digits GenChinaCard expects in the middle.
+        /// </summary>
+        public static string GenRandomBirthday(Random random_obj, bool only_gen_18_year)
+        {
+            int num = random_obj.Next(1900, DateTime.Now.Year);
+            if (only_gen_18_year)
+            {
+                num = random_obj.Next(1900, DateTime.Now.Year - 18);
+            }
+            int month = random_obj.Next(1, 13);
+            int day = random_obj.Next(1, DateTime.DaysInMonth(num, month) + 1);
+            DateTime dateTime = new DateTime(num, month, day);
+            return dateTime.ToString("yyyyMMdd");
+        }
+
+        public static string GenRandomIndex(Random random_obj)
+        {
+            // 001 to 999, always three digits.
+            return random_obj.Next(1, 1000).ToString("D3");
+        }
+
+        /// <summary>
+        /// Gives two or three characters: a surname, two spaces and one given character, or a
+        /// surname followed by two consecutive given characters from the list.
+        /// </summary>
+        public static string GenRandomName(Random random_obj_first, Random random_obj_name)
+        {
+            string[] array = GetEmbedResourceObj("chinse_first", "").ToString().Split(new char[1] { '\r' });
+            string[] array2 = GetEmbedResourceObj("chinese_han", "").ToString().Split(new char[1] { '\r' });
+            string result = string.Empty;
+            int index = random_obj_first.Next(0, array.Length);
+            // The upper bound is one short so num + 1 is always a valid index.
+            int num = random_obj_name.Next(0, array2.Length - 1);
+            int num2 = random_obj_name.Next(2, 4);
+            string text = array[index];
+            string text2 = array2[num];
+            string text3 = array2[num + 1];
+            if (num2 == 2)
+            {
+                result = text + "  " + text2;
+            }
+            else
+            {
+                result = text + text2 + text3;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns the EnableLUA value as text; throws when the value is absent.
+        /// </summary>
+        public static string GetAdministratorBehavior()
+        {
+            object registryValue = GetRegistryValue(RegistryHive.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System", "EnableLUA");
+            return registryValue.ToString();
+        }
+
+        /// <summary>
+        /// Finds the adapter by exact description. Returns the IPv4 addresses, masks, gateways, two
+        /// DNS servers, the MAC as AA-BB-CC-DD-EE-FF, and the DHCP flag; "未获取到" stands in for
+        /// anything missing.
+        /// </summary>
+        public static (List<string>, List<string>, List<string>, string, string, string, bool) GetCard_Information(string NetworkCardName)
+        {
+            List<string> list = new List<string>();
+            List<string> list2 = new List<string>();
+            List<string> list3 = new List<string>();
+            List<string> list4 = new List<string>();
+            string item = string.Empty;
+            string item2 = string.Empty;
+            string macAddress = string.Empty;
+            bool enabled = false;
+            NetworkInterface networkInterface = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault((NetworkInterface n) => string.Compare(n.Description, NetworkCardName, StringComparison.Ordinal) == 0);
+            if (networkInterface != null && networkInterface != null)
+            {
+                foreach (UnicastIPAddressInformation unicastAddress in networkInterface.GetIPProperties().UnicastAddresses)
+                {
+                    if (unicastAddress.Address.AddressFamily == AddressFamily.InterNetwork)
+                    {
+                        list.Add(unicastAddress.Address.ToString());
+                        list2.Add(unicastAddress.IPv4Mask.ToString());
+                        foreach (GatewayIPAddressInformation gatewayAddress in networkInterface.GetIPProperties().GatewayAddresses)
+                        {
+                            if (gatewayAddress.Address.AddressFamily == AddressFamily.InterNetwork)
+                            {
+                                list3.Add(gatewayAddress.Address.ToString());
+                            }
+                        }
+                    }
+                }
+                IPInterfaceProperties iPProperties = networkInterface.GetIPProperties();
+                IPAddressCollection dnsAddresses = iPProperties.DnsAddresses;
+                enabled = iPProperties.GetIPv4Properties().IsDhcpEnabled;
+                foreach (IPAddress item3 in dnsAddresses)
+                {
+                    if (item3.AddressFamily == AddressFamily.InterNetwork)
+                    {
+                        list4.Add(item3.ToString());
+                    }
+                }
+                // Only the first two IPv4 DNS servers are kept.
+                item = ((list4.Count > 0) ? list4[0] : "未获取到");
+                item2 = ((list4.Count > 1) ? list4[1] : "未获取到");
+                macAddress = BitConverter.ToString(networkInterface.GetPhysicalAddress().GetAddressBytes());
+                return (item: list, item2: list2, item3: list3, item4: item, item5: item2, item6: macAddress, item7: enabled);
+            }
+            return (item: new List<string> { "未获取到" }, item2: new List<string> { "未获取到" }, item3: new List<string> { "未获取到" }, item4: "未获取到", item5: "未获取到", item6: "未获取到", item7: false);
+        }
+
+        /// <summary>
+        /// Counts pages for Word and PDF, worksheets for Excel, and slides for .ppt. Other
+        /// extensions, .pptx included, give "0".
+        /// </summary>
+        public static string GetDocumentPages(string FileName)
+        {
+            string extension = Path.GetExtension(FileName);
+            int num = 0;
+            switch (extension)
+            {
+                case ".doc":
+                    num = new Aspose.Words.Document(FileName).PageCount;
+                    break;
+                case ".docx":
+                    num = new Aspose.Words.Document(FileName).PageCount;
+                    break;
+                case ".wps":
+                    num = new Aspose.Words.Document(FileName).PageCount;
+                    break;
+                case ".xls":
+                    num = new Workbook(FileName).Worksheets.Count;
+                    break;
+                case ".xlsx":
+                    num = new Workbook(FileName).Worksheets.Count;
+                    break;
+                case ".pdf":
+                    num = new Aspose.Pdf.Document(FileName).Pages.Count;
+                    break;
+                case ".ppt":
+                    num = new Presentation(FileName).Slides.Count;
+                    break;
+            }
+            return num.ToString();
+        }
+
+        /// <summary>
+        /// Looks up DocumentTools.Properties.Resources, or a nested resource set when a subfolder
+        /// is given. Returns null when the name is not there.
+        /// </summary>
+        public static object GetEmbedResourceObj(string ResourceName, string ResouceSubFolder = "")
+        {
+            Assembly executingAssembly = Assembly.GetExecutingAssembly();
+            string text = "DocumentTools.Properties.Resources";
+            if (!string.IsNullOrEmpty(ResouceSubFolder))
+            {
+                text = text + "." + ResouceSubFolder;
+            }
+            ResourceManager resourceManager = new ResourceManager(text, executingAssembly);
+            return resourceManager.GetObject(ResourceName);
+        }
+
+        public static DataTable GetExamInfo(string DataBaseFile)
+        {
+            DataTable dataTable = new DataTable();
+            string querySqlString = "SELECT Report_Ess.ReportID AS 报表ID, Report_Ess.ReportName AS 报表名称,Exam_EssInfo.ExamID AS 考评表ID,Exam_EssInfo.ExamName AS 所属考评表 FROM Report_Ess INNER JOIN Exam_EssInfo ON Report_Ess.ExamID = Exam_EssInfo.ExamID";
+            (OleDbDataAdapter item, OleDbConnection item2) = GetAccessDataAdapter(DataBaseFile, querySqlString);
+            using (item)
+            {
+                item.Fill(dataTable);
+                item2.Close();
+                return dataTable;
+            }
+        }
+
+        public static DataTable GetExamBaseInfo(string DataBaseFile)
+        {
+            DataTable dataTable = new DataTable();
+            string querySqlString = "SELECT Exam_EssInfo.ExamId AS 考评表ID,Exam_EssInfo.ExamName AS 考评表名称,Exam_EssInfo.TypeMode AS 排版类型 FROM Exam_EssInfo";
+            (OleDbDataAdapter item, OleDbConnection item2) = GetAccessDataAdapter(DataBaseFile, querySqlString);
+            item.Fill(dataTable);
+            item2.Close();
+            return dataTable;
+        }
+
+        /// <summary>
+        /// An empty table makes MAX return DBNull, whose text is empty, so 0 comes back.
+        /// LimitQueryString is appended after the table name and must be a complete clause such as
+        /// "WHERE ExamId=3".
+        /// </summary>
+        public static int GetAccessFieldMaxValue(string DataBaseFile, string FieldName, string TableName, string LimitQueryString = "")
+        {
+            string text = "SELECT MAX(" + FieldName + ") FROM " + TableName + " ";
+            if (!string.IsNullOrEmpty(LimitQueryString))
+            {
+                text += LimitQueryString;
+            }
+            (object item, OleDbConnection item2) = GetAccessDataByOne(DataBaseFile, text);
+            object obj = item;
+            item2.Close();
+            if (!string.IsNullOrEmpty(obj.ToString()))
+            {
+                return int.Parse(obj.ToString());
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The new id is the current maximum plus one. An empty table gives max 0, finds no row,
+        /// and yields id 1.
+        /// </summary>
+        public static int InsertExamEssInfo(string DataBaseFile, string ExamTableName, string ExamTypeMode)
+        {
+            string text = "Exam_EssInfo";
+            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamId", text);
+            string text2 = $"SELECT ExamId FROM {text} WHERE ExamID={accessFieldMaxValue}";
+            (object item, OleDbConnection item2) = GetAccessDataByOne(DataBaseFile, text2);
+            object obj = item;
+            OleDbConnection connection = item2;
+            if (obj != null && int.Parse(obj.ToString()) >= 0)
+            {
+                accessFieldMaxValue++;
+            }
+            else if (obj == null)
+            {
+                accessFieldMaxValue++;
+            }
+            string executeSqlString = $"INSERT INTO {text} (ExamId,ExamName,TypeMode) Values (?,?,?)";
+            OleDbConnection item3 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, accessFieldMaxValue, ExamTableName, ExamTypeMode).Item2;
+            connection.Close();
+            item3.Close();
+            return accessFieldMaxValue;
+        }
+
+        /// <summary>
+        /// Adds the five default rules with RulerOrder 2 to 6.
+        /// </summary>
+        public static void InsertExamRuler(string DatabaseFile, int ExamId)
+        {
+            int num = 2;
+            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            dictionary.Add("单项不填规则", "自动当作弃权");
+            dictionary.Add("单项多填规则", "只记录最前被选项后再交给人工");
+            dictionary.Add("多项不填规则", "自动当作弃权");
+            dictionary.Add("全部无效规则", "无效票False");
+            dictionary.Add("全部弃权规则", "无效票False");
+            foreach (KeyValuePair<string, string> item in dictionary)
+            {
+                string executeSqlString = $"INSERT INTO Exam_Ruler (ExamId,RulerKind,RulerPara,RulerOrder) VALUES ('{ExamId}','{item.Key}','{item.Value}','{num++}')";
+                ExecuteAccessSql(DatabaseFile, executeSqlString).Item2.Close();
+            }
+        }
+
+        /// <summary>
+        /// Gives an exam the id ChangeTableIndex in all ten tables. If that id is free, the rows
+        /// simply move to it. If it is taken, the two ids are swapped through max + 1. With origin
+        /// 2, target 5 and max 7, rows go 5→8, then 2→5, then 8→2. Returns (true, -1) after a move
+        /// and (true, max + 1) after a swap.
+        /// </summary>
+        public static (bool, int) ChangeTableIndex(string DataBaseFile, string OrginTableIndex, string ChangeTableIndex, TextBox ChangeProgressTextBox)
+        {
+            bool item = false;
+            List<string> list = new List<string> { "Exam_BoolItem", "Exam_CharItem", "Exam_EssInfo", "Exam_People", "Exam_PeopleDes", "Exam_RaidInfo", "Exam_Ruler", "Exam_Score", "Exam_VerifyCode", "Report_Ess" };
+            string querySqlString = $"SELECT ExamName FROM {list[2]} WHERE ExamID={int.Parse(ChangeTableIndex)}";
+            (object item2, OleDbConnection item3) = GetAccessDataByOne(DataBaseFile, querySqlString);
+            object obj = item2;
+            OleDbConnection connection = item3;
+            int item4 = -1;
+            if (obj == null)
+            {
+                list.ForEach(delegate (string TempTableName)
+                {
+                    string executeSqlString = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, executeSqlString);
+                });
+                item = true;
+            }
+            else
+            {
+                // The temporary id comes from Exam_EssInfo alone, so it must also be higher than
+                // every ExamID in the other nine tables.
+                int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamID", list[2]);
+                int TempUpdateMaxId = accessFieldMaxValue + 1;
+                ChangeProgressTextBox.BackColor = SystemColors.Control;
+                list.ForEach(delegate (string TempTableName)
+                {
+                    ChangeProgressTextBox.ForeColor = Color.Red;
+                    ChangeProgressTextBox.Text = "正在修改数据表<" + TempTableName + ">...";
+                    string executeSqlString = $"UPDATE {TempTableName} SET ExamID={TempUpdateMaxId} WHERE ExamID={int.Parse(ChangeTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, executeSqlString);
+                    string executeSqlString2 = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, executeSqlString2);
+                    string executeSqlString3 = $"UPDATE {TempTableName} SET ExamID={int.Parse(OrginTableIndex)} WHERE ExamID={TempUpdateMaxId}";
+                    ExecuteAccessSql(DataBaseFile, executeSqlString3);
+                    ChangeProgressTextBox.ForeColor = Color.ForestGreen;
+                    ChangeProgressTextBox.Text = "数据表<" + TempTableName + ">修改完毕";
+                });
+                ChangeProgressTextBox.Text = "执行完毕，等待操作中...";
+                item4 = ++accessFieldMaxValue;
+                item = true;
+            }
+            connection.Close();
+            return (item: item, item2: item4);
+        }
+
+        /// <summary>
+        /// Expected JSON shape: {item: {Type, Score, Selectors: {selector: {Type, ScorePer,
+        /// CalcAvg}}}}. The exam is looked up by name and, if missing, created with the default
+        /// rules.
+        /// </summary>
+        public static void InsertExamItemAndSelector(string DataBaseFile, string ExamTableName, string TableFlowClass, JObject ExamJsonInfo, TextBox ProgressTextBox, ProgressBar ProgressBarTip)
+        {
+            int num = -1;
+            string querySqlString = "SELECT ExamID FROM Exam_EssInfo WHERE ExamName=?";
+            (object item, OleDbConnection item2) = GetAccessDataByOneWithParameters(DataBaseFile, querySqlString, ExamTableName);
+            object obj = item;
+            OleDbConnection connection = item2;
+            if (obj != null)
+            {
+                num = int.Parse(obj.ToString());
+            }
+            else
+            {
+                num = InsertExamEssInfo(DataBaseFile, ExamTableName, TableFlowClass);
+                InsertExamRuler(DataBaseFile, num);
+            }
+            connection.Close();
+            // Item order continues after the exam's current highest ItemOrder.
+            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "itemorder", "Exam_BoolItem", $"WHERE ExamId={num}");
+            foreach (KeyValuePair<string, JToken> item3 in ExamJsonInfo)
+            {
+                string key = item3.Key;
+                JObject jObject = item3.Value as JObject;
+                string str = ExamJsonInfo[key]["Type"].Value<string>();
+                string str2 = ExamJsonInfo[key]["Score"].Value<string>();
+                JObject jObject2 = jObject["Selectors"] as JObject;
+                string executeSqlString = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
+                foreach (KeyValuePair<string, JToken> item4 in jObject2)
+                {
+                    string key2 = item4.Key;
+                    // "无效" and "弃权" get no Exam_BoolItem row and do not advance the order.
+                    if (key2 != "无效" && key2 != "弃权")
+                    {
+                        accessFieldMaxValue++;
+                    }
+                    JObject jObject3 = item4.Value as JObject;
+                    string str3 = jObject3["Type"].Value<string>();
+                    string str4 = jObject3["ScorePer"].Value<string>();
+                    bool flag = jObject3["CalcAvg"].Value<bool>();
+                    string executeSqlString2 = "INSERT INTO Exam_BoolItem (ExamId,AtKind,ItemName,SelName,ItemOrder) VALUES (?,'测评',?,?,?)";
+                    string executeSqlString3 = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
+                    string executeSqlString4 = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,'选项不计入得票率',?,?,'1')";
+                    // One progress step per selector; the bar is reset after each item.
+                    ProgressBarTip.PerformStep();
+                    ProgressTextBox.BackColor = SystemColors.Control;
+                    ProgressTextBox.ForeColor = Color.Red;
+                    ProgressTextBox.Text = "正在将<" + key2 + ">添加到<" + key + ">中...";
+                    if (key2 != "无效" && key2 != "弃权")
+                    {
+                        ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString2, num, key, key2, accessFieldMaxValue).Item2.Close();
+                    }
+                    // Selectors with CalcAvg false get an extra row marking them as excluded from
+                    // the vote rate.
+                    if (flag)
+                    {
+                        ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString3, num, str3, key, key2, str4).Item2.Close();
+                    }
+                    else
+                    {
+                        OleDbConnection item5 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString3, num, str3, key, key2, str4).Item2;
+                        OleDbConnection item6 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString4, num, key, key2).Item2;
+                        item5.Close();
+                        item6.Close();
+                    }
+                    ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, num, str, key, key, str2).Item2.Close();
+                }
+                ProgressTextBox.ForeColor = Color.ForestGreen;
+                ProgressTextBox.Text = "<" + key + ">添加完毕";
+                ProgressBarTip.Value = 0;
+            }
+            ProgressTextBox.Text = "执行完毕，等待操作中...";
+            ProgressBarTip.Value = 0;
+        }
+
+        /// <summary>
+        /// Excludes the "无效" selector. ExamId is inserted as an unquoted number, and the item name
+        /// is bound as a parameter.
+        /// </summary>
+        public static List<string> GetExamItems_Selectors(string DataBaseFile, string ExamId, string ExamText)
+        {
+            List<string> list = new List<string>();
+            // Access accepts double-quoted text literals, as in Kind = "选项".
+            string querySqlString = "SELECT SelName FROM Exam_Score WHERE ExamID = " + ExamId + " AND ItemName = ? AND Kind = \"选项\"";
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString, ExamText);
+            using (item)
+            {
+                while (item.Read())
+                {
+                    string text = item["SelName"].ToString();
+                    if (string.Compare(text, "无效", StringComparison.Ordinal) != 0)
+                    {
+                        list.Add(text);
+                    }
+                }
+                item2.Close();
+                return list;
+            }
+        }
+
+        public static List<string> GetExamItemsAndExamSelectors(string DataBaseFile, string ExamId)
+        {
+            List<string> list = new List<string>();
+            string querySqlString = "SELECT ItemName FROM Exam_Score WHERE ExamID = " + ExamId + " AND Kind = \"项目\"";
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
+            using (item)
+            {
+                while (item.Read())
+                {
+                    string item3 = item["ItemName"].ToString();
+                    list.Add(item3);
+                }
+                item2.Close();
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Adds one row per identity, then a total row with all names joined by "，", then a batch
+        /// row with the '|' list plus that total. Identities A and B give (合计, "A，B") and
+        /// (批量设置全部身份, "A|B|A，B"). With no identities, the total row is labelled "无测评身份".
+        /// </summary>
+        public static DataTable GetExamRaidInfo(string DataBaseFile, string ExamId)
+        {
+            DataTable dataTable = new DataTable();
+            dataTable.Columns.Add("RaidShow");
+            dataTable.Columns.Add("RaidValue");
+            List<string> list = new List<string>();
+            string querySqlString = "SELECT RaidName FROM Exam_RaidInfo WHERE ExamID = " + ExamId;
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
+            using (item)
+            {
+                while (item.Read())
+                {
+                    string item3 = item["RaidName"].ToString();
+                    dataTable.Rows.Add(new object[2] { item3, item3 });
+                    list.Add(item3);
+                }
+                string text = string.Join("，", list);
+                string item4 = "合计";
+                string text2 = string.Join("|", list) + "|" + text;
+                string item5 = "批量设置全部身份";
+                if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2))
+                {
+                    item4 = "无测评身份";
+                }
+                dataTable.Rows.Add(new object[2] { item4, text });
+                dataTable.Rows.Add(new object[2] { item5, text2 });
+                item2.Close();
+                return dataTable;
+            }
+        }
+
+        /// <summary>
+        /// Each count is the number of "，"-separated parts minus one, so "10，20，30，" gives 3. If
+        /// several rows match, the last one wins.
+        /// </summary>
+        public static (List<int>, List<int>) GetExamReportColumnsAndRows(string DataBaseFile, string ExamReportId)
+        {
+            int num = 0;
+            int num2 = 0;
+            string querySqlString = "SELECT ColWidthStr,RowHeightStr FROM Report_Ess WHERE ReportId=" + ExamReportId;
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (item.Read())
+            {
+                num = item["ColWidthStr"].ToString().Split(new char[1] { '，' }).Length - 1;
+                num2 = item["RowHeightStr"].ToString().Split(new char[1] { '，' }).Length - 1;
+            }
+            item2.Close();
+            return (item: Enumerable.Range(1, num).ToList(), item2: Enumerable.Range(1, num2).ToList());
+        }
+
+        public static string GetExcelInformation(string DocumentFileName)
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            using Workbook workbook = new Workbook(DocumentFileName);
+            stringBuilder.AppendLine("Excel文档作者：" + ((workbook.BuiltInDocumentProperties.Author == string.Empty) ? "无" : workbook.BuiltInDocumentProperties.Author));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("Excel文档提供者：" + ((workbook.BuiltInDocumentProperties.Company == string.Empty) ? "无" : workbook.BuiltInDocumentProperties.Company));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("Excel文档最后保存作者：" + ((workbook.BuiltInDocumentProperties.LastSavedBy == string.Empty) ? "无" : workbook.BuiltInDocumentProperties.LastSavedBy));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("Excel文档版本：" + workbook.BuiltInDocumentProperties.DocumentVersion);
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"Excel文档创建日期：{workbook.BuiltInDocumentProperties.CreatedTime}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"Excel文档最后保存：{workbook.BuiltInDocumentProperties.LastSavedTime}");
+            return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Binary units: 1536 gives "1.50 KB".
+        /// </summary>
+        public static string GetFileSizeDisplayString(long fileSizeBytes)
+        {
+            return fileSizeBytes switch
+            {
+                < 1024 => $"{fileSizeBytes} 字节",
+                < 1048576L => $"{(fileSizeBytes / 1024.0):F2} KB",
+                < 1073741824L => $"{(fileSizeBytes / 1048576.0):F2} MB",
+                _ => $"{(fileSizeBytes / 1073741824.0):F2} GB",
+            };
+        }
+
+        /// <summary>
+        /// A null or empty path returns an empty table with no columns.
+        /// </summary>
+        public static DataTable GetMss3VoteInfo(string DataBaseFile)
+        {
+            DataTable dataTable = new DataTable();
+            if (DataBaseFile != string.Empty && DataBaseFile != null)
+            {
+                string commandText = "SELECT VoteId AS 选票序号,VoteName AS 选票名称,Threshold AS 色差校准值,HxrScore AS 候选人填涂值（pixel）,LxrScore AS 另选人填涂值（pixel）,OutsideThreshold AS 纸张级别,SelName AS 选框类型 FROM Vote_EssInfo";
+                using OleDbConnection oleDbConnection = OpenAccessConnection(DataBaseFile);
+                oleDbConnection.Open();
+                using OleDbCommand selectCommand = new OleDbCommand(commandText, oleDbConnection);
+                using OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(selectCommand);
+                oleDbDataAdapter.Fill(dataTable);
+            }
+            return dataTable;
+        }
+
+        /// <summary>
+        /// OnlyShowNormal keeps only adapters whose NetConnectionStatus is 2. A missing Description
+        /// is listed with a placeholder.
+        /// </summary>
+        public static List<string> GetNetWorkCardList(bool OnlyShowNormal)
+        {
+            List<string> list = new List<string>();
+            string text = "SELECT * FROM Win32_NetworkAdapter";
+            if (OnlyShowNormal)
+            {
+                text += " WHERE NetConnectionStatus = 2";
+            }
+            using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(text);
+            using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
+            foreach (ManagementObject item in managementObjectCollection)
+            {
+                string item2 = item.GetPropertyValue("Description") as string ?? "无法加载网卡";
+                list.Add(item2);
+            }
+            return list;
+        }
+
+        public static string GetNowDateTime()
+        {
+            return DateTime.Now.ToString("yyyy年/MM月/dd日 HH:mm:ss");
+        }
+
+        public static string GetPdfVersion(string DocumentFileName)
+        {
+            using Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumentFileName);
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.AppendLine($"PDF文档版本：{document.Version}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF文档作者：" + (document.Info.Author ?? "无"));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF文档创建者：" + (document.Info.Creator ?? "无"));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF文档提供者：" + (document.Info.Producer ?? "无"));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF文档主题：" + (document.Info.Subject ?? "无"));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"PDF文档创建日期：{document.Info.CreationDate}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"PDF文档修改日期：{document.Info.ModDate}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF是否符合PDF/A标准：" + (document.IsPdfaCompliant ? "符合" : "不符合"));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PDF是否符合PDF/UA标准：" + (document.IsPdfUaCompliant ? "符合" : "不符合"));
+            return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Each file entry of the embedded zip is copied into its own MemoryStream, rewound to 0;
+        /// directories are skipped. The caller owns the streams.
+        /// </summary>
+        public static List<Stream> GetPersonCodeZipFileStream()
+        {
+            List<Stream> list = new List<Stream>();
+            using MemoryStream baseInputStream = new MemoryStream((byte[])GetEmbedResourceObj("PersonCode"));
+            using ZipInputStream zipInputStream = new ZipInputStream(baseInputStream);
+            ZipEntry nextEntry;
+            while ((nextEntry = zipInputStream.GetNextEntry()) != null)
+            {
+                if (nextEntry.IsFile)
+                {
+                    MemoryStream memoryStream = new MemoryStream();
+                    byte[] buffer = new byte[4096];
+                    int count;
+                    while ((count = zipInputStream.Read(buffer, 0, buffer.Length)) > 0)
+                    {
+                        memoryStream.Write(buffer, 0, count);
+                    }
+                    memoryStream.Position = 0L;
+                    list.Add(memoryStream);
+                }
+            }
+            return list;
+        }
+
+        public static string GetPPtInformation(string DocumentFileName)
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            using Presentation presentation = new Presentation(DocumentFileName);
+            stringBuilder.AppendLine("PPT文档作者：" + ((presentation.DocumentProperties.Author == string.Empty) ? "无" : presentation.DocumentProperties.Author));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PPT文档提供者：" + ((presentation.DocumentProperties.Company == string.Empty) ? "无" : presentation.DocumentProperties.Company));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PPT文档最后保存作者：" + ((presentation.DocumentProperties.LastSavedBy == string.Empty) ? "无" : presentation.DocumentProperties.LastSavedBy));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("PPT文档版本：" + presentation.DocumentProperties.AppVersion);
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"PPT文档创建日期：{presentation.DocumentProperties.CreatedTime}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"PPT文档最后保存：{presentation.DocumentProperties.LastSavedTime}");
+            return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Total and available physical memory are in binary GB; the third value is the process's
+        /// private bytes, unconverted.
+        /// </summary>
+        public static (double, double, double) GetProcessUsedMemory()
+        {
+            Microsoft.VisualBasic.Devices.ComputerInfo computerInfo = new Microsoft.VisualBasic.Devices.ComputerInfo();
+            double item = Byte2GB((long)computerInfo.TotalPhysicalMemory);
+            double item2 = Byte2GB((long)computerInfo.AvailablePhysicalMemory);
+            double item3 = System.Diagnostics.Process.GetCurrentProcess().PrivateMemorySize64;
+            return (item: item, item2: item2, item3: item3);
+        }
+
+        /// <summary>
+        /// Inserts the random text at a random position inside the machine name, never after its
+        /// last character, then cuts the result to 30 characters. "PC01" with "ab" inserted at 2
+        /// gives "PCab01".
+        /// </summary>
+        public static string GetRandomMatchName(int RandLength)
+        {
+            Random random = new Random();
+            string machineName = Environment.MachineName;
+            string randomString = GetRandomString(RandLength);
+            int startIndex = random.Next(machineName.Length);
+            string text = machineName.Insert(startIndex, randomString);
+            if (text.Length > 30)
+            {
+                text = text.Substring(0, 30);
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Distinct Kind, Raid or number-format values found for one item. Number-format codes 0-5
+        /// become labels; other codes are listed unchanged.
+        /// </summary>
+        public static List<string> GetReportItemInfoByExamName(string DataBaseFile, string ReportId, string ExamName, string InfoType)
+        {
+            List<string> list = new List<string>();
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            while (oleDbDataReader.Read())
+            {
+                string item2 = oleDbDataReader["Content"].ToString();
+                string reportContentText = GetReportContentText(VF_Report.ExamItemFormat_Regex, item2);
+                reportContentText = reportContentText.Replace("Item=", string.Empty);
+                switch (InfoType)
+                {
+                    case "Kind":
+                        {
+                            string text2 = GetReportContentText(VF_Report.KindFormat_Regex, item2).Replace("Kind=", string.Empty);
+                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) == 0 && !list.Contains(text2))
+                            {
+                                list.Add(text2);
+                            }
+                            break;
+                        }
+                    case "Raid":
+                        {
+                            string text = GetReportContentText(VF_Report.RaidFormat_Regex, item2).Replace("Raid=", string.Empty);
+                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) == 0 && !list.Contains(text))
+                            {
+                                list.Add(text);
+                            }
+                            break;
+                        }
+                    case "NumberPoint":
+                        {
+                            string reportContentText2 = GetReportContentText(VF_Report.NumberPoint_Regex, item2);
+                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) != 0)
+                            {
+                                break;
+                            }
+                            switch (reportContentText2)
+                            {
+                                case "0":
+                                    reportContentText2 = "不保留";
+                                    break;
+                                case "1":
+                                    reportContentText2 = "保留1位";
+                                    break;
+                                case "2":
+                                    reportContentText2 = "保留2位";
+                                    break;
+                                case "3":
+                                    reportContentText2 = "不保留并加百分号";
+                                    break;
+                                case "4":
+                                    reportContentText2 = "保留1位并加百分号";
+                                    break;
+                                case "5":
+                                    reportContentText2 = "保留2位并加百分号";
+                                    break;
+                            }
+                            if (!list.Contains(reportContentText2))
+                            {
+                                list.Add(reportContentText2);
+                            }
+                            break;
+                        }
+                }
+            }
+            item.Close();
+            return list;
+        }
+
+        /// <summary>
+        /// Distinct item names, sorted, with "所有项目" placed first after sorting;
+        /// ChangeExamReportContent matches that same text.
+        /// </summary>
+        public static List<string> GetReportItems(string DataBaseFile, string ReportId)
+        {
+            List<string> list = new List<string>();
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            while (oleDbDataReader.Read())
+            {
+                string input = oleDbDataReader["Content"].ToString();
+                string reportContentText = GetReportContentText(VF_Report.ExamItemFormat_Regex, input);
+                reportContentText = reportContentText.Replace("Item=", string.Empty);
+                if (!list.Contains(reportContentText) && reportContentText != string.Empty)
+                {
+                    list.Add(reportContentText);
+                }
+            }
+            item.Close();
+            list.Sort(new FileNameComparerInstance());
+            list.Insert(0, "所有项目");
+            return list;
+        }
+
+        /// <summary>
+        /// Lists shares that have a non-empty path.
+        /// </summary>
+        [Obsolete]
+        public static DataTable GetSharePaths()
+        {
+            DataTable dataTable = new DataTable();
+            dataTable.Columns.Add("DisplayValue");
+            dataTable.Columns.Add("RealValue");
+            using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Share");
+            foreach (var item3 in from ManagementObject share in managementObjectSearcher.Get()
+                                  select new { DisplayValue = share.GetPropertyValue("Name").ToString(), RealValue = share.GetPropertyValue("Path").ToString() }
+                into shareInfo
+                                  where shareInfo.RealValue != string.Empty
+                                  select shareInfo)
+            {
+                dataTable.Rows.Add(item3.DisplayValue, item3.RealValue);
+            }
+            return dataTable;
+        }
+
+        /// <summary>
+        /// Reports on the value RemoveShort writes: "已移除" when it points at imageres.dll, "未移除"
+        /// otherwise.
+        /// </summary>
+        public static string GetShortStatus()
+        {
+            object registryValue = GetRegistryValue(RegistryHive.LocalMachine, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Icons", "29");
+            if (registryValue != null && registryValue.ToString().Contains("imageres.dll"))
+            {
+                return "已移除";
+            }
+            return "未移除";
+        }
+
+        public static List<string> GetUnitExamComputerName(string DataBaseFile)
+        {
+            List<string> list = new List<string>();
+            string querySqlString = "SELECT DISTINCT CompName from Result_Essinfo;";
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (item.Read())
+            {
+                list.Add(item["CompName"].ToString());
+            }
+            item2.Close();
+            return list;
+        }
+
+        public static List<string> GetUnitExamPicPath(string DataBaseFile)
+        {
+            List<string> list = new List<string>();
+            string querySqlString = "SELECT DISTINCT PicPath from Result_Essinfo;";
+            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (item.Read())
+            {
+                list.Add(item["PicPath"].ToString());
+            }
+            item2.Close();
+            return list;
+        }
+
+        public static string GetWordInformation(string DocumentFileName)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(DocumentFileName);
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.AppendLine("Word文档作者：" + ((document.BuiltInDocumentProperties.Author == string.Empty) ? "无" : document.BuiltInDocumentProperties.Author));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("Word文档提供者：" + ((document.BuiltInDocumentProperties.Company == string.Empty) ? "无" : document.BuiltInDocumentProperties.Company));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine("Word文档最后保存作者：" + ((document.BuiltInDocumentProperties.LastSavedBy == string.Empty) ? "无" : document.BuiltInDocumentProperties.LastSavedBy));
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"Word文档版本：{document.BuiltInDocumentProperties.Version}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"Word文档创建日期：{document.BuiltInDocumentProperties.CreatedTime}");
+            stringBuilder.AppendLine();
+            stringBuilder.AppendLine($"Word文档最后一次保存日期：{document.BuiltInDocumentProperties.LastSavedTime}");
+            return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Stores a vote page image as an 8-bit gray BMP. Returns 0 on success and -1 when the
+        /// path, image, vote id or vote name is null or empty. VoteId and pageIndex are inserted as
+        /// numbers.
+        /// </summary>
+        public static int InsertVotePicContent(string DataBaseFile, string ImageFileName, Label statusLabel, string VoteId, string VoteName, string VoteIndex, string pageIndex, string pageSquareType)
+        {
+            int result = -1;
+            if (DataBaseFile != string.Empty && DataBaseFile != null && ImageFileName != string.Empty && ImageFileName != null && VoteId != string.Empty && VoteId != null && VoteName != string.Empty && VoteName != null)
+            {
+                string cmdText = "INSERT INTO Vote_PageInfo (VoteID,PageIndex,MatrixCode,PicContent) VALUES(?,?,?,?)";
+                string cmdText2 = $"DELETE FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
+                string cmdText3 = $"SELECT COUNT(*) FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
+                string cmdText4 = "SELECT COUNT(*) FROM Vote_EssInfo WHERE VoteID=" + VoteId;
+                string cmdText5 = "INSERT INTO Vote_EssInfo (VoteID,VoteName,Threshold,HxrScore,LxrScore,OutsideThreshold,SelName,HxrWidth,HxrHeight,LxrWidth,LxrHeight) VALUES (?,?,?,?,?,?,?,?,?,?,?)";
+                using (Bitmap bitmap = new Bitmap(ImageFileName))
+                {
+                    using Bitmap bitmap2 = ConvertTo256Color(bitmap);
+                    // The temporary BMP goes into the current directory under a fixed name and is
+                    // deleted after the insert.
+                    bitmap2.Save("Vote_Gray.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    byte[] value = File.ReadAllBytes("Vote_Gray.bmp");
+                    using OleDbConnection oleDbConnection = OpenAccessConnection(DataBaseFile);
+                    oleDbConnection.Open();
+                    using OleDbCommand oleDbCommand = new OleDbCommand(cmdText3, oleDbConnection);
+                    // Any existing row for the same vote and page is deleted first, so the call
+                    // replaces the page.
+                    if (Convert.ToInt32(oleDbCommand.ExecuteScalar()) > 0)
+                    {
+                        using OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText2, oleDbConnection);
+                        oleDbCommand2.ExecuteNonQuery();
+                    }
+                    OleDbCommand oleDbCommand3 = new OleDbCommand(cmdText4, oleDbConnection);
+                    try
+                    {
+                        // When the vote has no Vote_EssInfo row yet, one is created with default
+                        // thresholds and box sizes.
+                        if (Convert.ToInt32(oleDbCommand3.ExecuteScalar()) == 0)
+                        {
+                            using OleDbCommand oleDbCommand4 = new OleDbCommand(cmdText5, oleDbConnection);
+                            oleDbCommand4.Parameters.AddWithValue("@VoteID", VoteId);
+                            oleDbCommand4.Parameters.AddWithValue("@VoteName", VoteName);
+                            oleDbCommand4.Parameters.AddWithValue("@Threshold", 45);
+                            oleDbCommand4.Parameters.AddWithValue("@HxrScore", 15);
+                            oleDbCommand4.Parameters.AddWithValue("@LxrScore", 20);
+                            oleDbCommand4.Parameters.AddWithValue("@OutsideThreshold", 1);
+                            oleDbCommand4.Parameters.AddWithValue("@SelName", pageSquareType);
+                            oleDbCommand4.Parameters.AddWithValue("@HxrWidth", 42);
+                            oleDbCommand4.Parameters.AddWithValue("@HxrHeight", 42);
+                            oleDbCommand4.Parameters.AddWithValue("@LxrWidth", 150);
+                            oleDbCommand4.Parameters.AddWithValue("@LxrHeight", 45);
+                            oleDbCommand4.ExecuteNonQuery();
+                        }
+                        OleDbCommand oleDbCommand5 = new OleDbCommand(cmdText, oleDbConnection);
+                        try
+                        {
+                            oleDbCommand5.Parameters.AddWithValue("@VoteID", VoteId);
+                            oleDbCommand5.Parameters.AddWithValue("@PageIndex", int.Parse(pageIndex));
+                            oleDbCommand5.Parameters.AddWithValue("@MatrixCode", VoteIndex);
+                            oleDbCommand5.Parameters.AddWithValue("@PicContent", value);
+                            oleDbCommand5.ExecuteNonQuery();
+                            File.Delete("Vote_Gray.bmp");
+                            // BeginInvoke moves the message and the grid refresh onto the UI
+                            // thread; the grid then scrolls to its last row.
+                            BodyForm.MainForm.BeginInvoke(new Action(() =>
+                            {
+                                MessageBox.Show("执行完毕", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                BodyForm.MainForm.votedataview.DataSource = GetMss3VoteInfo(DataBaseFile);
+                                BodyForm.MainForm.votedataview.FirstDisplayedScrollingRowIndex = BodyForm.MainForm.votedataview.RowCount - 1;
+                            }));
+                            result = 0;
+                        }
+                        finally
+                        {
+                            oleDbCommand5?.Dispose();
+                        }
+                    }
+                    finally
+                    {
+                        oleDbCommand3?.Dispose();
+                    }
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Under UAC, a non-elevated administrator's token makes this return false.
+        /// </summary>
+        public static bool IsAdministrator()
+        {
+            WindowsIdentity current = WindowsIdentity.GetCurrent();
+            WindowsPrincipal windowsPrincipal = new WindowsPrincipal(current);
+            return windowsPrincipal.IsInRole(WindowsBuiltInRole.Administrator);
+        }
+
+        /// <summary>
+        /// Only entries with the exact extension ".pdf" are concatenated, in list order.
+        /// </summary>
+        public static void MergerPdfFIle(List<string> pdfFileNames, string mergrePdfFileName)
+        {
+            List<string> TempFileList = new List<string>();
+            Aspose.Words.Document TempMergeWordDocument = new Aspose.Words.Document();
+            DocumentBuilder TempPicturePdfBuilder = new DocumentBuilder(TempMergeWordDocument);
+            pdfFileNames.ForEach(delegate (string FileName)
+                {
+                    if (string.Compare(Path.GetExtension(FileName), ".pdf", StringComparison.Ordinal) != 0)
+                    {
+                        TempPicturePdfBuilder.InsertImage(FileName);
+                        TempPicturePdfBuilder.Writeln();
+                    }
+                    else
+                    {
+                        TempFileList.Add(FileName);
+                    }
+                });
+            PdfFileEditor pdfFileEditor = new PdfFileEditor();
+            pdfFileEditor.Concatenate(TempFileList.ToArray(), mergrePdfFileName);
+        }
+
+        /// <summary>
+        /// A new Document starts with one empty section. It is removed after appending so the
+        /// output does not begin with that blank section. Each source keeps its own formatting.
+        /// </summary>
+        public static void MergeWordFile(List<string> DocumentsFileNames, string SavedDocumentFileName)
+        {
+            Aspose.Words.Document MergeDocument = new Aspose.Words.Document();
+            LoadOptions lo = new LoadOptions();
+            lo.LanguagePreferences.DefaultEditingLanguage = Aspose.Words.Loading.EditingLanguage.ChinesePRC;
+            OoxmlSaveOptions saveOptions = new OoxmlSaveOptions
+            {
+                Compliance = OoxmlCompliance.Iso29500_2008_Transitional,
+                SaveFormat = SaveFormat.Docx,
+                KeepLegacyControlChars = true
+            };
+            DocumentsFileNames.ForEach(delegate (string DocumentName)
+            {
+                Aspose.Words.Document document = new Aspose.Words.Document(DocumentName);
+                MergeDocument.AppendDocument(document, ImportFormatMode.KeepSourceFormatting);
+            });
+            MergeDocument.FirstSection.Remove();
+            MergeDocument.Save(SavedDocumentFileName, saveOptions);
+        }
+
+        /// <summary>
+        /// Plays an embedded audio resource from memory. PlayBackStop receives false when playback
+        /// ends.
+        /// </summary>
+        public static void PlayMp3WithStream(string MusicName, Action<bool> PlayBackStop)
+        {
+            StreamMediaFoundationReader streamMediaFoundationReader = new StreamMediaFoundationReader(new MemoryStream((byte[])GetEmbedResourceObj(MusicName)));
+            WaveOut waveOut = new WaveOut();
+            waveOut.PlaybackStopped += delegate
+            {
+                PlayBackStop?.Invoke(false);
+            };
+            waveOut.Init(streamMediaFoundationReader);
+            waveOut.Play();
+        }
+
+        /// <summary>
+        /// Reads every barcode type except MICR E-13B and joins the texts without a separator, so
+        /// "AB" and "12" give "AB12". When nothing is read, the failure message is returned.
+        /// </summary>
+        public static string ReadBarCodeContent(Bitmap barcodeImage)
+        {
+            string result = string.Empty;
+            using BarCodeReader barCodeReader = new BarCodeReader(barcodeImage, DecodeType.AllSupportedTypes.Exclude(DecodeType.MicrE13B));
+            BarCodeResult[] array = barCodeReader.ReadBarCodes();
+            for (int i = 0; i < array.Length; i++)
+            {
+                BarCodeResult barCodeResult = array[i];
+                result += barCodeResult.CodeText;
+            }
+            if (string.Compare(result, string.Empty, StringComparison.Ordinal) == 0)
+            {
+                result = "识别失败，可能是以下原因：\r\n1、条码不完整\r\n2、图片内无条码内容\r\n3、不支持的条码类型";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Row 0 is the header. MaxDataRow is a zero-based index, so the loop includes it. A row
+        /// missing column A or C adds an error row; a row with those cells present but empty is
+        /// skipped. The title may be missing.
+        /// </summary>
+        public static DataTable ReadBarCodeTemplate(string FileName)
+        {
+            Workbook workbook = new Workbook(FileName);
+            Aspose.Cells.Worksheet worksheet = workbook.Worksheets[0];
+            DataTable dataTable = new DataTable();
+            dataTable.Columns.Add("编号");
+            dataTable.Columns.Add("标题");
+            dataTable.Columns.Add("内容");
+            for (int i = 1; i <= worksheet.Cells.MaxDataRow; i++)
+            {
+                Aspose.Cells.Cell cell = worksheet.Cells.CheckCell(i, 0);
+                Aspose.Cells.Cell cell2 = worksheet.Cells.CheckCell(i, 1);
+                Aspose.Cells.Cell cell3 = worksheet.Cells.CheckCell(i, 2);
+                if (cell != null && cell3 != null)
+                {
+                    if (cell.StringValue != string.Empty && cell3.StringValue != string.Empty)
+                    {
+                        dataTable.Rows.Add(cell.StringValue, cell2?.StringValue, cell3.StringValue);
+                    }
+                }
+                else
+                {
+                    dataTable.Rows.Add("模板错误_编号列无内容", "模板错误_标题列无内容", "模板错误_内容列无内容");
+                }
+            }
+            return dataTable;
+        }
+
+        /// <summary>
+        /// Renders each page at 300 DPI, reads DataMatrix codes and builds a tree on the calling
+        /// thread; the root is attached to the TreeView through Invoke. Other extensions give a
+        /// root with no pages.
+        /// </summary>
+        public static void ReadDocumentDataMatrix(string DocumentFileName, TreeView TempTreeView)
+        {
+            TreeNode treeNode = new TreeNode();
+            TreeNode TempDocumentNameRootNode = treeNode.Nodes.Add(DocumentFileName);
+            string extension = Path.GetExtension(DocumentFileName);
+            int num = 0;
+            Aspose.Words.Document document = null;
+            Aspose.Pdf.Document document2 = null;
+            if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
+            {
+                document = new Aspose.Words.Document(DocumentFileName);
+                num = document.PageCount;
+            }
+            else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
+            {
+                document2 = new Aspose.Pdf.Document(DocumentFileName);
+                num = document2.Pages.Count;
+            }
+            for (int i = 0; i < num; i++)
+            {
+                TreeNode treeNode2 = TempDocumentNameRootNode.Nodes.Add($"第{i + 1}页");
+                using MemoryStream memoryStream = new MemoryStream();
+                treeNode2.ForeColor = Color.ForestGreen;
+                if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
+                {
+                    ImageSaveOptions saveOptions = new ImageSaveOptions(SaveFormat.Png)
+                    {
+                        PageSet = new PageSet(i),
+                        Resolution = 300f
+                    };
+                    document.Save(memoryStream, saveOptions);
+                    memoryStream.Position = 0L;
+                }
+                else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
+                {
+                    new JpegDevice(new Resolution(300), 100).Process(document2.Pages[i + 1], memoryStream);
+                    memoryStream.Position = 0L;
+                }
+                using BarCodeReader barCodeReader = new BarCodeReader(memoryStream, DecodeType.DataMatrix);
+                BarCodeResult[] array = barCodeReader.ReadBarCodes();
+                for (int j = 0; j < array.Length; j++)
+                {
+                    BarCodeResult barCodeResult = array[j];
+                    string codeText = barCodeResult.CodeText;
+                    string text = string.Empty;
+                    string text2 = string.Empty;
+                    string text3 = string.Empty;
+                    // "A01" and "B" are form types, codes starting with T are page codes, and
+                    // anything else is a person code.
+                    if (string.Compare(codeText, "A01", StringComparison.Ordinal) == 0)
+                    {
+                        text = "测评";
+                    }
+                    else if (string.Compare(codeText, "B", StringComparison.Ordinal) == 0)
+                    {
+                        text = "选举/推荐";
+                    }
+                    else if (codeText.StartsWith("T"))
+                    {
+                        // Replace drops every T, not only the first: "T12" gives "12", and "T1T2"
+                        // also gives "12".
+                        text2 = codeText.Replace("T", string.Empty);
+                    }
+                    else
+                    {
+                        text3 = codeText;
+                    }
+                    if (text != string.Empty)
+                    {
+                        treeNode2.Nodes.Add("表格类型").Nodes.Add(text).ForeColor = Color.Red;
+                    }
+                    if (text2 != string.Empty)
+                    {
+                        treeNode2.Nodes.Add("页面编码").Nodes.Add(text2).ForeColor = Color.Red;
+                    }
+                    if (text3 != string.Empty)
+                    {
+                        treeNode2.Nodes.Add("单人码编码").Nodes.Add(text3).ForeColor = Color.Red;
+                    }
+                }
+            }
+            TempTreeView.Invoke(new Action(() =>
+            {
+                TempTreeView.Nodes.Add(TempDocumentNameRootNode);
+            }));
+        }
+
+        /// <summary>
+        /// Removes watermark and background artifacts from every page.
+        /// </summary>
+        public static void RemovePdfWaterMark(string DocumentFileName, string SavedFileName)
+        {
+            Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumentFileName);
+            foreach (Aspose.Pdf.Page page in document.Pages)
+            {
+                foreach (Artifact artifact in page.Artifacts)
+                {
+                    if (artifact.Subtype == Artifact.ArtifactSubtype.Watermark || artifact.Subtype == Artifact.ArtifactSubtype.Background)
+                    {
+                        page.Artifacts.Delete(artifact);
+                    }
+                }
+            }
+            document.Save(SavedFileName);
+        }
+
+        /// <summary>
+        /// Points Shell Icons value "29" at an icon in imageres.dll, then clears the icon cache.
+        /// Needs elevation. RestoreShort deletes the value, and GetShortStatus reads it.
+        /// </summary>
+        public static void RemoveShort()
+        {
+            string environmentVariable = Environment.GetEnvironmentVariable("systemroot");
+            SetRegistryValue(RegistryHive.LocalMachine, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Icons", "29", environmentVariable + "\\system32\\imageres.dll,197", RegistryValueKind.String);
+            SetIconCacheAttr();
+        }
+
+        /// <summary>
+        /// "WORD" edits a Word file; any other type edits an Excel workbook.
+        /// </summary>
+        public static void ReplaceDocumentContent(string DocumentsFileName, string SavedDoucmentFileName, string RelaceDocumentType, List<(string, string)> FindReplaceTupleList, bool IgnoreFootText, bool NoIgnoreCase, bool RemoveRowMode = false, int ExcelStartRow = -1, int ExcelEndRow = -1, bool UseRegex = false, string replace_word_fontName = "SimSun", float replace_word_fontSize = 12f, bool UseNewStyle = false, bool WordReplace_FindWholeWord = false, bool WordReplace_IgnoreDelete = false, bool WordReplace_IgnoreFiledCodes = false, bool WordReplace_IgnoreFileds = false, bool WordReplace_IgnoreInserted = false, bool WordReplace_IgnoreShapes = false, bool UseRegexSub = false, bool ExcelReplace_MatchWholeWord = false)
+        {
+            if (string.Compare(RelaceDocumentType, "WORD", StringComparison.Ordinal) == 0)
+            {
+                LoadOptions loadOptions = new LoadOptions
+                {
+                    ConvertMetafilesToPng = true,
+                    MswVersion = MsWordVersion.Word2010
+                };
+                OoxmlSaveOptions saveOptions = new OoxmlSaveOptions
+                {
+                    SaveFormat = SaveFormat.Docx
+                };
+                FindReplaceOptions findReplaceOptions = new FindReplaceOptions();
+                Aspose.Words.Document document = new Aspose.Words.Document(DocumentsFileName, loadOptions);
+                findReplaceOptions.IgnoreFootnotes = IgnoreFootText;
+                findReplaceOptions.MatchCase = NoIgnoreCase;
+                findReplaceOptions.FindWholeWordsOnly = WordReplace_FindWholeWord;
+                findReplaceOptions.IgnoreDeleted = WordReplace_IgnoreDelete;
+                findReplaceOptions.IgnoreFieldCodes = WordReplace_IgnoreFiledCodes;
+                findReplaceOptions.IgnoreFields = WordReplace_IgnoreFileds;
+                findReplaceOptions.IgnoreInserted = WordReplace_IgnoreInserted;
+                findReplaceOptions.IgnoreShapes = WordReplace_IgnoreShapes;
+                findReplaceOptions.UseSubstitutions = UseRegexSub;
+                if (UseNewStyle)
+                {
+                    findReplaceOptions.ApplyFont.Name = replace_word_fontName;
+                    findReplaceOptions.ApplyFont.Size = Convert.ToDouble(replace_word_fontSize);
+                }
+                foreach (var FindReplacePairValue in FindReplaceTupleList)
+                {
+                    // Word find texts are always compiled as regular expressions, whatever
+                    // UseRegex says, so "." or "(" in a search string act as regex syntax.
+                    Regex FindReplace = new Regex(FindReplacePairValue.Item1, RegexOptions.Multiline);
+                    document.Range.Replace(FindReplace, FindReplacePairValue.Item2, findReplaceOptions);
+                }
+                document.Save(SavedDoucmentFileName, saveOptions);
+                return;
+            }
+            Workbook workbook = new Workbook(DocumentsFileName);
+            ReplaceOptions replaceOptions = new ReplaceOptions();
+            Aspose.Cells.OoxmlSaveOptions saveOptions2 = new Aspose.Cells.OoxmlSaveOptions();
+            replaceOptions.MatchEntireCellContents = ExcelReplace_MatchWholeWord;
+            replaceOptions.CaseSensitive = NoIgnoreCase;
+            // UseRegex applies to Excel only.
+            replaceOptions.RegexKey = UseRegex;
+            foreach (var FindReplacePairValue in FindReplaceTupleList)
+            {
+                workbook.Replace(FindReplacePairValue.Item1, FindReplacePairValue.Item2, replaceOptions);
+            }
+            // Rows are 1-based and inclusive. Start 3, end 5 deletes or clears sheet rows 3-5;
+            // clearing covers columns A to IV (0-255).
+            if (ExcelStartRow > -1 && ExcelEndRow > -1)
+            {
+                foreach (Aspose.Cells.Worksheet worksheet in workbook.Worksheets)
+                {
+                    Aspose.Cells.Cells cells = worksheet.Cells;
+                    if (RemoveRowMode)
+                    {
+                        cells.DeleteRows(ExcelStartRow - 1, Math.Max(0, ExcelEndRow - ExcelStartRow + 1));
+                        continue;
+                    }
+                    cells.ClearRange(ExcelStartRow - 1, 0, ExcelEndRow - 1, 255);
+                }
+            }
+            // Formulas are recalculated after the edits so cached results match the new values.
+            workbook.CalculateFormula();
+            workbook.Save(SavedDoucmentFileName, saveOptions2);
+        }
+
+        public static void RestoreShort()
+        {
+            DeleteRegistryKey(RegistryHive.LocalMachine, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Icons", "29");
+            SetIconCacheAttr();
+        }
+
+        /// <summary>
+        /// Writes EnableLUA as 1 or 0; Windows applies the change after a restart.
+        /// </summary>
+        public static void SetAdministratorBehavior(bool Enbale)
+        {
+            if (Enbale)
+            {
+                SetRegistryValue(RegistryHive.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System", "EnableLUA", 1, RegistryValueKind.DWord);
+            }
+            else
+            {
+                SetRegistryValue(RegistryHive.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System", "EnableLUA", 0, RegistryValueKind.DWord);
+            }
+        }
+
+        /// <summary>
+        /// Applies to IP-enabled adapters with exactly this description. The static path sets
+        /// address, mask, gateway and DNS; the DHCP path also clears the static DNS list.
+        /// </summary>
+        public static void SetInterfaceInformation(string NetworkCardName, string ipaddress, string mask, string gateway, string dns1, string dns2, bool UseStatic)
+        {
+            using ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
+            using ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();
+            foreach (ManagementObject item in managementObjectCollection)
+            {
+                if ((bool)item.GetPropertyValue("IPEnabled") && string.Compare(item.GetPropertyValue("Description").ToString(), NetworkCardName, StringComparison.Ordinal) == 0)
+                {
+                    ManagementBaseObject methodParameters;
+                    if (UseStatic)
+                    {
+                        methodParameters = item.GetMethodParameters("EnableStatic");
+                        methodParameters["IPAddress"] = new string[1] { ipaddress };
+                        methodParameters["SubnetMask"] = new string[1] { mask };
+                        item.InvokeMethod("EnableStatic", methodParameters, null);
+                        methodParameters = item.GetMethodParameters("SetGateways");
+                        methodParameters["DefaultIPGateway"] = new string[1] { gateway };
+                        item.InvokeMethod("SetGateways", methodParameters, null);
+                        methodParameters = item.GetMethodParameters("SetDNSServerSearchOrder");
+                        if (string.Compare(dns1, "0.0.0.0", StringComparison.Ordinal) == 0 || string.Compare(dns1, string.Empty, StringComparison.Ordinal) == 0)
+                        {
+                            methodParameters["DNSServerSearchOrder"] = new string[1] { dns2 };
+                        }
+                        else if (string.Compare(dns2, "0.0.0.0", StringComparison.Ordinal) == 0 || string.Compare(dns2, string.Empty, StringComparison.Ordinal) == 0)
+                        {
+                            methodParameters["DNSServerSearchOrder"] = new string[1] { dns1 };
+                        }
+                        else
+                        {
+                            methodParameters["DNSServerSearchOrder"] = new string[2] { dns1, dns2 };
+                        }
+                        item.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
+                    }
+                    else
+                    {
+                        methodParameters = item.GetMethodParameters("EnableDHCP");
+                        item.InvokeMethod("EnableDHCP", methodParameters, null);
+                        methodParameters = item.GetMethodParameters("SetDNSServerSearchOrder");
+                        methodParameters["DNSServerSearchOrder"] = null;
+                        item.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// StatusMethodText names a Win32_NetworkAdapter method such as "Enable" or "Disable". The
+        /// description is escaped for the quoted WQL literal.
+        /// </summary>
+        public static void SetInterfaceStatus(string NetworkCardName, string StatusMethodText)
+        {
+            using (ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapter WHERE Description='" + EscapeWqlText(NetworkCardName) + "'"))
+            {
+                using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
+                foreach (ManagementObject item in managementObjectCollection)
+                {
+                    item.InvokeMethod(StatusMethodText, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// PauseDay is written as a DWORD count of days.
+        /// </summary>
+        public static void SetPauseUpdateTime(int PauseDay)
+        {
+            SetRegistryValue(RegistryHive.LocalMachine, "SOFTWARE\\Microsoft\\WindowsUpdate\\UX\\Settings", "FlightSettingsMaxPauseDays", PauseDay, RegistryValueKind.DWord);
+        }
+
+        /// <summary>
+        /// Returns an empty string when cancelled. The dialog on MainForm is shared, so its other
+        /// settings persist between calls.
+        /// </summary>
+        public static string ShowSaveFileDialog(string FileFilterString, string DisplayTitleString = "保存文件")
+        {
+            string result = string.Empty;
+            BodyForm.MainForm.SaveFileDialog.CheckPathExists = true;
+            BodyForm.MainForm.SaveFileDialog.AddExtension = true;
+            BodyForm.MainForm.SaveFileDialog.Title = DisplayTitleString;
+            BodyForm.MainForm.SaveFileDialog.Filter = FileFilterString;
+            if (BodyForm.MainForm.SaveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                result = BodyForm.MainForm.SaveFileDialog.FileName;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns an empty list when cancelled. The filter is only added when picking files.
+        /// </summary>
+        public static IEnumerable<string> ShowSelectDialog(bool MulitSelect, bool isPickFolder, string FilterDisplayName, string FilterExtensionsName, string InitDirectory = "")
+        {
+            IEnumerable<string> result = new List<string>();
+            CommonOpenFileDialog commonOpenFileDialog = new CommonOpenFileDialog
+            {
+                Multiselect = MulitSelect,
+                IsFolderPicker = isPickFolder,
+                InitialDirectory = InitDirectory
+            };
+            if (!isPickFolder)
+            {
+                CommonFileDialogFilter commonFileDialogFilter = new CommonFileDialogFilter(FilterDisplayName, FilterExtensionsName);
+                commonOpenFileDialog.Filters.Add(commonFileDialogFilter);
+            }
+            if (commonOpenFileDialog.ShowDialog() == CommonFileDialogResult.Ok)
+            {
+                result = commonOpenFileDialog.FileNames;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Replaces the picture of every image shape whose alternative text exactly equals one of
+        /// the titles.
+        /// </summary>
+        public static void SingleDocumentReplacePersonCode(string TemplateFileName, string[] ReplacePersonCodeTitles, string PersonImageFileName, string NewSingleDoucmentFileName)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(TemplateFileName);
+            foreach (Shape child in document.GetChildNodes(NodeType.Shape, isDeep: true))
+            {
+                if (child.IsImage && child.AlternativeText != string.Empty)
+                {
+                    string[] array = ReplacePersonCodeTitles;
+                    foreach (string text in array)
+                    {
+                        if (string.Compare(text, child.AlternativeText, StringComparison.Ordinal) == 0)
+                        {
+                            child.ImageData.SetImage(PersonImageFileName);
+                        }
+                    }
+                }
+            }
+            document.Save(NewSingleDoucmentFileName);
+        }
+
+        public static void SingleDocumentReplacePersonCode(string TemplateFileName, string[] ReplacePersonCodeTitles, Stream PersonImageStream, string NewSingleDoucmentFileName)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(TemplateFileName);
+            foreach (Shape child in document.GetChildNodes(NodeType.Shape, isDeep: true))
+            {
+                if (child.IsImage && child.AlternativeText != string.Empty)
+                {
+                    string[] array = ReplacePersonCodeTitles;
+                    foreach (string text in array)
+                    {
+                        if (string.Compare(text, child.AlternativeText, StringComparison.Ordinal) == 0)
+                        {
+                            child.ImageData.SetImage(PersonImageStream);
+                        }
+                    }
+                }
+            }
+            document.Save(NewSingleDoucmentFileName);
+        }
+
+        /// <summary>
+        /// The three split modes are independent, and several may run in one call.
+        /// </summary>
+        public static void SplitPdf(string DocumentFileName, string SavedPath, bool SplitRange, string Range_Start, string Range_End, int SplitPageCount, bool SplitByBookMark, bool SplitSignle)
+        {
+            using Aspose.Pdf.Document document = new Aspose.Pdf.Document(DocumentFileName);
+            PdfFileEditor pdfFileEditor = new PdfFileEditor();
+            if (SplitSignle)
+            {
+                int num = 0;
+                int count = document.Pages.Count;
+                // Splits into chunks of SplitPageCount pages, numbered from 1. Ten pages in threes
+                // give files 1-4 holding pages 1-3, 4-6, 7-9 and 10. SplitPageCount must be at
+                // least 1.
+                for (int i = 1; i <= count; i += SplitPageCount)
+                {
+                    num++;
+                    int num2 = i + SplitPageCount - 1;
+                    if (num2 > count)
+                    {
+                        num2 = count;
+                    }
+                    using Aspose.Pdf.Document document2 = new Aspose.Pdf.Document();
+                    for (int j = i; j <= num2; j++)
+                    {
+                        document2.Pages.Add(document.Pages[j]);
+                    }
+                    string fileName = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{num}页.pdf";
+                    document2.Save(fileName);
+                }
+            }
+            if (SplitRange && int.TryParse(Range_Start, out int result) && int.TryParse(Range_End, out int result2))
+            {
+                string outputFile = Path.Combine(SavedPath, $"{Path.GetFileNameWithoutExtension(DocumentFileName)}_第{result}到{result2}页.pdf") ?? "";
+                // Extract takes 1-based, inclusive page numbers.
+                pdfFileEditor.Extract(DocumentFileName, result, result2, outputFile);
+            }
+            if (!SplitByBookMark)
+            {
+                return;
+            }
+            PdfBookmarkEditor pdfBookmarkEditor = new PdfBookmarkEditor();
+            pdfBookmarkEditor.BindPdf(document);
+            Bookmarks Marks = pdfBookmarkEditor.ExtractBookmarks();
+            // The first part starts at page 1, so pages before the first bookmark go into it.
+            int pageStart = 1;
+            int num3 = 0;
+            foreach (Bookmark item in Marks)
+            {
+                // Tabs and "/" are removed from the title; other characters that file names do not
+                // allow are left in.
+                string text = item.Title.Replace("\t", string.Empty).Replace("/", string.Empty);
+                string fileName2 = Path.Combine(SavedPath, $"{++num3}、{Path.GetFileNameWithoutExtension(DocumentFileName)}_{text}.pdf") ?? "";
+                // Each part runs to the page before the next bookmark, and the last part runs to
+                // the end. A bookmark on the same page as the next one produces a file with no
+                // pages.
+                int num4 = GetPdfNextBookMark(Marks, item) != null ? (GetPdfNextBookMark(Marks, item).PageNumber - 1) : document.Pages.Count;
+                using Aspose.Pdf.Document document3 = new Aspose.Pdf.Document();
+                for (int k = pageStart; k <= num4; k++)
+                {
+                    document3.Pages.Add(document.Pages[k]);
+                }
+                document3.Save(fileName2);
+                pageStart = num4 + 1;
+            }
+        }
+
+        /// <summary>
+        /// presentation collects the range. A new Presentation starts with one blank slide, which
+        /// is removed before cloning.
+        /// </summary>
+        public static void SplitPPT(string DocumentFileName, string SavePath, bool SplitSignle, string Range_Start, string Range_End, SlideSizeType SplitSizeType, SlideSizeScaleType SplitScaleMode)
+        {
+            using Presentation presentation = new Presentation();
+            using Presentation presentation2 = new Presentation(DocumentFileName);
+            ISlideCollection slides = presentation2.Slides;
+            // The slide size is set before cloning so clones are scaled according to
+            // SplitScaleMode.
+            presentation.SlideSize.SetSize(SplitSizeType, SplitScaleMode);
+            presentation.Slides.RemoveAt(0);
+            int count = slides.Count;
+            if (SplitSignle)
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    using Presentation presentation3 = new Presentation();
+                    presentation3.SlideSize.SetSize(SplitSizeType, SplitScaleMode);
+                    string fileName = $"{Path.Combine(SavePath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{i + 1}页.pptx";
+                    presentation3.Slides.RemoveAt(0);
+                    presentation3.Slides.AddClone(slides[i]);
+                    presentation3.Save(fileName, Aspose.Slides.Export.SaveFormat.Pptx);
+                }
+            }
+            else
+            {
+                string outputFile = Path.Combine(SavePath, Path.GetFileNameWithoutExtension(DocumentFileName)) + "_第" + Range_Start + "到" + Range_End + "页.pptx";
+                // Range_Start is 1-based and the end is capped at the slide count: 2 to 4 copies
+                // slide indexes 1, 2 and 3.
+                for (int j = Math.Min(int.Parse(Range_End), count), k = int.Parse(Range_Start) - 1; k < j; k++)
+                {
+                    ISlide oSlide = slides[k];
+                    presentation.Slides.AddClone(oSlide);
+                }
+                presentation.Save(outputFile, Aspose.Slides.Export.SaveFormat.Pptx);
+            }
+        }
+
+        /// <summary>
+        /// Chunk files are numbered from 1, and ExtractPages is 0-based. Range mode takes 1-based
+        /// inclusive pages: 3 to 5 gives pages 3, 4 and 5, and an end before the start still yields
+        /// one page. Non-numeric ranges save nothing.
+        /// </summary>
+        public static void SplitWord(string DocumentFileName, string SavedPath, bool SplitSignle, string Range_Start, string Range_End, int SplitPerCount, bool UpdatePageNumber)
+        {
+            Aspose.Words.Document document = new Aspose.Words.Document(DocumentFileName);
+            OoxmlSaveOptions saveOptions = new OoxmlSaveOptions
+            {
+                Compliance = OoxmlCompliance.Iso29500_2008_Transitional
+            };
+            if (SplitSignle)
+            {
+                int num = 0;
+                int pageCount = document.PageCount;
+                for (int i = 0; i < document.PageCount; i += SplitPerCount)
+                {
+                    num++;
+                    int num2 = pageCount - i;
+                    int num3 = Math.Min(SplitPerCount, num2);
+                    if (num3 > 0)
+                    {
+                        string outputFile = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{num}页.docx";
+                        Aspose.Words.Document document2 = document.ExtractPages(i, num3);
+                        document2.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                        document2.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                        if (UpdatePageNumber)
+                        {
+                            // Restarts the page numbering of the extracted part at 1.
+                            document2.FirstSection.PageSetup.PageStartingNumber = 1;
+                        }
+                        document2.UpdatePageLayout();
+                        document2.Save(outputFile, saveOptions);
+                    }
+                }
+            }
+            else
+            {
+                string outputFile2 = Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName)) + "_第" + Range_Start + "到" + Range_End + "页.docx";
+                if (int.TryParse(Range_Start, out int result) && int.TryParse(Range_End, out int result2))
+                {
+                    Aspose.Words.Document document3 = document.ExtractPages(result - 1, Math.Max(1, result2 - result + 1));
+                    document3.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                    document3.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                    if (UpdatePageNumber)
+                    {
+                        document3.FirstSection.PageSetup.PageStartingNumber = 1;
+                    }
+                    document3.UpdatePageLayout();
+                    document3.Save(outputFile2, saveOptions);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the birthday text, gender, sequence number, whether the check character matches,
+        /// and the expected check character. An input that is not 18 characters long, or has a
+        /// non-numeric part in the first 17, returns empty strings and false.
+        /// </summary>
+        public static Tuple<string, string, string, bool, string> ValidateChinaCard(string card_id)
+        {
+            Tuple<string, string, string, bool, string> result = new Tuple<string, string, string, bool, string>(string.Empty, string.Empty, string.Empty, false, string.Empty);
+            if (card_id.Length == 18)
+            {
+                bool areaCodeValid = true;
+                for (int i = 0; i < 6; i++)
+                {
+                    areaCodeValid &= int.TryParse(card_id[i].ToString(), out _);
+                }
+                int currentYear = DateTime.Now.Year;
+                string yearText = card_id.Substring(6, 4);
+                string monthText = card_id.Substring(10, 2);
+                string dayText = card_id.Substring(12, 2);
+                string sequenceText = card_id.Substring(14, 3);
+                // The 17th character (index 16) gives gender: odd is male, even is female.
+                char genderChar = sequenceText[2];
+                bool yearValid = int.TryParse(yearText, out int year);
+                bool monthValid = int.TryParse(monthText, out int month);
+                bool dayValid = int.TryParse(dayText, out int day);
+                bool sequenceValid = int.TryParse(sequenceText, out int sequence);
+                bool genderValid = int.TryParse(genderChar.ToString(), out int genderNumber);
+                string birthdayText = string.Empty;
+                string sequenceResult = string.Empty;
+                string genderText = string.Empty;
+                if (yearValid && monthValid && dayValid)
+                {
+                    if (year >= 1900 && year <= currentYear && month <= 12 && day <= 31)
+                    {
+                        birthdayText = new DateTime(year, month, day).ToString("yyyy年MM月dd日");
+                    }
+                    else
+                    {
+                        birthdayText = "日期不正确";
+                    }
+                }
+                if (sequenceValid)
+                {
+                    sequenceResult = sequence.ToString();
+                }
+                if (genderValid)
+                {
+                    genderText = (genderNumber % 2 == 0) ? "女" : "男";
+                }
+                if (areaCodeValid && yearValid && monthValid && dayValid && sequenceValid && genderValid)
+                {
+                    int[] weights = new int[17] { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
+                    int sum = 0;
+                    for (int j = 0; j < 17; j++)
+                    {
+                        sum += int.Parse(card_id[j].ToString()) * weights[j];
+                    }
+                    // Same weights and mapping as GenChinaCard. A lower-case "x" at the end does
+                    // not match "X".
+                    string checkCode = "10X98765432"[sum % 11].ToString();
+                    bool checkCodeValid = string.Compare(card_id[17].ToString(), checkCode, StringComparison.Ordinal) == 0;
+                    result = new Tuple<string, string, string, bool, string>(birthdayText, genderText, sequenceResult, checkCodeValid, checkCode);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Sorts images into folders by OCR text or by DataMatrix page code. Only lower-case .jpg,
+        /// .png, .jpeg and .bmp files are collected. Index 0 allows unlimited parallelism;
+        /// otherwise ThreadNumbers sets the limit.
+        /// </summary>
+        public static void RecognitionPictureDataMatrix(string ImageDirectoryName, bool RecognSubDirectory, string TargetSaveDirectory, ProgressBar ProcessControl, Label ProgressLabelControl, string ThreadNumbers, int ThreadNumbers_SelectIndex, bool UseOcr = false, string MatchOcrString = "", bool MatchOcrMark = false, bool SaveSrcFile = true)
+        {
+            int FileCount = 0;
+            List<string> ImageFilesName = (from FileName in Directory.GetFiles(ImageDirectoryName, "*", RecognSubDirectory ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
+                                           where Path.GetExtension(FileName) == ".jpg" || Path.GetExtension(FileName) == ".png" || Path.GetExtension(FileName) == ".jpeg" || Path.GetExtension(FileName) == ".bmp"
+                                           select FileName).ToList();
+
+            ParallelOptions parallelOptions = new ParallelOptions();
+            parallelOptions.MaxDegreeOfParallelism = ((ThreadNumbers_SelectIndex == 0) ? (-1) : int.Parse(ThreadNumbers));
+
+            ProcessControl.Maximum = ImageFilesName.Count;
+            if (UseOcr && !string.IsNullOrEmpty(MatchOcrString))
+            {
+                FullOcrModel TempModel = LocalFullModels.ChineseV3;
+                using PaddleOcrAll TempPaddleEngine = new PaddleOcrAll(TempModel, PaddleDevice.Mkldnn());
+                TempPaddleEngine.AllowRotateDetection = true;
+                TempPaddleEngine.Enable180Classification = true;
+                Parallel.ForEach(ImageFilesName, parallelOptions, delegate (string TempImageFileName)
+                     {
+                         ProcessControl.Increment(1);
+                         using (Mat mat = Cv2.ImRead(TempImageFileName, ImreadModes.Color))
+                         {
+                             // A single OCR engine is shared, so Run and the file operations are
+                             // serialized; parallelism only overlaps the image loading.
+                             lock (TempPaddleEngine)
+                             {
+                                 PaddleOcrResultRegion[] regions = TempPaddleEngine.Run(mat).Regions;
+                                 for (int i = 0; i < regions.Length; i++)
+                                 {
+                                     PaddleOcrResultRegion paddleOcrResultRegion = regions[i];
+                                     if (!string.IsNullOrEmpty(paddleOcrResultRegion.Text) && Regex.IsMatch(paddleOcrResultRegion.Text, MatchOcrString))
+                                     {
+                                         // With subfolders, the source folder path minus its drive
+                                         // root is recreated under the target. D:\scan\a\1.jpg
+                                         // goes to <target>\scan\a\<pattern>.
+                                         string text = Directory.GetParent(TempImageFileName).FullName.Replace(Directory.GetDirectoryRoot(TempImageFileName), string.Empty);
+                                         // The OCR pattern text also serves as the folder name.
+                                         string text2 = Path.Combine(TargetSaveDirectory, MatchOcrString);
+                                         if (RecognSubDirectory)
+                                         {
+                                             text2 = Path.Combine(TargetSaveDirectory, text, MatchOcrString);
+                                         }
+                                         string text3 = Path.Combine(text2, Path.GetFileName(TempImageFileName));
+                                         if (!Directory.Exists(text2))
+                                         {
+                                             Directory.CreateDirectory(text2);
+                                         }
+                                         // Marking writes a copy with the matched region boxed in
+                                         // orange-red. The source is deleted only if that copy
+                                         // exists and SaveSrcFile is off.
+                                         if (MatchOcrMark)
+                                         {
+                                             Cv2.Rectangle(mat, paddleOcrResultRegion.Rect.BoundingRect(), Scalar.OrangeRed, 2);
+                                             Cv2.ImWrite(text3, mat);
+                                             if (!SaveSrcFile && File.Exists(text3))
+                                             {
+                                                 File.Delete(TempImageFileName);
+                                             }
+                                         }
+                                         else if (SaveSrcFile)
+                                         {
+                                             File.Copy(TempImageFileName, text3, overwrite: true);
+                                         }
+                                         else
+                                         {
+                                             File.Move(TempImageFileName, text3);
+                                         }
+                                     }
+                                 }
+                             }
+                         }
+                         ProgressLabelControl.Text = $"共{ImageFilesName.Count}个文件，已处理{++FileCount}个文件";
+                     });
+                return;
+            }
+            Parallel.ForEach(ImageFilesName, parallelOptions, delegate (string fileName)
+                 {
+                     ProcessControl.Increment(1);
+                     using (BarCodeReader barCodeReader = new BarCodeReader(fileName, DecodeType.DataMatrix))
+                     {
+                         BarCodeResult[] array = barCodeReader.ReadBarCodes();
+                         for (int i = 0; i < array.Length; i++)
+                         {
+                             string codeText = array[i].CodeText;
+                             if (codeText.StartsWith("T"))
+                             {
+                                 string text = Directory.GetParent(fileName).FullName.Replace(Directory.GetDirectoryRoot(fileName), string.Empty);
+                                 // The page code is the text between the first and second T: "T12"
+                                 // gives "12" and "T1T2" gives "1".
+                                 string text2 = codeText.Split(new char[1] { 'T' })[1];
+                                 string text3 = Path.Combine(TargetSaveDirectory, "页码-" + text2);
+                                 if (RecognSubDirectory)
+                                 {
+                                     text3 = Path.Combine(TargetSaveDirectory, text, "页码-" + text2);
+                                 }
+                                 string text4 = Path.Combine(text3, Path.GetFileName(fileName));
+                                 if (!Directory.Exists(text3))
+                                 {
+                                     Directory.CreateDirectory(text3);
+                                 }
+                                 if (SaveSrcFile)
+                                 {
+                                     File.Copy(fileName, text4, overwrite: true);
+                                 }
+                                 else
+                                 {
+                                     File.Move(fileName, text4);
+                                 }
+                             }
+                             if (barCodeReader.FoundCount == 0)
+                             {
+                                 string text5 = Path.Combine(TargetSaveDirectory, "异常-无法识别的图片");
+                                 string text6 = Path.Combine(text5, Path.GetFileName(fileName));
+                                 if (!Directory.Exists(text5))
+                                 {
+                                     Directory.CreateDirectory(text5);
+                                 }
+                                 if (SaveSrcFile)
+                                 {
+                                     File.Copy(fileName, text6, overwrite: true);
+                                 }
+                                 else
+                                 {
+                                     File.Move(fileName, text6);
+                                 }
+                             }
+                         }
+                         ProgressLabelControl.Text = $"共{ImageFilesName.Count}个文件，已处理{++FileCount}个文件";
+                     }
+                 });
+        }
+
+        /// <summary>
+        /// AudioVolumeValue is a 0.0-1.0 scalar, so 0.35 means 35%. Applies to the default playback
+        /// device for the console role.
+        /// </summary>
+        public static void SetSystemAudioVolume(bool isSetMute, float AudioVolumeValue)
+        {
+            using MMDeviceEnumerator mMDeviceEnumerator = new MMDeviceEnumerator();
+            using MMDevice mMDevice = mMDeviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);
+            mMDevice.AudioEndpointVolume.Mute = isSetMute;
+            mMDevice.AudioEndpointVolume.MasterVolumeLevelScalar = AudioVolumeValue;
+        }
+
+        public static (bool, float) GetSystemDefaultAudioStatus()
+        {
+            using MMDeviceEnumerator mMDeviceEnumerator = new MMDeviceEnumerator();
+            using MMDevice mMDevice = mMDeviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);
+            return (item: mMDevice.AudioEndpointVolume.Mute, item2: mMDevice.AudioEndpointVolume.MasterVolumeLevelScalar);
+        }
+
+        /// <summary>
+        /// Only page-saved events update the label, showing the number of pages saved so far.
+        /// </summary>
+        public static void WritePdf2WordDebugInfo(UnifiedSaveOptions.ProgressEventHandlerInfo info)
+        {
+            if (info.EventType == ProgressEventType.ResultPageSaved)
+            {
+                BodyForm.MainForm.ProcessPage_P2W.Text = $"已保存{info.Value}页";
+            }
+        }
+    }
+}
