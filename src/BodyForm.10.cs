@@ -15,8 +15,10 @@ using System.Threading.Tasks;
 using System.Web.Services.Description;
 using System.Windows.Forms;
 using System.Xml.Linq;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using WinFormGo.ExtendForm;
 using WinFormGo.HotKeyEx;
+#endif
 
 
 namespace DocumentTools

@@ -15,7 +15,9 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Text;
 using System.Text.RegularExpressions;
 using NTwain;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using NTwain.Values;
+#endif
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -27,7 +29,9 @@ using Newtonsoft.Json.Linq;
 using System.Management;
 using Microsoft.Extensions.Logging;
 using System.Linq;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using Gma.System.MouseKeyHook.HotKeys;
+#endif
 using System.Media;
 
 namespace DocumentTools

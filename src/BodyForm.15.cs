@@ -1,4 +1,6 @@
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using DocumentTools.Aspose_Print;
+#endif
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -8,6 +10,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DocumentTools.Word;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using DocumentTools.Word.修订;
 using DocumentTools.Word.OCR;
 using DocumentTools.Video;
@@ -16,6 +19,7 @@ using DocumentTools.Word.识别;
 using WinFormsApp9;
 using CompressFile;
 using ExtractPosition;
+#endif
 
 namespace DocumentTools
 {
@@ -39,6 +43,7 @@ namespace DocumentTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void InsertExam_BactchSelectorsButton_MouseClick(object sender, MouseEventArgs e)
         {
             // Holding Ctrl builds numbered items from the range in the format box. A plain click
@@ -242,12 +247,22 @@ namespace DocumentTools
                 }
             }
         }
+#else
+        private void InsertExam_BactchSelectorsButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                InsertExamCustomSelectorsBacthMenu.Show(InsertExam_BactchSelectorsButton, new System.Drawing.Point(0, InsertExam_BactchSelectorsButton.Height));
+            }
+        }
+#endif
 
         /// <summary>
         /// 考评表-刷新考评表信息(从数据库获取)
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void InsertExam_RefreshExamInfo_Click(object sender, EventArgs e)
         {
             try
@@ -287,12 +302,19 @@ namespace DocumentTools
                 MessageBox.Show($"错误代码：{ex.Message}");
             }
         }
+#else
+        private void InsertExam_RefreshExamInfo_Click(object sender, EventArgs e)
+        {
+            RefreshExamBaseInfoTableView();
+        }
+#endif
 
         /// <summary>
         /// 考评表-录入考评表到数据库
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if DUPLICATE_COPY // built from BodyForm.11.cs
         private void InsertExamItemAndSelctor_StartInsert_Click_1(object sender, EventArgs e)
         {
             // The transaction is opened before the try block. It is committed only after the Excel
@@ -710,12 +732,14 @@ namespace DocumentTools
             }
 
         }
+#endif
 
         /// <summary>
         /// 考评表 插入数据源的选择文件录入
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if DUPLICATE_COPY // built from BodyForm.11.cs
         private void InsertExamTable_SelectExamFile_Click_1(object sender, EventArgs e)
         {
             // Clearing Tag and resetting the text to "路径" keeps the Excel-source branch of the
@@ -729,12 +753,14 @@ namespace DocumentTools
                 InsertExam_SelectFilePath.Text = ofdImageSelector.FileName;
             }
         }
+#endif
 
         /// <summary>
         /// 添加项目模板
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if DUPLICATE_COPY // built from BodyForm.11.cs
         private void InsertExam_AddControl_Click_1(object sender, EventArgs e)
         {
             /*
@@ -749,7 +775,9 @@ namespace DocumentTools
 
             itemLabelControl.ContextMenuStrip = this.SetMenuStrip_Item;
         }
+#endif
 
+#if DUPLICATE_COPY // built from BodyForm.11.cs
         private void InsertExam_ExamSelector_AddControl_Click_1(object sender, EventArgs e)
         {
             /*
@@ -777,6 +805,7 @@ namespace DocumentTools
                 }
             }
         }
+#endif
 
         private void InsertExam_ExamSelector_PasteSelectorName_Click(object sender, EventArgs e)
         {
@@ -784,6 +813,7 @@ namespace DocumentTools
         }
 
         //右键菜单
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void InsertExam_ExamSelector_PasteSelectorName_MouseClick(object sender, MouseEventArgs e)
 
         {
@@ -807,7 +837,18 @@ namespace DocumentTools
                 }
             }
         }
+#else
+        private void InsertExam_ExamSelector_PasteSelectorName_MouseClick(object sender, MouseEventArgs e)
 
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                Insert_ExamSelector_PasteStuffix.Show(InsertExam_ExamSelector_PasteSelectorName, new System.Drawing.Point(0, InsertExam_ExamSelector_PasteSelectorName.Height));
+            }
+        }
+#endif
+
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void linkLabel11_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var path = Path.Combine(Path.GetDirectoryName(AceessConn.lnkFile), "Text");
@@ -830,16 +871,25 @@ namespace DocumentTools
                 MessageBox.Show($"查找文件夹出错：{ex.Message}");
             }
         }
+#else
+        private void linkLabel11_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start(Util.GetEmbedResourceObj("Link_NetPan_Download_AccessEngine", "").ToString());
+        }
+#endif
 
+#if DUPLICATE_COPY // built from BodyForm.11.cs
         private void InsertExam_ExamSelector_RemoveControl_Click_1(object sender, EventArgs e)
         {
         }
+#endif
 
         /// <summary>
         /// 插入数据源
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void linkLabel10_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkLabel10.LinkVisited = true;
@@ -854,8 +904,10 @@ namespace DocumentTools
 
             }
         }
+#endif
 
         //随机生成几个
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private Dictionary<string, object> RandomSelcetorData(int themin = 1)
         {
             // Always reads column 1 of the current row, whatever cell triggered the call. A DBNull
@@ -923,12 +975,14 @@ namespace DocumentTools
 
             return RandomData(maxNum, useThemeItem);
         }
+#endif
 
         /// <summary>
         /// 考评表，生成随机数
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void RandomSelcetorAndWriteToWord_Click(object sender, EventArgs e)
         {
             if (InsertExamTableView.CurrentRow == null)
@@ -1159,12 +1213,14 @@ namespace DocumentTools
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 按录入控件的顺序排序插入数据库
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (ModifierKeys == Keys.Shift)
@@ -1243,6 +1299,7 @@ namespace DocumentTools
                 }
             }
         }
+#endif
 
         //表名转义，用于拼接SQL
         private static string ExamSqlTableName(string tableName)
@@ -1263,6 +1320,7 @@ namespace DocumentTools
 
         #region 考评报表-修改考评表
 
+#if FOREIGN_DESIGN // needs classes of another design (see README)
         private void InsertExamTableView_SelectionChanged(object sender, EventArgs e)
         {
             if (InsertExamTableView.CurrentRow == null)
@@ -1442,6 +1500,17 @@ namespace DocumentTools
                 }
             }
         }
+#else
+        private void InsertExamTableView_SelectionChanged(object sender, EventArgs e)
+        {
+            if (InsertExamTableView.CurrentRow == null)
+            {
+                return;
+            }
+            ChangeExamTableNo_OrginTableIndex.Text = InsertExamTableView.CurrentRow.Cells[0].Value?.ToString();
+            ChangeExamTableNo_OrginTableName.Text = InsertExamTableView.CurrentRow.Cells[1].Value?.ToString();
+        }
+#endif
 
         private void InsertExamTable_SelectFilePath_MouseClick(object sender, MouseEventArgs e)
         {
@@ -1453,6 +1522,7 @@ namespace DocumentTools
         }
 
         //插入相同项目
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void ExamReportColMode_ExamBox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1463,8 +1533,10 @@ namespace DocumentTools
 2、不输入内容，则修改所选行的行数
 ");
         }
+#endif
 
         //列模式左右联动
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void ExamReportColMode_Col_Combox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1474,8 +1546,10 @@ namespace DocumentTools
 2、修改时会先删除行的列的内容，然后根据设置的行数量插入内容
 ");
         }
+#endif
 
         //当描述项目有选项的时候
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void ExamReportColMode_Row_End_Combox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1485,14 +1559,18 @@ namespace DocumentTools
 2、修改时会先删除行的列的内容，然后根据设置的行数量插入内容
 ");
         }
+#endif
 
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void ExamReportColMode_Row_Start_Combox_MouseHover(object sender, EventArgs e)
         {
             ExamReportColMode_Row_End_Combox_MouseHover(sender, e);
         }
+#endif
 
 
         //点击开始修改
+#if DUPLICATE_COPY // built from BodyForm.8.cs
         private void ChangeExamReportParaButton_Click(object sender, EventArgs e)
         {
             ExamReportParaChangeProcessBar.Value = 0;
@@ -1623,6 +1701,7 @@ namespace DocumentTools
                 }
             }
         }
+#endif
         #endregion
 
         #region 界面布局-考评表

@@ -2,7 +2,9 @@ using AutoUpdaterDotNET;
 using Microsoft.Toolkit.Uwp.Notifications;
 using NAudio.Wave;
 using Newtonsoft.Json;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using QSBasic;
+#endif
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -850,32 +852,32 @@ namespace DocumentTools
             // 考评数据包路径ToolStripMenuItem
             // 
             this.考评数据包路径ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.vfsoft_examdata_path_textbox});
+            this.daltedor_examdata_path_textbox});
             this.考评数据包路径ToolStripMenuItem.Image = global::DocumentTools.Properties.Resources.access;
             this.考评数据包路径ToolStripMenuItem.Name = "考评数据包路径ToolStripMenuItem";
             this.考评数据包路径ToolStripMenuItem.Size = new Size(160, 22);
             this.考评数据包路径ToolStripMenuItem.Text = "考评数据包路径";
             // 
-            // vfsoft_examdata_path_textbox
+            // daltedor_examdata_path_textbox
             // 
-            this.vfsoft_examdata_path_textbox.AutoToolTip = true;
-            this.vfsoft_examdata_path_textbox.Name = "vfsoft_examdata_path_textbox";
-            this.vfsoft_examdata_path_textbox.Size = new Size(430, 23);
+            this.daltedor_examdata_path_textbox.AutoToolTip = true;
+            this.daltedor_examdata_path_textbox.Name = "daltedor_examdata_path_textbox";
+            this.daltedor_examdata_path_textbox.Size = new Size(430, 23);
             // 
             // 选举数据包路径ToolStripMenuItem
             // 
             this.选举数据包路径ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.vfsoft_mssdata_path_textbox});
+            this.daltedor_mssdata_path_textbox});
             this.选举数据包路径ToolStripMenuItem.Image = global::DocumentTools.Properties.Resources.压缩;
             this.选举数据包路径ToolStripMenuItem.Name = "选举数据包路径ToolStripMenuItem";
             this.选举数据包路径ToolStripMenuItem.Size = new Size(160, 22);
             this.选举数据包路径ToolStripMenuItem.Text = "选举数据包路径";
             // 
-            // vfsoft_mssdata_path_textbox
+            // daltedor_mssdata_path_textbox
             // 
-            this.vfsoft_mssdata_path_textbox.AutoToolTip = true;
-            this.vfsoft_mssdata_path_textbox.Name = "vfsoft_mssdata_path_textbox";
-            this.vfsoft_mssdata_path_textbox.Size = new Size(430, 23);
+            this.daltedor_mssdata_path_textbox.AutoToolTip = true;
+            this.daltedor_mssdata_path_textbox.Name = "daltedor_mssdata_path_textbox";
+            this.daltedor_mssdata_path_textbox.Size = new Size(430, 23);
             // 
             // 界面大小设置ToolStripMenuItem
             // 

@@ -44,7 +44,9 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using TaskScheduler = DocumentTools.Modules.TaskSchedulerHelper;
+#endif
 
 namespace DocumentTools
 {

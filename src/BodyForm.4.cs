@@ -14,7 +14,9 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+#if UNUSED_USINGS // namespaces nothing supplies and nothing here uses (see README)
 using DocumentTools.Json;
+#endif
 using Newtonsoft.Json;
 using NTwain;
 using NTwain.Data;

@@ -79,14 +79,14 @@ namespace DocumentTools
 						// A null or empty result leaves the current list as it is.
 						if ((reportInfoTable != null) && (reportInfoTable.Rows.Count > 0))
 						{
-							VFSOFT_Report_ListView.Items.Clear();
+							DALTEDOR_Report_ListView.Items.Clear();
 							foreach (DataRow row in reportInfoTable.Rows)
 							{
 								ListViewItem item = new ListViewItem(row["报表ID"].ToString());
 								item.SubItems.Add(row["报表名称"].ToString());
 								item.SubItems.Add(row["所属考评表"].ToString());
 								item.SubItems.Add(row["考评表ID"].ToString());
-								VFSOFT_Report_ListView.Items.Add(item);
+								DALTEDOR_Report_ListView.Items.Add(item);
 							}
 						}
 
@@ -112,17 +112,17 @@ namespace DocumentTools
 			string selectedIdText = string.Empty;
 			// Returns an empty string when nothing is selected or IdType is neither "exam" nor
 			// "report". Callers treat empty as "skip".
-			if ((VFSOFT_Report_ListView.Items.Count > 0) && (VFSOFT_Report_ListView.SelectedItems.Count > 0))
+			if ((DALTEDOR_Report_ListView.Items.Count > 0) && (DALTEDOR_Report_ListView.SelectedItems.Count > 0))
 			{
 				if (string.Compare(IdType, "exam", StringComparison.Ordinal) == 0)
 				{
 					// Sub-item 3 is the 考评表ID column, following the column order used when filling
 					// the list.
-					selectedIdText = VFSOFT_Report_ListView.SelectedItems[0].SubItems[3].Text;
+					selectedIdText = DALTEDOR_Report_ListView.SelectedItems[0].SubItems[3].Text;
 				}
 				else if (string.Compare(IdType, "report", StringComparison.Ordinal) == 0)
 				{
-					selectedIdText = VFSOFT_Report_ListView.SelectedItems[0].Text;
+					selectedIdText = DALTEDOR_Report_ListView.SelectedItems[0].Text;
 				}
 			}
 
@@ -134,7 +134,7 @@ namespace DocumentTools
 		/// </summary>
 		private void SelectExamFile_Click(object sender, EventArgs e)
 		{
-			string examFile = Util.ShowSelectDialog(false, false, "MDB文件", "*.mdb", vfsoft_examdata_path_textbox.Text).FirstOrDefault();
+			string examFile = Util.ShowSelectDialog(false, false, "MDB文件", "*.mdb", daltedor_examdata_path_textbox.Text).FirstOrDefault();
 			// FirstOrDefault gives null on an empty result. Both null and empty are rejected.
 			if ((string.Compare(examFile, null, StringComparison.Ordinal) != 0) && (examFile != string.Empty))
 			{
@@ -146,7 +146,7 @@ namespace DocumentTools
 		/// <summary>
 		/// 当报表选中变化后，需要从文件重新获取信息
 		/// </summary>
-		private async void VFSOFT_Report_ListView_ItemSelectionChangedAsync(object sender, ListViewItemSelectionChangedEventArgs e)
+		private async void DALTEDOR_Report_ListView_ItemSelectionChangedAsync(object sender, ListViewItemSelectionChangedEventArgs e)
 		{
 			try
 			{
@@ -256,7 +256,7 @@ namespace DocumentTools
 		private void ExamReportChange_Click(object sender, EventArgs e)
 		{
 			//这里开启线程
-			if (VFSOFT_Report_ListView.SelectedItems.Count > 0)
+			if (DALTEDOR_Report_ListView.SelectedItems.Count > 0)
 			{
 				if (ExamReportChangeItemName.Checked || ExamReportChangeItemDataFormat.Checked || ExamReportChangeItemDataRaid.Checked)
 				{

@@ -179,6 +179,7 @@ namespace DocumentTools
                           {
                               ((Button)sender).Enabled = false;
 
+#if FOREIGN_DESIGN // needs classes of another design (see README)
                               // Each case number is the position of an item in
                               // ExamReportParaRaidInfo_Combox, so reordering or inserting items
                               // there changes which report operation runs.
@@ -220,6 +221,9 @@ namespace DocumentTools
                                           ExamReportParaRaidInfo_use.SelectedIndex);
                                       break;
                               }
+#else
+                              throw new NotSupportedException("issue 13");
+#endif
                               ((Button)sender).Enabled = true;
                               MessageBox.Show("执行完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                           }

@@ -233,8 +233,8 @@ namespace DocumentTools
         {
             Vfsoft_ExamDataPath = ConfigurationManager.AppSettings["Vfsoft_ExamDataPath"];
             Vfsoft_MssDataPath = ConfigurationManager.AppSettings["Vfsoft_MssDataPath"];
-            vfsoft_examdata_path_textbox.Text = Vfsoft_ExamDataPath;
-            vfsoft_mssdata_path_textbox.Text = Vfsoft_MssDataPath;
+            daltedor_examdata_path_textbox.Text = Vfsoft_ExamDataPath;
+            daltedor_mssdata_path_textbox.Text = Vfsoft_MssDataPath;
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace DocumentTools
                 TempListView.Name = TempListView.Name.ToString();
                 // The report list gets its own columns and no drag-drop or right-click menu. Every
                 // other list view gets the file columns and those handlers.
-                if (string.Compare(TempListView.Name, "VFSOFT_Report_ListView", StringComparison.Ordinal) == 0)
+                if (string.Compare(TempListView.Name, "DALTEDOR_Report_ListView", StringComparison.Ordinal) == 0)
                 {
                     TempListView.Columns.Add("报表ID", 330);
                     TempListView.Columns.Add("报表名称", 330);

@@ -56,14 +56,12 @@ namespace DocumentTools
         public bool NameReplaceMode = false;
         private bool RuntimeControl_SendMessage_Status = false;
         /// <summary>
-        /// A value tuple of 18 ints: seven values, a nested tuple of seven more, then an innermost
-        /// tuple of four (7 + 7 + 4 = 18). The last value is reached as
-        /// PdfWaterMarkPreCustomPostionValue.Item8.Item8.Item4. The field is never initialized
+        /// A flat value tuple of 18 ints (Item1 … Item18). The field is never initialized
         /// here, so every element starts at 0. A tuple is a struct and is copied on assignment.
         /// Changing an element of a local copy leaves this field unchanged, so an update must be
         /// written back to the field itself.
         /// </summary>
-        private (int, int, int, int, int, int, int, (int, int, int, int, int, int, int, (int, int, int, int))) PdfWaterMarkPreCustomPostionValue;
+        private (int, int, int, int, int, int, int, int, int, int, int, int, int, int, int, int, int, int) PdfWaterMarkPreCustomPostionValue;
         /// <summary>
         /// Public and null until a JSON array is assigned, so code that reads it early must check
         /// for null first.
@@ -130,6 +128,7 @@ namespace DocumentTools
         private GroupBox groupBox2;
         private GroupBox groupBox1;
         private RichTextBox TargetTextBox;
+        private NumericUpDown TargetQuantity;
         private RichTextBox SourceTextBox;
         private Button ConvertTextButton;
         private Label TargetTextNumberText;
@@ -1093,6 +1092,7 @@ namespace DocumentTools
         private GroupBox groupBox64;
         private Button ReleaseRenamerReplaceConfig;
         private Button ReleaseRenamerApp;
+        private Button ReleaseKMSAIO;
         private GroupBox groupBox61;
         internal RadioButton SplitPPT_SignleExport;
         private Label label179;

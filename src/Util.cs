@@ -162,7 +162,7 @@ namespace DocumentTools
     /// and the caller closes it after using the reader, adapter or value. Several methods also
     /// write directly to controls on BodyForm.MainForm.
     /// </summary>
-    internal class Util
+    internal partial class Util
     {
         /// <summary>
         /// Builds an 8-bit indexed copy whose palette entry i is the gray (i,i,i), so each byte
@@ -1422,7 +1422,7 @@ namespace DocumentTools
             LaunchOptions TempLaunchOptions = new LaunchOptions
             {
                 Headless = true,
-                IgnoreHTTPSErrors = false,
+                AcceptInsecureCerts = false,
                 ExecutablePath = ChromeDriverPath
             };
             PdfOptions TempPdfOption = new PdfOptions();
@@ -2768,12 +2768,12 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// Returns the EnableLUA value as text; throws when the value is absent.
+        /// Returns the EnableLUA value as text; empty when the value is absent.
         /// </summary>
         public static string GetAdministratorBehavior()
         {
             object registryValue = GetRegistryValue(RegistryHive.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System", "EnableLUA");
-            return registryValue.ToString();
+            return registryValue?.ToString() ?? string.Empty;
         }
 
         /// <summary>
@@ -3349,7 +3349,7 @@ namespace DocumentTools
         /// Total and available physical memory are in binary GB; the third value is the process's
         /// private bytes, unconverted.
         /// </summary>
-        public static (double, double, double) GetProcessUsedMemory()
+        public static (double TotalMemory, double FreeMemory, double Used) GetProcessUsedMemory()
         {
             Microsoft.VisualBasic.Devices.ComputerInfo computerInfo = new Microsoft.VisualBasic.Devices.ComputerInfo();
             double item = Byte2GB((long)computerInfo.TotalPhysicalMemory);
@@ -4077,7 +4077,7 @@ namespace DocumentTools
         /// <summary>
         /// Returns an empty list when cancelled. The filter is only added when picking files.
         /// </summary>
-        public static IEnumerable<string> ShowSelectDialog(bool MulitSelect, bool isPickFolder, string FilterDisplayName, string FilterExtensionsName, string InitDirectory = "")
+        public static IEnumerable<string> ShowSelectDialog(bool MulitSelect = false, bool isPickFolder = true, string FilterDisplayName = "", string FilterExtensionsName = "", string InitDirectory = "")
         {
             IEnumerable<string> result = new List<string>();
             CommonOpenFileDialog commonOpenFileDialog = new CommonOpenFileDialog
@@ -4520,7 +4520,7 @@ namespace DocumentTools
             mMDevice.AudioEndpointVolume.MasterVolumeLevelScalar = AudioVolumeValue;
         }
 
-        public static (bool, float) GetSystemDefaultAudioStatus()
+        public static (bool Status, float Volume) GetSystemDefaultAudioStatus()
         {
             using MMDeviceEnumerator mMDeviceEnumerator = new MMDeviceEnumerator();
             using MMDevice mMDevice = mMDeviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);

@@ -1,0 +1,9 @@
+namespace DocumentTools
+{
+    partial class BodyForm
+    {
+        private void InitializeComponentPart13()
+        {
+        }
+    }
+}
