@@ -2,7 +2,6 @@
 // fields into page content with PDFsharp 6.2.4 when the document is saved.
 using System.Collections;
 using System.Collections.Generic;
-using PdfSharp.Pdf;
 
 namespace Aspose.Pdf.Annotations
 {

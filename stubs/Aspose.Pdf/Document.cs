@@ -124,7 +124,6 @@ namespace Aspose.Pdf
     public class Document : IDisposable
     {
         private readonly string sourcePath;
-        private readonly string password;
         private readonly Dictionary<PdfPage, Page> wrappers = new Dictionary<PdfPage, Page>();
         private string workDir;
         private int changes;
@@ -157,8 +156,7 @@ namespace Aspose.Pdf
         {
             MachineFontResolver.Install();
             sourcePath = Path.GetFullPath(filename);
-            this.password = string.IsNullOrEmpty(password) ? null : password;
-            Pdf = OpenForChange(sourcePath, this.password, out bool decrypted);
+            Pdf = OpenForChange(sourcePath, string.IsNullOrEmpty(password) ? null : password, out bool decrypted);
             Pages = new PageCollection(this);
             Info = new DocumentInfo(this);
             changes = decrypted ? 1 : 0;
@@ -243,7 +241,11 @@ namespace Aspose.Pdf
         // One image object per picture, however many times it is drawn.
         internal PdfImage CachedImage(string file, byte[] bytes)
         {
-            string key = file != null ? "file:" + Path.GetFullPath(file) : "bytes:" + System.Convert.ToBase64String(System.Security.Cryptography.SHA1.Create().ComputeHash(bytes));
+            string key;
+            using (var sha = System.Security.Cryptography.SHA1.Create())
+            {
+                key = file != null ? "file:" + Path.GetFullPath(file) : "bytes:" + System.Convert.ToBase64String(sha.ComputeHash(bytes));
+            }
             if (!images.TryGetValue(key, out PdfImage image))
             {
                 XImage picture = bytes != null ? ImageLoader.Load(new MemoryStream(bytes)) : ImageLoader.Load(file);
@@ -334,12 +336,28 @@ namespace Aspose.Pdf
             return workingFile;
         }
 
+        // PDFsharp can save a document only once, so after writing the bytes the document is
+        // opened again from them and the Page objects are moved over to the new pages.
         private void WritePdfsharp(string path)
         {
+            FlushAll();
+            byte[] bytes;
             using (var stream = new MemoryStream())
             {
                 Pdf.Save(stream, false);
-                File.WriteAllBytes(path, stream.ToArray());
+                bytes = stream.ToArray();
+            }
+            File.WriteAllBytes(path, bytes);
+            var indexed = wrappers.Values.Select(page => (page, index: IndexOf(page))).ToList();
+            Pdf.Dispose();
+            Pdf = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
+            wrappers.Clear();
+            images.Clear();
+            opacities.Clear();
+            foreach (var (page, index) in indexed)
+            {
+                page.PdfPage = Pdf.Pages[index];
+                wrappers[page.PdfPage] = page;
             }
         }
 
@@ -391,7 +409,7 @@ namespace Aspose.Pdf
         {
             FlushAll();
             string target = Path.GetFullPath(outputFileName);
-            if (flattenForms)
+            if (flattenForms && Pdf.Internals.Catalog.Elements.ContainsKey("/AcroForm"))
             {
                 Pdf.Flatten();
                 flattenForms = false;
@@ -518,8 +536,14 @@ namespace Aspose.Pdf
             return bytes == null ? string.Empty : Encoding.UTF8.GetString(bytes);
         }
 
+        ~Document()
+        {
+            Tools.DeleteDir(workDir);
+        }
+
         public void Dispose()
         {
+            GC.SuppressFinalize(this);
             importTwin?.Dispose();
             importTwin = null;
             Pdf?.Dispose();

@@ -6,7 +6,6 @@ using Aspose.Pdf.Internal;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
-using PdfSharp.Pdf.IO;
 
 namespace Aspose.Pdf.Facades
 {

@@ -121,7 +121,7 @@ namespace Aspose.Pdf
         }
 
         internal Document Owner { get; }
-        internal PdfPage PdfPage { get; }
+        internal PdfPage PdfPage { get; set; }
         internal int ScanVersion => scanVersion;
 
         public PageRect Rect
@@ -234,11 +234,12 @@ namespace Aspose.Pdf
                     {
                         continue;
                     }
-                    kept.AddRange(content.Skip(at).Take(start - at));
+                    kept.AddRange(new ArraySegment<byte>(content, at, start - at));
                     at = end;
                 }
-                kept.AddRange(content.Skip(at));
+                kept.AddRange(new ArraySegment<byte>(content, at, content.Length - at));
                 ReplaceContent(kept.ToArray());
+                DropUnusedResources(kept.ToArray());
                 pendingDeletes.Clear();
                 scanVersion++;
             }
@@ -262,6 +263,28 @@ namespace Aspose.Pdf
                     }
                 }
                 scanVersion++;
+            }
+        }
+
+        // Fonts, images and graphics states no longer named in the content (those of the
+        // deleted artifacts) are taken out of the page's resources.
+        private void DropUnusedResources(byte[] content)
+        {
+            string text = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(content);
+            foreach (string category in new[] { "/Font", "/XObject", "/ExtGState" })
+            {
+                PdfDictionary group = PdfPage.Resources.Elements.GetDictionary(category);
+                if (group == null)
+                {
+                    continue;
+                }
+                foreach (string name in group.Elements.Keys.ToList())
+                {
+                    if (!System.Text.RegularExpressions.Regex.IsMatch(text, System.Text.RegularExpressions.Regex.Escape(name) + @"(?![^\s/\[\]<>(){}%])"))
+                    {
+                        group.Elements.Remove(name);
+                    }
+                }
             }
         }
 

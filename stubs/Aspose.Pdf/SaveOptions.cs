@@ -1,5 +1,4 @@
 // Stand-in for Aspose.Pdf (not available here): save options for PDF to Word, Excel and PowerPoint.
-using System;
 
 namespace Aspose.Pdf
 {

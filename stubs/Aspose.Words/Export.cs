@@ -449,6 +449,7 @@ namespace Aspose.Words
                 metadata.Add(new XElement(ns + "meta", new XAttribute("name", "cover"), new XAttribute("content", "cover-image")));
                 spine.AddFirst(new XElement(ns + "itemref", new XAttribute("idref", "cover")));
             }
+            opf.Root.Attributes().Where(a => a.IsNamespaceDeclaration && a.Value == ns.NamespaceName && a.Name.Namespace == XNamespace.Xmlns).Remove();
             entries[opfIndex] = new KeyValuePair<string, byte[]>(opfPath, Encoding.UTF8.GetBytes(opf.Declaration + opf.ToString(System.Xml.Linq.SaveOptions.DisableFormatting)));
             int mimetype = entries.FindIndex(e => e.Key == "mimetype");
             KeyValuePair<string, byte[]> first = mimetype >= 0 ? entries[mimetype] : new KeyValuePair<string, byte[]>("mimetype", Encoding.ASCII.GetBytes("application/epub+zip"));

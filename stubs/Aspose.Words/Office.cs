@@ -224,7 +224,8 @@ finally:
         internal static void ConvertWithPassword(string input, string output, string password)
         {
             string programDir = LibreOfficeProgramDir();
-            string python = IsWindows ? Path.Combine(programDir, "python.exe") : (FindProgram("python3") ?? "python3");
+            // Debian's python3-uno belongs to the system Python, which a PATH python3 (pyenv, venv) may hide.
+            string python = IsWindows ? Path.Combine(programDir, "python.exe") : File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : (FindProgram("python3") ?? "python3");
             string script = Path.Combine(Path.GetDirectoryName(output), "open_with_password.py");
             File.WriteAllText(script, UnoScript);
             lock (LibreOfficeGate)

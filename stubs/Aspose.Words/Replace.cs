@@ -218,7 +218,7 @@ namespace Aspose.Words
                     run.Remove();
                 }
             }
-            if (separateRun)
+            if (separateRun && newText.Length > 0)
             {
                 InsertFormattedRun(first.Run, firstText, prefix, newText, applyFont);
             }

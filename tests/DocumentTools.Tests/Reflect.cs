@@ -37,7 +37,7 @@ namespace DocumentTools.Tests
         }
 
         /// <summary>Calls a Click-style handler with the control as sender.</summary>
-        public static object Click(this object form, string handler, object sender = null)
+        public static object Fire(this object form, string handler, object sender = null)
         {
             return form.Call(handler, sender, EventArgs.Empty);
         }

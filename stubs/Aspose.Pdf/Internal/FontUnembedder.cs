@@ -1,6 +1,6 @@
-// Stand-in for Aspose.Pdf (not available here): "unembed fonts" removes the font programs of
-// fonts that are not subsets (subset fonts would show wrong glyphs without them), with PDFsharp 6.2.4.
-using System.IO;
+// Stand-in for Aspose.Pdf (not available here): "unembed fonts" removes the font programs of simple
+// (TrueType/Type 1) fonts with PDFsharp 6.2.4, so viewers use the installed font of that name.
+// Composite (CID) fonts, which Chinese text uses, keep theirs: without it the glyph ids would not match.
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 
@@ -14,16 +14,29 @@ namespace Aspose.Pdf.Internal
             {
                 foreach (PdfObject item in pdf.Internals.GetAllObjects())
                 {
-                    if (item is PdfDictionary dict && dict.Elements.GetName("/Type") == "/FontDescriptor")
+                    if (!(item is PdfDictionary font) || font.Elements.GetName("/Type") != "/Font")
                     {
-                        string name = dict.Elements.GetName("/FontName") ?? string.Empty;
-                        bool subset = name.Length > 8 && name[7] == '+';
-                        if (!subset)
-                        {
-                            dict.Elements.Remove("/FontFile");
-                            dict.Elements.Remove("/FontFile2");
-                            dict.Elements.Remove("/FontFile3");
-                        }
+                        continue;
+                    }
+                    string subtype = font.Elements.GetName("/Subtype");
+                    if (subtype != "/TrueType" && subtype != "/Type1")
+                    {
+                        continue;
+                    }
+                    PdfDictionary descriptor = font.Elements.GetDictionary("/FontDescriptor");
+                    if (descriptor == null)
+                    {
+                        continue;
+                    }
+                    descriptor.Elements.Remove("/FontFile");
+                    descriptor.Elements.Remove("/FontFile2");
+                    descriptor.Elements.Remove("/FontFile3");
+                    string name = font.Elements.GetName("/BaseFont") ?? string.Empty;
+                    if (name.Length > 8 && name[7] == '+')
+                    {
+                        string plain = "/" + name.Substring(8);
+                        font.Elements.SetName("/BaseFont", plain);
+                        descriptor.Elements.SetName("/FontName", plain);
                     }
                 }
                 pdf.Save(output);

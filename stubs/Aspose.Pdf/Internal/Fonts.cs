@@ -18,6 +18,7 @@ namespace Aspose.Pdf.Internal
         public bool Italic;
         public bool TrueTypeOutlines;
         public bool Cjk;
+        public bool Regular;
         public string Key => File + "|" + Index;
     }
 
@@ -59,7 +60,9 @@ namespace Aspose.Pdf.Internal
 
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            FontFace face = Find(familyName, isBold, isItalic, false);
+            FontFace face = familyName != null && familyName.StartsWith("@", StringComparison.Ordinal)
+                ? Faces().FirstOrDefault(f => "@" + f.Key == familyName)
+                : Find(familyName, isBold, isItalic, false);
             if (face == null)
             {
                 return null;
@@ -77,11 +80,12 @@ namespace Aspose.Pdf.Internal
             return IsCollection(data) ? ExtractFromCollection(data, index) : data;
         }
 
-        // The family a font name resolves to; CJK text gets a font that has Chinese glyphs.
+        // A name for XFont that resolves to the face chosen for the requested font; CJK text
+        // gets a font that has Chinese glyphs.
         public static string FamilyFor(string requested, bool needCjk)
         {
             FontFace face = Find(requested, false, false, needCjk);
-            return face == null ? requested : face.Families.First();
+            return face == null ? requested : "@" + face.Key;
         }
 
         private static FontFace Find(string familyName, bool bold, bool italic, bool needCjk)
@@ -102,7 +106,7 @@ namespace Aspose.Pdf.Internal
                 {
                     FontFace best = all
                         .Where(f => (f.TrueTypeOutlines || !trueTypeOnly) && f.Families.Contains(name) && (!needCjk || f.Cjk))
-                        .OrderBy(f => (f.Bold == bold ? 0 : 2) + (f.Italic == italic ? 0 : 1))
+                        .OrderBy(f => (f.Bold == bold ? 0 : 4) + (f.Italic == italic ? 0 : 2) + (f.Regular || bold || italic ? 0 : 1))
                         .FirstOrDefault();
                     if (best != null)
                     {
@@ -165,67 +169,86 @@ namespace Aspose.Pdf.Internal
 
         private static bool IsCollection(byte[] data)
         {
-            return data.Length > 12 && data[0] == (byte)'t' && data[1] == (byte)'t' && data[2] == (byte)'c' && data[3] == (byte)'f';
+            return data.Length >= 12 && data[0] == (byte)'t' && data[1] == (byte)'t' && data[2] == (byte)'c' && data[3] == (byte)'f';
         }
 
-        private static IEnumerable<FontFace> ReadFaces(string file)
+        // Reads only the table directory and the name, head and OS/2 tables of each face.
+        private static List<FontFace> ReadFaces(string file)
         {
-            byte[] data = System.IO.File.ReadAllBytes(file);
-            var offsets = new List<int>();
-            if (IsCollection(data))
+            var result = new List<FontFace>();
+            using (FileStream stream = System.IO.File.OpenRead(file))
             {
-                int count = (int)U32(data, 8);
-                for (int i = 0; i < count; i++)
+                byte[] header = ReadAt(stream, 0, 12);
+                var offsets = new List<int>();
+                if (IsCollection(header))
                 {
-                    offsets.Add((int)U32(data, 12 + i * 4));
+                    int count = (int)U32(header, 8);
+                    byte[] table = ReadAt(stream, 12, count * 4);
+                    for (int i = 0; i < count; i++)
+                    {
+                        offsets.Add((int)U32(table, i * 4));
+                    }
+                }
+                else
+                {
+                    offsets.Add(0);
+                }
+                for (int i = 0; i < offsets.Count; i++)
+                {
+                    var face = new FontFace { File = file, Index = i };
+                    int tableCount = U16(ReadAt(stream, offsets[i], 12), 4);
+                    byte[] records = ReadAt(stream, offsets[i] + 12, tableCount * 16);
+                    var tables = new Dictionary<string, (int offset, int length)>();
+                    for (int t = 0; t < tableCount; t++)
+                    {
+                        tables[Encoding.ASCII.GetString(records, t * 16, 4)] = ((int)U32(records, t * 16 + 8), (int)U32(records, t * 16 + 12));
+                    }
+                    face.TrueTypeOutlines = tables.ContainsKey("glyf");
+                    if (tables.TryGetValue("head", out var head) && head.length >= 46)
+                    {
+                        int macStyle = U16(ReadAt(stream, head.offset, 46), 44);
+                        face.Bold = (macStyle & 1) != 0;
+                        face.Italic = (macStyle & 2) != 0;
+                    }
+                    if (tables.TryGetValue("OS/2", out var os2) && os2.length >= 58)
+                    {
+                        uint range2 = U32(ReadAt(stream, os2.offset, 58), 46);
+                        face.Cjk = (range2 & (1u << 27)) != 0;
+                    }
+                    if (tables.TryGetValue("name", out var name))
+                    {
+                        face.Regular = ReadNames(ReadAt(stream, name.offset, name.length), 0, face.Families);
+                    }
+                    if (face.Families.Count > 0)
+                    {
+                        result.Add(face);
+                    }
                 }
             }
-            else
-            {
-                offsets.Add(0);
-            }
-            for (int i = 0; i < offsets.Count; i++)
-            {
-                var face = new FontFace { File = file, Index = i };
-                Dictionary<string, (int offset, int length)> tables = Tables(data, offsets[i]);
-                face.TrueTypeOutlines = tables.ContainsKey("glyf");
-                if (tables.TryGetValue("head", out var head))
-                {
-                    int macStyle = U16(data, head.offset + 44);
-                    face.Bold = (macStyle & 1) != 0;
-                    face.Italic = (macStyle & 2) != 0;
-                }
-                if (tables.TryGetValue("OS/2", out var os2) && os2.length >= 58)
-                {
-                    uint range2 = U32(data, os2.offset + 46);
-                    face.Cjk = (range2 & (1u << 27)) != 0;
-                }
-                if (tables.TryGetValue("name", out var name))
-                {
-                    ReadNames(data, name.offset, face.Families);
-                }
-                if (face.Families.Count > 0)
-                {
-                    yield return face;
-                }
-            }
+            return result;
         }
 
-        private static Dictionary<string, (int, int)> Tables(byte[] data, int start)
+        private static byte[] ReadAt(FileStream stream, long offset, int count)
         {
-            var tables = new Dictionary<string, (int, int)>();
-            int count = U16(data, start + 4);
-            for (int t = 0; t < count; t++)
+            var buffer = new byte[count];
+            stream.Position = offset;
+            int read = 0;
+            while (read < count)
             {
-                int rec = start + 12 + t * 16;
-                string tag = Encoding.ASCII.GetString(data, rec, 4);
-                tables[tag] = ((int)U32(data, rec + 8), (int)U32(data, rec + 12));
+                int n = stream.Read(buffer, read, count - read);
+                if (n <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                read += n;
             }
-            return tables;
+            return buffer;
         }
 
-        private static void ReadNames(byte[] data, int offset, HashSet<string> families)
+        // Adds the family names; tells whether the style name is a regular one.
+        private static bool ReadNames(byte[] data, int offset, HashSet<string> families)
         {
+            bool regular = false;
             int count = U16(data, offset + 2);
             int strings = offset + U16(data, offset + 4);
             for (int i = 0; i < count; i++)
@@ -235,7 +258,7 @@ namespace Aspose.Pdf.Internal
                 int nameId = U16(data, rec + 6);
                 int length = U16(data, rec + 8);
                 int at = strings + U16(data, rec + 10);
-                if ((nameId != 1 && nameId != 16 && nameId != 4) || at + length > data.Length)
+                if ((nameId != 1 && nameId != 2 && nameId != 16) || at + length > data.Length)
                 {
                     continue;
                 }
@@ -248,11 +271,20 @@ namespace Aspose.Pdf.Internal
                 {
                     value = Encoding.ASCII.GetString(data, at, length);
                 }
-                if (!string.IsNullOrWhiteSpace(value))
+                if (string.IsNullOrWhiteSpace(value))
+                {
+                    continue;
+                }
+                if (nameId == 2)
+                {
+                    regular |= new[] { "Regular", "Normal", "Book", "Roman", "Medium" }.Contains(value.Trim(), StringComparer.OrdinalIgnoreCase);
+                }
+                else
                 {
                     families.Add(value.Trim());
                 }
             }
+            return regular;
         }
 
         private static byte[] ExtractFromCollection(byte[] data, int index)

@@ -2,7 +2,6 @@
 // PDFsharp 6.2.4 and wraps it in /Artifact marked content written straight into the page content.
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;

@@ -1,0 +1,210 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DocumentTools.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void CategoryMenuItemsSelectTheTabTheyShow()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var tabs = form.Get<TabControl>("MainTabPage");
+                var menu = form.Get<ToolStripMenuItem>("liblist");
+                var items = menu.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .Where(i => i.Text != "关于软件" && i.Text != "网卡设置").ToList();
+                Assert.True(items.Count > 30, items.Count.ToString());
+                foreach (var item in items)
+                {
+                    tabs.SelectedIndex = 0;
+                    item.PerformClick();
+                    var expected = item.Text == "文件副本生成" ? "补充功能" : item.Text;
+                    Assert.Equal(expected, tabs.SelectedTab?.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void SearchBoxJumpsAndReturnsToThePreviousTab()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var tabs = form.Get<TabControl>("MainTabPage");
+                var search = form.Get<ToolStripComboBox>("MenuSearchTextBox");
+                search.Text = "拆分PDF";
+                form.Fire("跳转到该功能ToolStripMenuItem_Click");
+                search.Text = "压缩PDF";
+                form.Fire("跳转到该功能ToolStripMenuItem_Click");
+                Assert.Equal("压缩PDF", tabs.SelectedTab.Text);
+                form.Fire("返回上一个功能ToolStripMenuItem_Click");
+                Assert.Equal("拆分PDF", tabs.SelectedTab.Text);
+            });
+        }
+
+        [Fact]
+        public void RemoveAndClearButtonsActOnTheListBesideThem()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var list = form.Get<ListView>("WordFileListView");
+                list.Items.AddRange(new[] { new ListViewItem("a.docx"), new ListViewItem("b.docx"), new ListViewItem("c.docx") });
+                list.FocusedItem = list.Items[1];
+                form.Get<Button>("word2pdf_remove").PerformClick();
+                Assert.Equal(new[] { "a.docx", "c.docx" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                var pdfList = form.Get<ListView>("PdfFileListView");
+                pdfList.Items.Add("x.pdf");
+                form.Get<Button>("word2pdf_clear").PerformClick();
+                Assert.Empty(list.Items);
+                Assert.Single(pdfList.Items);
+            });
+        }
+
+        [Fact]
+        public void DroppedFilesAreAddedWithTheListsFilter()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dt-drop-" + Guid.NewGuid())).FullName;
+            File.WriteAllText(Path.Combine(dir, "a10.docx"), "x");
+            File.WriteAllText(Path.Combine(dir, "a2.doc"), "x");
+            File.WriteAllText(Path.Combine(dir, "note.txt"), "x");
+            FormRunner.WithForm(form =>
+            {
+                var list = form.Get<ListView>("WordFileListView");
+                var data = new DataObject(DataFormats.FileDrop, new[] { dir });
+                var enter = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                form.Call("ListViewDragEnter", list, enter);
+                Assert.Equal(DragDropEffects.Copy, enter.Effect);
+                form.Call("ListviewDragDrop", list, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.True(FormRunner.PumpUntil(() => list.Items.Count == 2));
+                Assert.Equal(new[] { "a2.doc", "a10.docx" }, list.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.Text)));
+            });
+        }
+
+        [Fact]
+        public void SavedSettingsAreReadBackAtTheNextStart()
+        {
+            var configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            var original = File.ReadAllText(configFile);
+            try
+            {
+                FormRunner.WithForm(form =>
+                {
+                    form.Get<ToolStripComboBox>("menu_start_page_index_combox").SelectedIndex = 5;
+                    form.Get<ToolStripComboBox>("menu_listview_gridline_combox").SelectedIndex = 1;
+                    form.Get<ToolStripComboBox>("menu_listview_line_heigh_combox").SelectedIndex = 39;
+                    form.Get<ToolStripTextBox>("menu_chrome_path").Text = "/usr/bin/chromium";
+                    var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFile }, ConfigurationUserLevel.None);
+                    form.Call("SaveConfigSettings", config);
+                });
+                ReloadConfiguration();
+                Assert.Equal("", ConfigurationManager.AppSettings["HidePageIndex"]);
+                FormRunner.WithForm(form =>
+                {
+                    Assert.Equal(5, form.Get<TabControl>("MainTabPage").SelectedIndex);
+                    Assert.False(form.Get<ListView>("WordFileListView").GridLines);
+                    Assert.Equal(39, form.Get<ToolStripComboBox>("menu_listview_line_heigh_combox").SelectedIndex);
+                    Assert.Equal("/usr/bin/chromium", form.Get<TextBox>("html2pdf_textbox_chromepath").Text);
+                });
+            }
+            finally
+            {
+                File.WriteAllText(configFile, original);
+                ReloadConfiguration();
+            }
+        }
+
+        /// <summary>
+        /// The program reads its settings again when it restarts; Mono's RefreshSection keeps the
+        /// loaded file, so its cached configuration is dropped here instead.
+        /// </summary>
+        private static void ReloadConfiguration()
+        {
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(system, null);
+        }
+
+        [Fact]
+        public void UpdateCheckShowsTheNewerVersionFromTheLocalServer()
+        {
+            using var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:8766/");
+            VersionInfo.VersionUpdateCheckUrl = "http://127.0.0.1:8766/update.xml";
+            listener.Start();
+            var serve = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = listener.GetContext();
+                        if (context.Request.Url.AbsolutePath == "/update.xml")
+                        {
+                            var body = Encoding.UTF8.GetBytes("<item><version>9.1.0.0</version><url>http://127.0.0.1:8766/new.zip</url><changelog>http://127.0.0.1:8766/log.html</changelog></item>");
+                            context.Response.OutputStream.Write(body, 0, body.Length);
+                        }
+                        else
+                        {
+                            context.Response.StatusCode = 404;
+                        }
+                        context.Response.Close();
+                    }
+                }
+                catch (HttpListenerException)
+                {
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            });
+            serve.Start();
+            // One program holds one form: drop the handlers of forms that earlier tests closed.
+            typeof(AutoUpdaterDotNET.AutoUpdater).GetField("CheckForUpdateEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            FormRunner.WithForm(form =>
+            {
+                var label = form.Get<ToolStripStatusLabel>("UpdateCheckText");
+                Assert.True(FormRunner.PumpUntil(() => label.Text.Contains("9.1.0.0")), label.Text);
+                Assert.Equal($"当前版本为：{VersionInfo.VersionNumber}，最新版本为：9.1.0.0，点击更新", label.Text);
+                Assert.Equal("http://127.0.0.1:8766/log.html", VersionInfo.VersionUpdateLogUrl);
+            });
+            listener.Stop();
+            serve.Join();
+        }
+
+        [Fact]
+        public void OfflineLimitControlHidesItsBuiltInList()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var groupBox = form.Get<GroupBox>("groupBox67");
+                var button = form.Get<Button>("DecodeDataMarix");
+                Assert.True(FormRunner.PumpUntil(() => !button.Visible && !groupBox.Visible));
+                Assert.Contains("没有检测到新版本", form.Get<ToolStripStatusLabel>("UpdateCheckText").Text);
+                Assert.True(form.Get<Button>("ConvertButton").Visible);
+            });
+        }
+
+        [Fact]
+        public void MemoryFiguresRefreshAndThePauseButtonStopsThem()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var timer = form.Get<System.Windows.Forms.Timer>("MemoryTimer");
+                var label = form.Get<ToolStripStatusLabel>("MemoryStatusLabel");
+                label.Text = string.Empty;
+                Assert.True(FormRunner.PumpUntil(() => label.Text.StartsWith("占用内存：")));
+                form.Fire("MemroyTimerConrolButton_Click_1");
+                Assert.False(timer.Enabled);
+                form.Fire("MemroyTimerConrolButton_Click_1");
+                Assert.True(timer.Enabled);
+            });
+        }
+    }
+}
