@@ -756,10 +756,9 @@ namespace DocumentTools
 
         private void 初始化配置文件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The path is relative, so it resolves against the current working directory. The name
-            // comes from the process name: a process named "Tools" writes "Tools.exe.config".
+            // The file the program reads its settings from ("<exe>.config" beside the program).
             // WriteAllText replaces any existing file there.
-            string TargetPath = Process.GetCurrentProcess().ProcessName + ".exe.config";
+            string TargetPath = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             string DefaultTemplate = Util.GetEmbedResourceObj("ConfigTemplate").ToString();
             File.WriteAllText(TargetPath, DefaultTemplate);
             if (MessageBox.Show("已经初始化配置文件，是否需要重启软件？", "提示", MessageBoxButtons.OKCancel,

@@ -206,5 +206,16 @@ namespace DocumentTools.Tests
                 Assert.True(timer.Enabled);
             });
         }
+
+        [Fact]
+        public void TrayDoubleClickRestoresTheMinimizedWindow()
+        {
+            FormRunner.WithForm(form =>
+            {
+                form.WindowState = FormWindowState.Minimized;
+                form.Call("MainNotify_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+            });
+        }
     }
 }
