@@ -32,7 +32,7 @@ namespace DocumentTools.Tests
         }
 
         /// <summary>Pumps the message loop until the condition holds or the time runs out.</summary>
-        public static bool PumpUntil(Func<bool> condition, int milliseconds = 10000)
+        public static bool PumpUntil(Func<bool> condition, int milliseconds = 30000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())

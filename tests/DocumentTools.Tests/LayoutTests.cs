@@ -73,9 +73,9 @@ namespace DocumentTools.Tests
             FormRunner.WithForm(form =>
             {
                 var main = form.Get<TabControl>("MainTabPage");
-                Reflect.Click(form, "关于软件ToolStripMenuItem_Click");
+                form.Fire("关于软件ToolStripMenuItem_Click");
                 Assert.Same(form.Get<TabPage>("TabPage_08"), main.SelectedTab);
-                Reflect.Click(form, "网卡设置ToolStripMenuItem_Click");
+                form.Fire("网卡设置ToolStripMenuItem_Click");
                 Assert.Same(form.Get<TabPage>("TabPage_37"), main.SelectedTab);
                 var cards = form.Get<ComboBox>("network_info_card_list");
                 for (var end = DateTime.Now.AddSeconds(10); cards.Items.Count == 0 && DateTime.Now < end;)

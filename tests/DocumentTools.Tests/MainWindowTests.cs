@@ -21,7 +21,7 @@ namespace DocumentTools.Tests
                 var tabs = form.Get<TabControl>("MainTabPage");
                 var menu = form.Get<ToolStripMenuItem>("liblist");
                 var items = menu.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                    .Where(i => i.Text != "关于软件" && i.Text != "网卡设置").ToList();
+                    .ToList();
                 Assert.True(items.Count > 30, items.Count.ToString());
                 foreach (var item in items)
                 {
@@ -170,7 +170,7 @@ namespace DocumentTools.Tests
             FormRunner.WithForm(form =>
             {
                 var label = form.Get<ToolStripStatusLabel>("UpdateCheckText");
-                Assert.True(FormRunner.PumpUntil(() => label.Text.Contains("9.1.0.0"), 30000), label.Text);
+                Assert.True(FormRunner.PumpUntil(() => label.Text.Contains("9.1.0.0")), label.Text);
                 Assert.Equal($"当前版本为：{VersionInfo.VersionNumber}，最新版本为：9.1.0.0，点击更新", label.Text);
                 Assert.Equal("http://127.0.0.1:8766/log.html", VersionInfo.VersionUpdateLogUrl);
             });
