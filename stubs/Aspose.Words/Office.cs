@@ -177,12 +177,26 @@ namespace Aspose.Words
             return output;
         }
 
-        private const string UnoScript = @"import os, subprocess, sys, time
-import uno
+        // A wrong password must not leave LibreOffice asking: the interaction handler aborts every request,
+        // and an alarm ends the run (and its soffice) after 240 s.
+        private const string UnoScript = @"import os, signal, subprocess, sys, time
+import uno, unohelper
 from com.sun.star.beans import PropertyValue
+from com.sun.star.task import XInteractionHandler, XInteractionAbort
 soffice, profile, src, dst, filt, password = sys.argv[1:7]
 pipe = 'dtwords%d' % os.getpid()
 office = subprocess.Popen([soffice, '-env:UserInstallation=' + profile, '--headless', '--invisible', '--norestore', '--nologo', '--accept=pipe,name=%s;urp;' % pipe])
+def give_up(signum, frame):
+    office.kill()
+    os._exit(5)
+if hasattr(signal, 'SIGALRM'):
+    signal.signal(signal.SIGALRM, give_up)
+    signal.alarm(240)
+class Refuse(unohelper.Base, XInteractionHandler):
+    def handle(self, request):
+        for choice in request.getContinuations():
+            if choice.queryInterface(uno.getTypeByName('com.sun.star.task.XInteractionAbort')) is not None:
+                choice.select()
 def prop(name, value):
     p = PropertyValue()
     p.Name = name
@@ -202,7 +216,7 @@ try:
         sys.exit(4)
     desktop = ctx.ServiceManager.createInstanceWithContext('com.sun.star.frame.Desktop', ctx)
     try:
-        doc = desktop.loadComponentFromURL(uno.systemPathToFileUrl(os.path.abspath(src)), '_blank', 0, (prop('Hidden', True), prop('Password', password)))
+        doc = desktop.loadComponentFromURL(uno.systemPathToFileUrl(os.path.abspath(src)), '_blank', 0, (prop('Hidden', True), prop('Password', password), prop('InteractionHandler', Refuse())))
     except Exception:
         doc = None
     if doc is None:
