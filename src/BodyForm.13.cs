@@ -1253,6 +1253,7 @@ namespace DocumentTools
             this.TabPage_05.Controls.Add(this.NameMarkColor);
             this.TabPage_05.Controls.Add(this.MarkDupName);
             this.TabPage_05.Controls.Add(this.ExportNameTxt);
+            this.TabPage_05.Controls.Add(this.TargetQuantity);
             this.TabPage_05.Controls.Add(this.label57);
             this.TabPage_05.Controls.Add(this.NameReplaceRegexMode);
             this.TabPage_05.Controls.Add(this.NameAutoCopyStatusText);

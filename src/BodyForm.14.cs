@@ -74,6 +74,14 @@ public partial class BodyForm : Form
         ExportNameTxt.Text = "导出内容到本地";
         ExportNameTxt.UseVisualStyleBackColor = true;
         ExportNameTxt.Click += new System.EventHandler(ExportNameTxt_Click);
+        TargetQuantity.Location = new System.Drawing.Point(628, 568);
+        TargetQuantity.Margin = new System.Windows.Forms.Padding(1);
+        TargetQuantity.Name = "TargetQuantity";
+        TargetQuantity.Size = new System.Drawing.Size(50, 21);
+        TargetQuantity.TabIndex = 25;
+        TargetQuantity.Tag = "anchor_right_bottom";
+        MainToolsTip.SetToolTip((Control)TargetQuantity, "导出份数：内容按份数重复导出，内容中的{0}依次替换为序号01、02……");
+        TargetQuantity.Value = new decimal(new int[] { 1, 0, 0, 0 });
         label57.AutoSize = true;
         label57.ForeColor = System.Drawing.Color.Red;
         label57.ImeMode = System.Windows.Forms.ImeMode.NoControl;

@@ -670,6 +670,7 @@ namespace DocumentTools
             gen_card_id_group.ResumeLayout(false);
             gen_card_id_group.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)gen_card_number).EndInit();
+            ((System.ComponentModel.ISupportInitialize)TargetQuantity).EndInit();
             TabPage_05.ResumeLayout(false);
             TabPage_05.PerformLayout();
             groupBox2.ResumeLayout(false);

@@ -486,6 +486,7 @@ namespace DocumentTools
             this.gen_card_result_group.SuspendLayout();
             this.gen_card_id_group.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gen_card_number)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TargetQuantity)).BeginInit();
             this.TabPage_05.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox1.SuspendLayout();

@@ -622,7 +622,7 @@ namespace DocumentTools
         private void DownloadNetfx35_Click(object sender, EventArgs e)
         {
             Util.DownloadFile(
-                "http://downloads.example:3002/directlink/default/Windows%E8%BD%AF%E4%BB%B6/GorunTime%E8%BF%90%E8%A1%8C%E5%BA%93%E5%90%88%E9%9B%86/GoRuntime_DotNetFramework_3.x.zip",
+                System.Configuration.ConfigurationManager.AppSettings["DownloadNetfx35Url"],
                 "Net35.zip", Downloadfx35Progress, ProcessLabel);
         }
 

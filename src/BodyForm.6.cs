@@ -127,12 +127,11 @@ namespace DocumentTools
                         }
                         if (sb.ToString().EndsWith(Environment.NewLine))
                         {
-                            // With Environment.NewLine being "\r\n" on Windows, the 2 removed
-                            // characters are exactly the last line break, so the file ends without
-                            // an empty line. For 3 entries and the pattern "第{0}组" the file holds
-                            // "第01组", "第02组" and "第03组" on three lines with no break after the
-                            // last.
-                            sb = sb.Remove(sb.ToString().LastIndexOf(Environment.NewLine), 2);
+                            // The removed characters are exactly the last line break ("\r\n" on
+                            // Windows, "\n" under Mono), so the file ends without an empty line.
+                            // For 3 entries and the pattern "第{0}组" the file holds "第01组",
+                            // "第02组" and "第03组" on three lines with no break after the last.
+                            sb = sb.Remove(sb.ToString().LastIndexOf(Environment.NewLine), Environment.NewLine.Length);
                         }
                         File.WriteAllText(TempExportTxtFile, sb.ToString());
                         BeginInvoke(new Action(() =>
@@ -215,12 +214,13 @@ namespace DocumentTools
                 // This preview shows the name for copy number 1 only. "D" plus the digit count
                 // sets the zero padding: "3" gives "001", and an empty box gives "D", which yields
                 // "1". The box must hold a digit count, since other text makes ToString throw. For
-                // source "报告.pdf", name "副本" and 3 digits the preview reads "报告- 副本（001）.pdf".
+                // source "报告.pdf", name "副本" and 3 digits the preview reads "报告 - 副本 (001).pdf",
+                // in the form Util.GenCopySameFile writes.
                 string FormatStrNumber = (1).ToString("D" + copied_number_prefix_count.Text);
                 CopiedNamerText.Text = "最终生成名称为：" +
-                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + "- " +
+                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + " - " +
                                        Gen_Copied_Namer.Text +
-                                       "（" + FormatStrNumber + "）" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
+                                       " (" + FormatStrNumber + ")" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
             }
         }
 
@@ -496,9 +496,9 @@ namespace DocumentTools
                 // copied_number_prefix_count_TextChanged; all three must change together.
                 string FormatStrNumber = (1).ToString("D" + copied_number_prefix_count.Text);
                 CopiedNamerText.Text = "最终生成名称为：" +
-                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + "- " +
+                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + " - " +
                                        Gen_Copied_Namer.Text +
-                                       "（" + FormatStrNumber + "）" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
+                                       " (" + FormatStrNumber + ")" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
             }
         }
 
@@ -517,9 +517,9 @@ namespace DocumentTools
             {
                 string FormatStrNumber = (1).ToString("D" + copied_number_prefix_count.Text);
                 CopiedNamerText.Text = "最终生成名称为：" +
-                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + "- " +
+                                       Path.GetFileNameWithoutExtension(Gen_Copied_SourceFileBox.Text) + " - " +
                                        Gen_Copied_Namer.Text +
-                                       "（" + FormatStrNumber + "）" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
+                                       " (" + FormatStrNumber + ")" + Path.GetExtension(Gen_Copied_SourceFileBox.Text);
             }
         }
 

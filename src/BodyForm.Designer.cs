@@ -620,6 +620,7 @@ namespace DocumentTools
             this.NameMarkColor = new System.Windows.Forms.ComboBox();
             this.MarkDupName = new System.Windows.Forms.CheckBox();
             this.ExportNameTxt = new System.Windows.Forms.Button();
+            this.TargetQuantity = new System.Windows.Forms.NumericUpDown();
             this.label57 = new System.Windows.Forms.Label();
             this.NameReplaceRegexMode = new System.Windows.Forms.Label();
             this.NameAutoCopyStatusText = new System.Windows.Forms.Label();

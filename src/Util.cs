@@ -4336,7 +4336,7 @@ namespace DocumentTools
                 string genderText = string.Empty;
                 if (yearValid && monthValid && dayValid)
                 {
-                    if (year >= 1900 && year <= currentYear && month <= 12 && day <= 31)
+                    if (year >= 1900 && year <= currentYear && month >= 1 && month <= 12 && day >= 1 && day <= DateTime.DaysInMonth(year, month))
                     {
                         birthdayText = new DateTime(year, month, day).ToString("yyyy年MM月dd日");
                     }
