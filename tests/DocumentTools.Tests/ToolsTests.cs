@@ -40,7 +40,7 @@ namespace DocumentTools.Tests
         private static string[] Convert(BodyForm form, string source)
         {
             form.Get<RichTextBox>("SourceTextBox").Text = source;
-            Reflect.Click(form, "ConvertTextButton_Click", form.Get<Button>("ConvertTextButton"));
+            form.Fire("ConvertTextButton_Click", form.Get<Button>("ConvertTextButton"));
             return form.Get<RichTextBox>("TargetTextBox").Lines;
         }
 
@@ -198,7 +198,7 @@ namespace DocumentTools.Tests
                 form.Get<CheckBox>("ony_gen_18_year").Checked = true;
                 form.Get<NumericUpDown>("gen_card_number").Value = 20;
                 var button = form.Get<Button>("gen_card_button");
-                Reflect.Click(form, "button1_Click", button);
+                form.Fire("button1_Click", button);
                 Pump(() => button.Enabled);
 
                 var ids = form.Get<RichTextBox>("gen_card_id_box").Lines;
@@ -281,7 +281,7 @@ namespace DocumentTools.Tests
                 form.Get<TextBox>("Number_Prefix").Text = "第";
                 form.Get<TextBox>("Number_Suffix").Text = "题";
                 var result = form.Get<RichTextBox>("NumberIndexResultBox");
-                Reflect.Click(form, "GetNumberIndexList_Click");
+                form.Fire("GetNumberIndexList_Click");
                 Pump(() => result.Text != string.Empty);
                 Assert.Equal(new[] { "第1题", "第2题", "第3题" }, result.Lines);
             });
@@ -298,17 +298,17 @@ namespace DocumentTools.Tests
                     var latest = form.Get<TextBox>("LatestWatcherFileNameBox");
                     form.Get<CheckBox>("WatcherSendNotify").Checked = false;
                     form.Get<TextBox>("WatcherPathTextBox").Text = folder;
-                    Reflect.Click(form, "StartPathWatcher_Click", form.Get<Button>("StartPathWatcher"));
-                    Reflect.Click(form, "WatcherMakeTestFile_Click");
+                    form.Fire("StartPathWatcher_Click", form.Get<Button>("StartPathWatcher"));
+                    form.Fire("WatcherMakeTestFile_Click");
 
-                    Reflect.Click(form, "MakeJPGErrTestFile_Click");
+                    form.Fire("MakeJPGErrTestFile_Click");
                     Pump(() => false, 1500);
                     Assert.Equal("已启动监控，等待中...", latest.Text);
-                    Reflect.Click(form, "MakeTIFTestFile_Click");
+                    form.Fire("MakeTIFTestFile_Click");
                     Pump(() => latest.Text.EndsWith(".tif"));
                     Assert.Equal(Path.GetFileName(WatcherMakeTestFileHelper.RandomTempFileName) + ".tif", latest.Text);
 
-                    Reflect.Click(form, "StopPathWatcher_Click");
+                    form.Fire("StopPathWatcher_Click");
                     Assert.Equal("未开启监控，等待中...", latest.Text);
                 });
                 string baseName = Directory.GetFiles(folder, "*.tif").Single();
