@@ -66,6 +66,7 @@ namespace DocumentTools
                     // SelectedItem must hold a boxed int, or the cast throws.
                     dataSource.Capabilities.CapPowerSaveTime.SetValue((int)TwainSleepTimeSet.SelectedItem);
                 }
+                dataSource.Close();
             }
         }
 

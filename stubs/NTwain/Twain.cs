@@ -1,8 +1,9 @@
 // Stand-in for NTwain (NTwain 3.x, not served here; a scanner is a device this machine lacks). The session offers one
 // stand-in source (StandInScanner.cs) whose capabilities report and keep the values set. When enabled it transfers
 // the requested number of pages as images computed from those settings through DataTransferred, then raises
-// SourceDisabled. Events are posted to the SynchronizationContext current at Enable (the WinForms UI thread, as the
-// program's handlers need), else raised on a pool thread; Enable itself returns first, as with a real source.
+// SourceDisabled. Events are posted to the thread current at Enable (the WinForms UI thread, as the program's handlers
+// need) through its SynchronizationContext, else raised on a pool thread; Enable itself returns first, as with a real
+// source.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -246,7 +247,19 @@ namespace NTwain
         internal void Run(Action work)
         {
             System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
-            if (context != null)
+            if (context is System.Windows.Forms.WindowsFormsSynchronizationContext)
+            {
+                // Mono's WinForms context posts to the thread that first made one, not to this thread: post through a
+                // control made here instead.
+                System.Windows.Forms.Control marshal = new System.Windows.Forms.Control();
+                _ = marshal.Handle;
+                marshal.BeginInvoke(new Action(() =>
+                {
+                    marshal.Dispose();
+                    work();
+                }));
+            }
+            else if (context != null)
             {
                 context.Post(_ => work(), null);
             }
