@@ -33,7 +33,7 @@ namespace DocumentTools.Tests
             form.Get<TextBox>("ScanPictureSavePathBox").Text = folder;
             form.Get<TextBox>("TwainScanNumberSet").Text = pages.ToString();
             var before = form.Get<int>("TotalTempImageCount");
-            Reflect.Click(form, "StartScanButton_Click", form.Get<Button>("StartScanButton"));
+            form.Fire("StartScanButton_Click", form.Get<Button>("StartScanButton"));
             var watch = Stopwatch.StartNew();
             while (form.Get<int>("TotalTempImageCount") < before + pages && watch.Elapsed.TotalSeconds < 60)
             {
@@ -125,10 +125,10 @@ namespace DocumentTools.Tests
                     OpenTabAndSelectDevice(form);
                     Scan(form, folder, 2);
                     File.WriteAllText(Path.Combine(folder, "note.txt"), "x");
-                    Reflect.Click(form, "RemoveAllFiles_Click", form.Get<Button>("RemoveAllFiles"));
+                    form.Fire("RemoveAllFiles_Click", form.Get<Button>("RemoveAllFiles"));
                     Assert.Empty(Directory.GetFiles(folder));
                     Assert.Equal("扫描路径内文件数量：0", form.Get<Label>("SavedPathFileCount").Text);
-                    Reflect.Click(form, "ResetTotalScanNumber_Click", form.Get<Button>("ResetTotalScanNumber"));
+                    form.Fire("ResetTotalScanNumber_Click", form.Get<Button>("ResetTotalScanNumber"));
                     Assert.Equal("扫描总数量：0", form.Get<Label>("ScannTotalNumber").Text);
                     Scan(form, folder, 1);
                     Assert.Equal("扫描总数量：1", form.Get<Label>("ScannTotalNumber").Text);
@@ -151,11 +151,11 @@ namespace DocumentTools.Tests
                     OpenTabAndSelectDevice(form);
                     var sleep = form.Get<ComboBox>("TwainSleepTimeSet");
                     Choose(sleep, "30");
-                    Reflect.Click(form, "TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
+                    form.Fire("TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
                     Choose(sleep, "60");
                     form.Call("SelectTwainDevice_LinkClicked", form.Get<LinkLabel>("SelectTwainDevice"), null);
                     Assert.Equal("30", sleep.Text);
-                    Reflect.Click(form, "TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
+                    form.Fire("TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
                     Scan(form, folder, 1);
                     Assert.True(File.Exists(Path.Combine(folder, "ScanImage_1.jpg")));
                 });
@@ -223,7 +223,7 @@ namespace DocumentTools.Tests
                 {
                     OpenTabAndSelectDevice(form);
                     form.Get<TextBox>("ScanPictureSavePathBox").Text = "";
-                    Reflect.Click(form, "StartScanButton_Click", form.Get<Button>("StartScanButton"));
+                    form.Fire("StartScanButton_Click", form.Get<Button>("StartScanButton"));
                     Application.DoEvents();
                     Assert.Equal(0, form.Get<int>("TotalTempImageCount"));
                     Scan(form, folder, 1);
