@@ -385,7 +385,7 @@ namespace DocumentTools
                         // This call blocks the worker thread until every picture has been handled.
                         // The thread count is passed both as its display text and as its list
                         // index.
-                        RecognitionPictureDataMatrix(ExamPicture_Source.Text, Exam_Picture_Source_IncludeSubDir.Checked, ExamPicture_Target.Text, Exam_Picture_Class_ProgressBar, Exam_Picture_Class_StatusText, Exam_Picture_ThreadNumbers.SelectedItem.ToString(), Exam_Picture_ThreadNumbers.SelectedIndex, ExamPicture_UseOcr.Checked, ExamPictureOcrMatchString.Text, Exam_Picture_OcrMark.Checked, true);
+                        RecognitionPictureDataMatrix(ExamPicture_Source.Text, Exam_Picture_Source_IncludeSubDir.Checked, ExamPicture_Target.Text, Exam_Picture_Class_ProgressBar, Exam_Picture_Class_StatusText, Exam_Picture_ThreadNumbers.SelectedItem.ToString(), Exam_Picture_ThreadNumbers.SelectedIndex, ExamPicture_UseOcr.Checked, ExamPictureOcrMatchString.Text, Exam_Picture_OcrMark.Checked, Exam_Picture_Store_ScrFile.Checked);
                         BeginInvoke(new Action(() =>
                           {
                               ((Button)sender).Enabled = true;

@@ -3776,7 +3776,7 @@ namespace DocumentTools
         {
             TreeNode treeNode = new TreeNode();
             TreeNode TempDocumentNameRootNode = treeNode.Nodes.Add(DocumentFileName);
-            string extension = Path.GetExtension(DocumentFileName);
+            string extension = Path.GetExtension(DocumentFileName).ToLowerInvariant();
             int num = 0;
             Aspose.Words.Document document = null;
             Aspose.Pdf.Document document2 = null;
@@ -4372,15 +4372,15 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// Sorts images into folders by OCR text or by DataMatrix page code. Only lower-case .jpg,
-        /// .png, .jpeg and .bmp files are collected. Index 0 allows unlimited parallelism;
+        /// Sorts images into folders by OCR text or by DataMatrix page code. Only .jpg, .png, .jpeg
+        /// and .bmp files (any case) are collected. Index 0 allows unlimited parallelism;
         /// otherwise ThreadNumbers sets the limit.
         /// </summary>
         public static void RecognitionPictureDataMatrix(string ImageDirectoryName, bool RecognSubDirectory, string TargetSaveDirectory, ProgressBar ProcessControl, Label ProgressLabelControl, string ThreadNumbers, int ThreadNumbers_SelectIndex, bool UseOcr = false, string MatchOcrString = "", bool MatchOcrMark = false, bool SaveSrcFile = true)
         {
             int FileCount = 0;
             List<string> ImageFilesName = (from FileName in Directory.GetFiles(ImageDirectoryName, "*", RecognSubDirectory ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
-                                           where Path.GetExtension(FileName) == ".jpg" || Path.GetExtension(FileName) == ".png" || Path.GetExtension(FileName) == ".jpeg" || Path.GetExtension(FileName) == ".bmp"
+                                           where new[] { ".jpg", ".png", ".jpeg", ".bmp" }.Contains(Path.GetExtension(FileName).ToLowerInvariant())
                                            select FileName).ToList();
 
             ParallelOptions parallelOptions = new ParallelOptions();
@@ -4485,22 +4485,22 @@ namespace DocumentTools
                                      File.Move(fileName, text4);
                                  }
                              }
-                             if (barCodeReader.FoundCount == 0)
+                         }
+                         if (barCodeReader.FoundCount == 0)
+                         {
+                             string text5 = Path.Combine(TargetSaveDirectory, "异常-无法识别的图片");
+                             string text6 = Path.Combine(text5, Path.GetFileName(fileName));
+                             if (!Directory.Exists(text5))
                              {
-                                 string text5 = Path.Combine(TargetSaveDirectory, "异常-无法识别的图片");
-                                 string text6 = Path.Combine(text5, Path.GetFileName(fileName));
-                                 if (!Directory.Exists(text5))
-                                 {
-                                     Directory.CreateDirectory(text5);
-                                 }
-                                 if (SaveSrcFile)
-                                 {
-                                     File.Copy(fileName, text6, overwrite: true);
-                                 }
-                                 else
-                                 {
-                                     File.Move(fileName, text6);
-                                 }
+                                 Directory.CreateDirectory(text5);
+                             }
+                             if (SaveSrcFile)
+                             {
+                                 File.Copy(fileName, text6, overwrite: true);
+                             }
+                             else
+                             {
+                                 File.Move(fileName, text6);
                              }
                          }
                          ProgressLabelControl.Text = $"共{ImageFilesName.Count}个文件，已处理{++FileCount}个文件";

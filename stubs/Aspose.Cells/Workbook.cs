@@ -17,6 +17,15 @@ namespace Aspose.Cells
         internal IWorkbook Book;
         private IFormulaEvaluator evaluator;
 
+        // A new workbook of one empty sheet ("Sheet1").
+        public Workbook()
+        {
+            Book = new XSSFWorkbook();
+            Book.CreateSheet("Sheet1");
+            Worksheets = new WorksheetCollection(this);
+            BuiltInDocumentProperties = BuiltInDocumentPropertyCollection.Read(Book);
+        }
+
         public Workbook(string file)
         {
             Book = Open(file);
@@ -111,6 +120,30 @@ namespace Aspose.Cells
                 default:
                     SaveXlsx(fileName);
                     break;
+            }
+        }
+
+        // The format follows the extension: .xls is Excel 97-2003 (LibreOffice converts an .xlsx workbook), else .xlsx.
+        public void Save(string fileName)
+        {
+            if (!string.Equals(Path.GetExtension(fileName), ".xls", StringComparison.OrdinalIgnoreCase))
+            {
+                SaveXlsx(fileName);
+                return;
+            }
+            string dir = LibreOffice.NewTempDirectory();
+            try
+            {
+                string file = WriteNative(dir, "book");
+                if (IsXlsx)
+                {
+                    file = LibreOffice.Convert(file, Path.Combine(dir, "out"), "xls:MS Excel 97");
+                }
+                File.Copy(file, fileName, true);
+            }
+            finally
+            {
+                LibreOffice.TryDeleteDirectory(dir);
             }
         }
 
@@ -413,6 +446,16 @@ namespace Aspose.Cells
             }
         }
 
+        // The cell, made when it does not exist yet.
+        public Cell this[int row, int column]
+        {
+            get
+            {
+                IRow sheetRow = Sheet.GetRow(row) ?? Sheet.CreateRow(row);
+                return new Cell(worksheet.Workbook, sheetRow.GetCell(column) ?? sheetRow.CreateCell(column));
+            }
+        }
+
         // The cell if it exists, else null.
         public Cell CheckCell(int row, int column)
         {
@@ -498,6 +541,11 @@ namespace Aspose.Cells
         {
             this.workbook = workbook;
             this.cell = cell;
+        }
+
+        public void PutValue(string stringValue)
+        {
+            cell.SetCellValue(stringValue);
         }
 
         // The value as Excel shows it (number format applied, formula result).
