@@ -111,7 +111,11 @@ namespace DocumentTools
                 string TemplateFileName = Util.ShowSelectDialog(false, false, "EXCEL文件", "*.xlsx;*.xls").FirstOrDefault();
                 if (!string.IsNullOrEmpty(TemplateFileName))
                 {
+                    // Mono's DataGridView sizes AllCells columns while it is still adding them to
+                    // the bound rows and throws, so they are sized once the rows are bound.
+                    barcodeMutilList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                     barcodeMutilList.DataSource = Util.ReadBarCodeTemplate(TemplateFileName);
+                    barcodeMutilList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 }
             }
             catch (Exception ex)
