@@ -209,8 +209,21 @@ namespace Aspose.Words
         {
             Package.Save();
             var copy = new MemoryStream();
-            using (Package.Clone(copy))
+            using (OpenXmlPackage clone = Package.Clone(copy))
             {
+                // The core properties are copied by hand: a core part the document did not have is otherwise lost.
+                IPackageProperties from = Package.PackageProperties;
+                IPackageProperties to = clone.PackageProperties;
+                to.Creator = from.Creator;
+                to.Title = from.Title;
+                to.Subject = from.Subject;
+                to.Keywords = from.Keywords;
+                to.Description = from.Description;
+                to.LastModifiedBy = from.LastModifiedBy;
+                to.Revision = from.Revision;
+                to.Category = from.Category;
+                to.Created = from.Created;
+                to.Modified = from.Modified;
             }
             return copy.ToArray();
         }
@@ -311,9 +324,9 @@ namespace Aspose.Words
             string dir = Office.NewTempDir();
             try
             {
-                string input = Path.Combine(dir, "source" + Path.GetExtension(fileName));
+                string input = Path.Combine(dir, Path.GetFileName(fileName));
                 File.WriteAllBytes(input, bytes);
-                string output = Path.Combine(dir, "source.docx");
+                string output = Path.Combine(dir, "opened.docx");
                 if (string.IsNullOrEmpty(password))
                 {
                     Directory.CreateDirectory(Path.Combine(dir, "out"));

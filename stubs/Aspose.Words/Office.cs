@@ -86,11 +86,17 @@ namespace Aspose.Words
             return Path.Combine(LibreOfficeProgramDir(), IsWindows ? "soffice.exe" : "soffice");
         }
 
-        // One LibreOffice profile per process: LibreOffice refuses to run twice on one profile, so calls are serialised.
+        // One LibreOffice profile per process and assembly: LibreOffice refuses to run twice on one profile, so calls are serialised.
+        private static string profileDir;
+
         private static string ProfileUrl()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "DocumentTools-lo-" + Process.GetCurrentProcess().Id);
-            return new Uri(dir).AbsoluteUri;
+            if (profileDir == null)
+            {
+                profileDir = Path.Combine(Path.GetTempPath(), "DocumentTools-lo-" + typeof(Office).Assembly.GetName().Name + "-" + Process.GetCurrentProcess().Id);
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => DeleteDir(profileDir);
+            }
+            return new Uri(profileDir).AbsoluteUri;
         }
 
         internal static string Quote(string arg)
@@ -130,11 +136,14 @@ namespace Aspose.Words
             {
                 UseShellExecute = false,
                 CreateNoWindow = true,
+                RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
             using (var process = Process.Start(psi))
             {
+                // LibreOffice asks for a missing password on its standard input: give it none.
+                process.StandardInput.Close();
                 var stdout = process.StandardOutput.ReadToEndAsync();
                 var stderr = process.StandardError.ReadToEndAsync();
                 if (!process.WaitForExit(TimeoutMs))
@@ -148,12 +157,14 @@ namespace Aspose.Words
                     }
                     throw new TimeoutException(failureMessage + ": " + Path.GetFileName(exe) + " did not finish in time.");
                 }
-                process.WaitForExit();
+                // A child the program left running may hold the output pipes open: do not wait for them long.
+                System.Threading.Tasks.Task.WaitAll(new System.Threading.Tasks.Task[] { stdout, stderr }, 10000);
+                string errors = stderr.IsCompleted ? stderr.Result.Trim() : string.Empty;
                 if (process.ExitCode != 0)
                 {
-                    throw new InvalidOperationException(failureMessage + ": " + Path.GetFileName(exe) + " exited with " + process.ExitCode + ". " + stderr.Result.Trim());
+                    throw new InvalidOperationException(failureMessage + ": " + Path.GetFileName(exe) + " exited with " + process.ExitCode + ". " + errors);
                 }
-                return stdout.Result;
+                return stdout.IsCompleted ? stdout.Result : string.Empty;
             }
         }
 
@@ -185,9 +196,21 @@ from com.sun.star.beans import PropertyValue
 from com.sun.star.task import XInteractionHandler, XInteractionAbort
 soffice, profile, src, dst, filt, password = sys.argv[1:7]
 pipe = 'dtwords%d' % os.getpid()
-office = subprocess.Popen([soffice, '-env:UserInstallation=' + profile, '--headless', '--invisible', '--norestore', '--nologo', '--accept=pipe,name=%s;urp;' % pipe])
+quiet = subprocess.DEVNULL
+if os.name == 'posix':
+    office = subprocess.Popen([soffice, '-env:UserInstallation=' + profile, '--headless', '--invisible', '--norestore', '--nologo', '--accept=pipe,name=%s;urp;' % pipe], stdin=quiet, stdout=quiet, stderr=quiet, start_new_session=True)
+else:
+    office = subprocess.Popen([soffice, '-env:UserInstallation=' + profile, '--headless', '--invisible', '--norestore', '--nologo', '--accept=pipe,name=%s;urp;' % pipe], stdin=quiet, stdout=quiet, stderr=quiet)
+def stop_office():
+    try:
+        if os.name == 'posix':
+            os.killpg(office.pid, signal.SIGKILL)
+        else:
+            office.kill()
+    except Exception:
+        pass
 def give_up(signum, frame):
-    office.kill()
+    stop_office()
     os._exit(5)
 if hasattr(signal, 'SIGALRM'):
     signal.signal(signal.SIGALRM, give_up)
@@ -215,23 +238,26 @@ try:
     if ctx is None:
         sys.exit(4)
     desktop = ctx.ServiceManager.createInstanceWithContext('com.sun.star.frame.Desktop', ctx)
+    done = False
     try:
         doc = desktop.loadComponentFromURL(uno.systemPathToFileUrl(os.path.abspath(src)), '_blank', 0, (prop('Hidden', True), prop('Password', password), prop('InteractionHandler', Refuse())))
     except Exception:
         doc = None
-    if doc is None:
-        sys.exit(3)
-    doc.storeToURL(uno.systemPathToFileUrl(os.path.abspath(dst)), (prop('FilterName', filt),))
-    doc.close(True)
+    if doc is not None:
+        doc.storeToURL(uno.systemPathToFileUrl(os.path.abspath(dst)), (prop('FilterName', filt),))
+        doc.close(True)
+        done = True
     try:
         desktop.terminate()
     except Exception:
         pass
+    if not done:
+        sys.exit(3)
 finally:
     try:
         office.wait(30)
     except Exception:
-        office.kill()
+        stop_office()
 ";
 
         // Opens a password-protected file in LibreOffice through UNO and stores it as .docx.

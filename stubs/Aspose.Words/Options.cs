@@ -1,10 +1,13 @@
 // Stand-in for Aspose.Words (not available here: paid licence) - the option bags of the Saving, Loading,
 // Fonts, Replacing and Settings namespaces, with only the properties DocumentTools sets.
-// An option changes the output where LibreOffice or OpenXml can honour it: PdfSaveOptions.Compliance (PDF/A via
-// the export filter's SelectPdfVersion), ColorMode.Grayscale (PDF and images), UpdateFields, EmbedFullFonts,
-// JpegQuality, ExportGeneratorName, OutlineOptions.HeadingsOutlineLevels, LoadOptions.Password, the
-// FindReplaceOptions flags and ApplyFont, ImageSaveOptions.PageSet/Resolution, XlsxSaveOptions.SectionMode,
-// HtmlSaveOptions.DocumentSplitCriteria. Every other property is kept and ignored: LibreOffice has no such knob.
+// An option changes the output where LibreOffice or OpenXml can honour it: PdfSaveOptions.Compliance (the PDF
+// export filter's SelectPdfVersion/UseTaggedPDF/PDFUACompliance), ColorMode.Grayscale (PDF through Ghostscript,
+// images through pdftoppm), JpegQuality, FontEmbeddingMode, PageMode, OutlineOptions (bookmarks and open
+// levels), LoadOptions.Password, every FindReplaceOptions flag and ApplyFont, ImageSaveOptions.PageSet and the
+// resolutions, XlsxSaveOptions.SectionMode, OoxmlSaveOptions.UpdateFields (an explicit true makes Word update the
+// fields on open; LibreOffice computes page and date fields itself when it renders). HtmlSaveOptions for EPUB
+// always splits chapters at headings (LibreOffice's EPUB export). Every other property is kept and ignored:
+// LibreOffice has no such knob.
 using System;
 using System.Text;
 using Aspose.Words.Fonts;

@@ -58,7 +58,7 @@ namespace DocumentTools.Tests
                 for (int type = 0; type < 4; type++)
                 {
                     form.Get<ComboBox>("barcodeTypeCombox").SelectedIndex = type;
-                    Reflect.Click(form, "GenerateBarCode_Click");
+                    form.Fire("GenerateBarCode_Click");
                     Assert.Equal("文档工具 DT-2024", Util.ReadBarCodeContent((Bitmap)form.Get<PictureBox>("barcodePreviewBox").Image));
                 }
             });
@@ -100,7 +100,7 @@ namespace DocumentTools.Tests
             FormRunner.WithForm(form =>
             {
                 form.Get<PictureBox>("barcodeRegionPicture").Image = new Bitmap(Code(0, "https://127.0.0.1/二维码", "read.bmp"));
-                Reflect.Click(form, "barcodeReadStart_Click", form.Get<Button>("barcodeReadStart"));
+                form.Fire("barcodeReadStart_Click", form.Get<Button>("barcodeReadStart"));
                 WaitFor(() => form.Get<RichTextBox>("barcodeReaderResultbox").Text != string.Empty);
                 Assert.Equal("https://127.0.0.1/二维码", form.Get<RichTextBox>("barcodeReaderResultbox").Text);
             });
@@ -132,7 +132,7 @@ namespace DocumentTools.Tests
                 var files = form.Get<ListView>("DecodeMatrixWordListView");
                 files.Items.Add(docx);
                 files.Items.Add(pdf);
-                Reflect.Click(form, "DecodeDataMarix_Click");
+                form.Fire("DecodeDataMarix_Click");
                 WaitFor(() => form.Get<Label>("DecodeDataMatixStatusText").Text == "处理完毕");
                 TreeNode[] roots = form.Get<TreeView>("DecodeDataMatrixView").Nodes.Cast<TreeNode>().ToArray();
                 Assert.Equal(new[] { docx, pdf }, roots.Select(n => n.Text));
@@ -179,7 +179,7 @@ namespace DocumentTools.Tests
                 form.Get<TextBox>("ExamPicture_Source").Text = source;
                 form.Get<TextBox>("ExamPicture_Target").Text = target;
                 form.Get<CheckBox>("Exam_Picture_Store_ScrFile").Checked = false;
-                Reflect.Click(form, "ExamPicture_Class_Start_Click", form.Get<Button>("ExamPicture_Class_Start"));
+                form.Fire("ExamPicture_Class_Start_Click", form.Get<Button>("ExamPicture_Class_Start"));
                 var clock = Stopwatch.StartNew();
                 while (Listed(target).Length < 5 && clock.Elapsed < TimeSpan.FromSeconds(60))
                 {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -47,6 +49,22 @@ namespace DocumentTools.Tests
             return true;
         }
 
+        /// <summary>The answer every message box gets during the next WithForm (then OK again).</summary>
+        public static DialogResult Answer = DialogResult.OK;
+
+        /// <summary>The texts of the message boxes answered during the last WithForm.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>Answers each message box the program shows, as a user would, and notes its text.</summary>
+        private static void AnswerMessageBoxes(object sender, EventArgs e)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
+            {
+                Messages.Add(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) as string ?? box.Text);
+                box.DialogResult = Answer;
+            }
+        }
+
         public static void WithForm(Action<BodyForm> action)
         {
             Exception failure = null;
@@ -55,12 +73,24 @@ namespace DocumentTools.Tests
             {
                 ThreadExceptionEventHandler onError = (s, e) => failure = failure ?? e.Exception;
                 Application.ThreadException += onError;
+                Messages.Clear();
+                using var answerer = new System.Windows.Forms.Timer { Interval = 50 };
+                answerer.Tick += AnswerMessageBoxes;
+                answerer.Start();
                 try
                 {
                     using var form = new BodyForm();
                     form.Show();
                     Application.DoEvents();
                     action(form);
+                    // Work the form queued for its own thread (a closing message, say) runs now,
+                    // not in the next test.
+                    var settle = DateTime.Now.AddMilliseconds(300);
+                    while (DateTime.Now < settle)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
                     form.Hide();
                 }
                 catch (Exception ex)
@@ -70,6 +100,7 @@ namespace DocumentTools.Tests
                 finally
                 {
                     Application.ThreadException -= onError;
+                    Answer = DialogResult.OK;
                     done.Set();
                 }
             });
