@@ -327,15 +327,6 @@ namespace DocumentTools.Tests
             }
         }
 
-        private sealed class FormContext : SynchronizationContext
-        {
-            private readonly Control control;
-
-            public FormContext(Control control) => this.control = control;
-
-            public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
-        }
-
         [Fact]
         public void DownloadFileSavesTheServedFileWithProgress()
         {
@@ -357,26 +348,10 @@ namespace DocumentTools.Tests
                 string target = Path.Combine(folder, "Net35.zip");
                 FormRunner.WithForm(form =>
                 {
-                    // The completion message box is closed as soon as it shows.
-                    string shown = null;
-                    var closer = new System.Windows.Forms.Timer { Interval = 200 };
-                    closer.Tick += (s, e) =>
-                    {
-                        foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
-                        {
-                            shown = dialog.Text;
-                            dialog.Close();
-                        }
-                    };
-                    closer.Start();
                     var label = form.Get<Label>("ProcessLabel");
-                    // Mono's WindowsFormsSynchronizationContext posts to the thread of the first test that
-                    // made one; this context posts to this test's form, as on the program's one UI thread.
-                    SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                     Util.DownloadFile($"http://127.0.0.1:{port}/GoRuntime_DotNetFramework_3.x.zip", target, form.Get<ProgressBar>("Downloadfx35Progress"), label);
-                    Pump(() => shown != null);
-                    closer.Stop();
-                    Assert.Equal("提示", shown);
+                    Assert.True(FormRunner.PumpUntil(() => FormRunner.Messages.Count > 0));
+                    Assert.StartsWith("下载完毕", FormRunner.Messages[0]);
                     Assert.Equal("下载进度：0%", label.Text);
                 });
                 Assert.Equal(payload, File.ReadAllBytes(target));
