@@ -2779,7 +2779,7 @@ namespace DocumentTools
         /// <summary>
         /// Finds the adapter by exact description. Returns the IPv4 addresses, masks, gateways, two
         /// DNS servers, the MAC as AA-BB-CC-DD-EE-FF, and the DHCP flag; "未获取到" stands in for
-        /// anything missing.
+        /// everything when the adapter is not found.
         /// </summary>
         public static (List<string>, List<string>, List<string>, string, string, string, bool) GetCard_Information(string NetworkCardName)
         {
@@ -2811,7 +2811,8 @@ namespace DocumentTools
                 }
                 IPInterfaceProperties iPProperties = networkInterface.GetIPProperties();
                 IPAddressCollection dnsAddresses = iPProperties.DnsAddresses;
-                enabled = iPProperties.GetIPv4Properties().IsDhcpEnabled;
+                // An adapter without IPv4 has no IPv4 properties.
+                enabled = iPProperties.GetIPv4Properties()?.IsDhcpEnabled ?? false;
                 foreach (IPAddress item3 in dnsAddresses)
                 {
                     if (item3.AddressFamily == AddressFamily.InterNetwork)
@@ -2819,9 +2820,24 @@ namespace DocumentTools
                         list4.Add(item3.ToString());
                     }
                 }
-                // Only the first two IPv4 DNS servers are kept.
-                item = ((list4.Count > 0) ? list4[0] : "未获取到");
-                item2 = ((list4.Count > 1) ? list4[1] : "未获取到");
+                // SetInterfaceInformation changes the adapter through WMI, so addresses, masks,
+                // gateways, DNS and the DHCP flag are read back from its WMI configuration.
+                using (ManagementObjectSearcher configSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE Description='" + EscapeWqlText(NetworkCardName) + "'"))
+                {
+                    using ManagementObjectCollection configs = configSearcher.Get();
+                    foreach (ManagementObject config in configs)
+                    {
+                        list = (config.GetPropertyValue("IPAddress") as string[] ?? new string[0]).Where(a => a.Contains(".")).ToList();
+                        list2 = (config.GetPropertyValue("IPSubnet") as string[] ?? new string[0]).Where(m => m.Contains(".")).ToList();
+                        list3 = (config.GetPropertyValue("DefaultIPGateway") as string[] ?? new string[0]).Where(g => g.Contains(".")).ToList();
+                        list4 = (config.GetPropertyValue("DNSServerSearchOrder") as string[] ?? new string[0]).Where(d => d.Contains(".")).ToList();
+                        enabled = (bool)config.GetPropertyValue("DHCPEnabled");
+                    }
+                }
+                // Only the first two IPv4 DNS servers are kept; a missing one is empty, which the
+                // callers show as "未获取到" (info) or "0.0.0.0" (set boxes).
+                item = ((list4.Count > 0) ? list4[0] : string.Empty);
+                item2 = ((list4.Count > 1) ? list4[1] : string.Empty);
                 macAddress = BitConverter.ToString(networkInterface.GetPhysicalAddress().GetAddressBytes());
                 return (item: list, item2: list2, item3: list3, item4: item, item5: item2, item6: macAddress, item7: enabled);
             }

@@ -1,8 +1,12 @@
 // Stand-in for Microsoft.Toolkit.Uwp.Notifications 7.1.3 (served, but it can't restore for net48: its dependency
 // Microsoft.Windows.SDK.Contracts isn't served). Toasts are a Windows service this machine lacks, so Show() displays
-// nothing: it records the toast (texts, images, group, tag) in ToastContentBuilder.LastShown for a caller or test.
+// the toast as a tray balloon (title = first text, body = the other texts) from a tray icon of its own that carries
+// the program's icon, and records the toast (texts, images, group, tag) in ToastContentBuilder.LastShown.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace Microsoft.Toolkit.Uwp.Notifications
 {
@@ -76,6 +80,7 @@ namespace Microsoft.Toolkit.Uwp.Notifications
     {
         private static readonly object lastShownLock = new object();
         private static ToastNotification lastShown;
+        private static NotifyIcon tray;
 
         private readonly List<ToastText> texts = new List<ToastText>();
         private Uri inlineImage;
@@ -121,6 +126,30 @@ namespace Microsoft.Toolkit.Uwp.Notifications
             {
                 lastShown = toast;
             }
+            // The tray icon lives on the thread of the program's first window, as the program's own tray icon does.
+            Form owner = Application.OpenForms.Cast<Form>().FirstOrDefault();
+            Action balloon = () => ShowBalloon(toast, owner);
+            if (owner != null && owner.InvokeRequired)
+            {
+                owner.BeginInvoke(balloon);
+            }
+            else
+            {
+                balloon();
+            }
+        }
+
+        private static void ShowBalloon(ToastNotification toast, Form owner)
+        {
+            string title = toast.Texts.Count > 0 ? toast.Texts[0].Text : string.Empty;
+            string body = string.Join(Environment.NewLine, toast.Texts.Skip(1).Select(t => t.Text));
+            if (tray == null)
+            {
+                tray = new NotifyIcon { Icon = owner?.Icon ?? SystemIcons.Application };
+            }
+            tray.Text = title.Length > 63 ? title.Substring(0, 63) : title;
+            tray.Visible = true;
+            tray.ShowBalloonTip(5000, title, body.Length > 0 ? body : " ", ToolTipIcon.None);
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for Gma.System.MouseKeyHook (NuGet MouseKeyHook, not served here). The real library installs a Windows
 // low-level keyboard hook, a Windows service this machine lacks. This stand-in never touches the machine's keyboard:
-// Hook.GlobalEvents() returns one shared IKeyboardEvents that keeps its subscribers and raises nothing by itself.
+// Hook.GlobalEvents() returns one shared IKeyboardEvents that, while it has subscribers, sees the key messages of the
+// program's own windows through an IMessageFilter and raises KeyDown/KeyUp (and KeyPress for typed characters);
+// Handled = true swallows the key, as the hook does.
 using System.Windows.Forms;
 
 namespace Gma.System.MouseKeyHook
@@ -24,19 +26,87 @@ namespace Gma.System.MouseKeyHook
         }
     }
 
-    // Holds the subscribers; the handler counts let a caller or test see what is subscribed.
-    public sealed class GlobalKeyboardEvents : IKeyboardEvents
+    // The filter is added with the first subscriber and removed with the last, as the real hook is installed lazily.
+    public sealed class GlobalKeyboardEvents : IKeyboardEvents, IMessageFilter
     {
-        public event KeyEventHandler KeyDown;
+        private const int WM_KEYDOWN = 0x100;
+        private const int WM_KEYUP = 0x101;
+        private const int WM_CHAR = 0x102;
+        private const int WM_SYSKEYDOWN = 0x104;
+        private const int WM_SYSKEYUP = 0x105;
 
-        public event KeyPressEventHandler KeyPress;
+        private readonly object gate = new object();
+        private KeyEventHandler keyDown;
+        private KeyPressEventHandler keyPress;
+        private KeyEventHandler keyUp;
+        private bool filtering;
 
-        public event KeyEventHandler KeyUp;
+        public event KeyEventHandler KeyDown
+        {
+            add { lock (gate) { keyDown += value; Update(); } }
+            remove { lock (gate) { keyDown -= value; Update(); } }
+        }
 
-        public int KeyDownHandlerCount => KeyDown?.GetInvocationList().Length ?? 0;
+        public event KeyPressEventHandler KeyPress
+        {
+            add { lock (gate) { keyPress += value; Update(); } }
+            remove { lock (gate) { keyPress -= value; Update(); } }
+        }
 
-        public int KeyPressHandlerCount => KeyPress?.GetInvocationList().Length ?? 0;
+        public event KeyEventHandler KeyUp
+        {
+            add { lock (gate) { keyUp += value; Update(); } }
+            remove { lock (gate) { keyUp -= value; Update(); } }
+        }
 
-        public int KeyUpHandlerCount => KeyUp?.GetInvocationList().Length ?? 0;
+        // True = the message is swallowed before it reaches the window.
+        public bool PreFilterMessage(ref Message m)
+        {
+            switch (m.Msg)
+            {
+                case WM_KEYDOWN:
+                case WM_SYSKEYDOWN:
+                    return Raise(keyDown, m);
+                case WM_KEYUP:
+                case WM_SYSKEYUP:
+                    return Raise(keyUp, m);
+                case WM_CHAR:
+                    KeyPressEventHandler handler = keyPress;
+                    if (handler == null)
+                    {
+                        return false;
+                    }
+                    KeyPressEventArgs args = new KeyPressEventArgs((char)m.WParam.ToInt64());
+                    handler(this, args);
+                    return args.Handled;
+                default:
+                    return false;
+            }
+        }
+
+        private bool Raise(KeyEventHandler handler, Message m)
+        {
+            if (handler == null)
+            {
+                return false;
+            }
+            KeyEventArgs args = new KeyEventArgs((Keys)(m.WParam.ToInt64() & 0xFFFF) | Control.ModifierKeys);
+            handler(this, args);
+            return args.Handled || args.SuppressKeyPress;
+        }
+
+        private void Update()
+        {
+            bool wanted = keyDown != null || keyPress != null || keyUp != null;
+            if (wanted && !filtering)
+            {
+                Application.AddMessageFilter(this);
+            }
+            else if (!wanted && filtering)
+            {
+                Application.RemoveMessageFilter(this);
+            }
+            filtering = wanted;
+        }
     }
 }
