@@ -61,13 +61,13 @@ namespace DocumentTools.Tests
                 var keyUp = Message.Create(box.Handle, 0x101, (IntPtr)Keys.A, IntPtr.Zero);
                 Assert.False(Application.FilterMessage(ref keyDown));
 
-                Reflect.Click(form, "LockKeyBoard_Click", form.Get<Button>("LockKeyBoard"));
+                form.Fire("LockKeyBoard_Click", form.Get<Button>("LockKeyBoard"));
                 Assert.True(Application.FilterMessage(ref keyDown));
                 Assert.True(Application.FilterMessage(ref keyUp));
                 Assert.Equal("已锁定", form.Get<Label>("KeyBoardLockStatus").Text);
                 Assert.False(form.Get<Button>("LockKeyBoard").Enabled);
 
-                Reflect.Click(form, "UnlockKeyBoard_Click", form.Get<Button>("UnlockKeyBoard"));
+                form.Fire("UnlockKeyBoard_Click", form.Get<Button>("UnlockKeyBoard"));
                 Assert.False(Application.FilterMessage(ref keyDown));
                 Assert.Equal("已解锁", form.Get<Label>("KeyBoardLockStatus").Text);
             });
@@ -89,7 +89,7 @@ namespace DocumentTools.Tests
                     return;
                 }
                 cards.SelectedItem = adapter.Description;
-                Reflect.Click(form, "update_network_info_Click");
+                form.Fire("update_network_info_Click");
                 var ipv4 = adapter.GetIPProperties().UnicastAddresses.First(u => u.Address.AddressFamily == AddressFamily.InterNetwork);
                 WaitFor(() => form.Get<ComboBox>("network_info_ipv4").Text == ipv4.Address.ToString());
                 Assert.Equal(ipv4.IPv4Mask.ToString(), form.Get<ComboBox>("network_info_mask").Text);
@@ -122,7 +122,7 @@ namespace DocumentTools.Tests
                 form.Call("UpdateNetworkList");
                 WaitFor(() => cards.Items.Count > 0);
                 cards.SelectedItem = name;
-                Reflect.Click(form, "update_network_info_Click");
+                form.Fire("update_network_info_Click");
                 WaitFor(() => form.Get<ComboBox>("network_info_ipv4").Text == "10.9.8.7");
                 WaitFor(() => form.Get<IPAddressInputTextBox>("set_interface_dns2").Text == "0.0.0.0");
                 Assert.True(form.Get<RadioButton>("set_interface_mode_static").Checked);
@@ -156,7 +156,7 @@ namespace DocumentTools.Tests
                     cards.SelectedItem = name;
                     var dns1 = form.Get<IPAddressInputTextBox>("set_interface_dns1");
                     dns1.Text = "1.1.1.1";
-                    Reflect.Click(form, "update_network_info_Click");
+                    form.Fire("update_network_info_Click");
                     WaitFor(() => dns1.Text == "0.0.0.0");
                     Assert.Equal("0.0.0.0", form.Get<IPAddressInputTextBox>("set_interface_ipaddress").Text);
                     Assert.Equal("0.0.0.0", form.Get<IPAddressInputTextBox>("set_interface_dns2").Text);
@@ -218,7 +218,7 @@ namespace DocumentTools.Tests
             FormRunner.WithForm(form =>
             {
                 var manW = form.Get<Button>("ManW");
-                Reflect.Click(form, "ManW_Click", manW);
+                form.Fire("ManW_Click", manW);
                 Assert.False(manW.Enabled);
                 Assert.Equal("正在复活中...", manW.Text);
                 WaitFor(() => manW.Enabled);
@@ -226,14 +226,14 @@ namespace DocumentTools.Tests
                 Assert.Equal("DocumentToolsLimit.xml", form.Get<TextBox>("LocalXMlLicName").Text);
 
                 var cxk = form.Get<Button>("PlayCXKMusic");
-                Reflect.Click(form, "PlayCXKMusic_Click", cxk);
+                form.Fire("PlayCXKMusic_Click", cxk);
                 Assert.Equal("正在唱跳RAP中...", cxk.Text);
                 WaitFor(() => cxk.Enabled);
                 Assert.Equal("点一下", cxk.Text);
 
                 var release = form.Get<Button>("ReleaseRegistry");
                 bool enabled = release.Enabled;
-                Reflect.Click(form, "Label9_DoubleClick");
+                form.Fire("Label9_DoubleClick");
                 Assert.NotEqual(enabled, release.Enabled);
             });
         }
@@ -250,11 +250,11 @@ namespace DocumentTools.Tests
                 form.Get<CheckBox>("WatcherSendNotify").Checked = true;
                 form.Get<NumericUpDown>("WatcherTimeDelayOut").Value = 100;
                 form.Get<TextBox>("WatcherPathTextBox").Text = folder;
-                Reflect.Click(form, "StartPathWatcher_Click", form.Get<Button>("StartPathWatcher"));
+                form.Fire("StartPathWatcher_Click", form.Get<Button>("StartPathWatcher"));
                 File.WriteAllBytes(Path.Combine(folder, "a.jpg"), new byte[] { 1 });
                 WaitFor(() => shown);
                 Assert.Equal("a.jpg", form.Get<TextBox>("LatestWatcherFileNameBox").Text);
-                Reflect.Click(form, "StopPathWatcher_Click");
+                form.Fire("StopPathWatcher_Click");
             });
             Directory.Delete(folder, true);
         }
