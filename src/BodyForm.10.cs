@@ -476,7 +476,7 @@ namespace DocumentTools
         /// <summary>
         /// 刷新测评表信息
         /// </summary>
-        private async void RefreshExamBaseInfoTableView()
+        internal async void RefreshExamBaseInfoTableView()
         {
             // The method is async void, so an exception escaping it would not reach any caller.
             // Errors are therefore shown here instead.

@@ -1518,7 +1518,10 @@ namespace DocumentTools
 
         private void InsertExam_ExamSelector_RemoveAllControl_Click(object sender, EventArgs e)
         {
-            InsertExam_ExamSelectorSet.Controls.Clear();
+            // Only the added rows go: the designer's template row stays, as new rows are placed from it
+            // and the first selector name is written into it.
+            InsertExam_BatchCustomSelectorsWithName(null);
+            InsertExam_ExamSelector.Text = string.Empty;
         }
 
         //插入相同项目

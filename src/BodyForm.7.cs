@@ -107,7 +107,7 @@ namespace DocumentTools
 		/// 获取选中行的ID
 		/// </summary>
 		/// <param name="IdType">exam获取考试表ID，report获取报表ID，检查用</param>
-		private string GET_VFSOFT_ID(string IdType)
+		internal string GET_VFSOFT_ID(string IdType)
 		{
 			string selectedIdText = string.Empty;
 			// Returns an empty string when nothing is selected or IdType is neither "exam" nor
@@ -267,8 +267,8 @@ namespace DocumentTools
 					{
 						//参数依次为（是否选择要修改，要写入的文本，写入类型(Item/Kind/Raid)）
 						Util.ChangeExamItemSingleData(ExamReportChangeItemName.Checked, ExamReplaceItemName.Text, "Item", TempConfirmResult);
-						Util.ChangeExamItemSingleData(ExamReportChangeItemDataFormat.Checked, ExamReportDataFormat.Text, "Kind", TempConfirmResult);
-						Util.ChangeExamItemSingleData(ExamReportChangeItemDataRaid.Checked, ExamReportRaids.Text, "Raid", TempConfirmResult);
+						Util.ChangeExamItemSingleData(ExamReportChangeItemDataFormat.Checked, ExamReplaceDataFormat.Text, "Kind", TempConfirmResult);
+						Util.ChangeExamItemSingleData(ExamReportChangeItemDataRaid.Checked, ExamReplaceRaids.Text, "Raid", TempConfirmResult);
 						BeginInvoke(new Action(() =>
 						{
 							// Reloads the selector list on the UI thread after all three writes
@@ -628,9 +628,10 @@ namespace DocumentTools
 		/// </summary>
 		private void ExamRaidsCopy_Click(object sender, EventArgs e)
 		{
-			// Only a List<string> source is copied. Any other source type gives null, and nothing
-			// happens.
-			var DataList = ExamRaidInfoCombox.DataSource as List<string>;
+			// The source is Util.GetExamRaidInfo's table: one row per identity, then the 合计 and
+			// 批量设置全部身份 rows, which are left out.
+			var RaidTable = ExamRaidInfoCombox.DataSource as DataTable;
+			var DataList = RaidTable?.Rows.Cast<DataRow>().Take(RaidTable.Rows.Count - 2).Select(x => x["RaidValue"].ToString()).ToList();
 
 			if (DataList != null)
 			{

@@ -222,7 +222,19 @@ namespace DocumentTools
                                       break;
                               }
 #else
-                              throw new NotSupportedException("issue 13");
+                              // 行模式：将第[行]行的[起始列]到[结束列]列设置为项目[项目]的[选项]；列模式：将第[列]列的[起始行]到[结束行]行设置为项目[项目]的[选项]
+                              ExamReportParaChangeProcessBar.Step = 1;
+                              ExamReportParaChangeProcessBar.Maximum = Math.Max(0, ExamReportPara_RowMode.Checked
+                                  ? int.Parse(ExamReportRowMode_Col_End_Combox.Text) - int.Parse(ExamReportRowMode_Col_Start_Combox.Text) + 1
+                                  : int.Parse(ExamReportColMode_Row_End_Combox.Text) - int.Parse(ExamReportColMode_Row_Start_Combox.Text) + 1);
+                              Util.ChangeExamReportParaContent(ExamFileText.Text, GET_VFSOFT_ID("report"), ExamReportPara_RowMode.Checked,
+                                  ExamReportParaDataFormat_Combox.Text, Convert.ToString(ExamReportParaRaidInfo_Combox.SelectedValue),
+                                  ExamReportParaDataFormatReverse_Combox.SelectedIndex.ToString(), ExamReportParaDataFormatFont_Box.Text,
+                                  ExamReportRowMode_Row_Combox.Text, ExamReportRowMode_Col_Start_Combox.Text, ExamReportRowMode_Col_End_Combox.Text,
+                                  ExamReportRowMode_ExamList.Text, ExamReportRowMode_ExamSelectorBox.Text, ExamReportRowMode_ExamSelectorInsertSame.Checked,
+                                  ExamReportColMode_Col_Combox.Text, ExamReportColMode_Row_Start_Combox.Text, ExamReportColMode_Row_End_Combox.Text,
+                                  ExamReportColMode_ExamBox.Text, ExamReportColMode_ExamSelectorBox.Text, ExamReportRowMode_ExamItemInsertSame.Checked,
+                                  ExamReportParaChangeProcessBar);
 #endif
                               ((Button)sender).Enabled = true;
                               MessageBox.Show("执行完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

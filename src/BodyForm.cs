@@ -1003,7 +1003,7 @@ namespace DocumentTools
         private Button RefreshVFSOFTREPORT;
         private Label label154;
         private Button SelectExamFile;
-        private TextBox ExamFileText;
+        internal TextBox ExamFileText;
         private ComboBox ExamItemsCombox;
         private ComboBox ExamItemsSelectorsCombox;
         private GroupBox groupBox56;
@@ -1013,7 +1013,7 @@ namespace DocumentTools
         private Label label157;
         private ComboBox ExamRaidInfoCombox;
         private Label label158;
-        private ComboBox ExamReportDataFormat;
+        internal ComboBox ExamReportDataFormat;
         private Button ExamReportChange;
         private TextBox SingPersonImageAlt;
         private Label label159;
@@ -1044,16 +1044,16 @@ namespace DocumentTools
         private Label label167;
         private GroupBox groupBox59;
         private Label label168;
-        private ComboBox ExamReportItems;
+        internal ComboBox ExamReportItems;
         private Label label169;
-        private ComboBox ExamReportRaids;
+        internal ComboBox ExamReportRaids;
         private Label label172;
         private Label label171;
         private Label label170;
         private ComboBox ExamReplaceDataFormat;
         private TextBox ExamReplaceItemName;
         private TextBox ExamReplaceRaids;
-        private ProgressBar ExamReportChangeProgress;
+        internal ProgressBar ExamReportChangeProgress;
         private Label label173;
         private ToolStripMenuItem 单人表生成ToolStripMenuItem;
         private ToolStripMenuItem 考评报表修改ToolStripMenuItem;
@@ -1335,7 +1335,7 @@ namespace DocumentTools
         private Button MemroyTimerConrolButton;
         private Button InsertExam_BatchMenuButton;
         private GroupBox groupBox74;
-        private ComboBox InserExamBaseInfo_FlowClassCombox;
+        internal ComboBox InserExamBaseInfo_FlowClassCombox;
         private Label label221;
         private TextBox InsertExamBaseInfo_ExamTableName;
         private Label label220;
@@ -1381,8 +1381,8 @@ namespace DocumentTools
         private ToolStripMenuItem InsertExam_BatchSelectorSetNoCalcAvg;
         private GroupBox groupBox75;
         private GroupBox groupBox76;
-        private TextBox InsertExam_ProcessTextTip;
-        private ProgressBar InsertExam_ProcessProgressBarTip;
+        internal TextBox InsertExam_ProcessTextTip;
+        internal ProgressBar InsertExam_ProcessProgressBarTip;
         private LinkLabel linkLabel11;
         private GroupBox groupBox77;
         private Label label228;

@@ -801,7 +801,7 @@ namespace DocumentTools
         {
             List<string> result = new List<string>();
             new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
                 string item2 = oleDbDataReader["Content"].ToString();
@@ -3091,8 +3091,9 @@ namespace DocumentTools
                         item5.Close();
                         item6.Close();
                     }
-                    ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, num, str, key, key, str2).Item2.Close();
                 }
+                // The item's own 项目 row, once per item.
+                ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, num, str, key, key, str2).Item2.Close();
                 ProgressTextBox.ForeColor = Color.ForestGreen;
                 ProgressTextBox.Text = "<" + key + ">添加完毕";
                 ProgressBarTip.Value = 0;
@@ -3384,7 +3385,7 @@ namespace DocumentTools
         public static List<string> GetReportItemInfoByExamName(string DataBaseFile, string ReportId, string ExamName, string InfoType)
         {
             List<string> list = new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
                 string item2 = oleDbDataReader["Content"].ToString();
@@ -3457,7 +3458,7 @@ namespace DocumentTools
         public static List<string> GetReportItems(string DataBaseFile, string ReportId)
         {
             List<string> list = new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(ReportId));
+            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
                 string input = oleDbDataReader["Content"].ToString();
