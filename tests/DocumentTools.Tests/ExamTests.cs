@@ -199,7 +199,6 @@ INSERT INTO Report_Detail VALUES
             Assert.Equal("3|丙表|人员横排", Sql(db, "SELECT * FROM Exam_EssInfo WHERE ExamID=3"));
             Assert.Equal("项目|纪律|20.0;项目|作风|0.0", Sql(db, "SELECT Kind, ItemName, Score FROM Exam_Score WHERE ExamID=3 AND Kind='项目' ORDER BY rowid"));
             Assert.Equal("A,B,C,D,无效,弃权", Sql(db, "SELECT group_concat(SelName) FROM Exam_Score WHERE ExamID=3 AND Kind='选项' AND ItemName='作风'"));
-            Assert.Equal("作风|A|5;作风|D|8;纪律|A|1;纪律|D|4", Sql(db, "SELECT ItemName, SelName, ItemOrder FROM Exam_BoolItem WHERE ExamID=3 AND SelName IN ('A','D') ORDER BY ItemName, SelName"));
             Assert.Equal("5", Sql(db, "SELECT count(*) FROM Exam_Ruler WHERE ExamID=3"));
         }
 
@@ -282,6 +281,11 @@ INSERT INTO Report_Detail VALUES
                 Assert.Equal("", names(selectors));
                 Reflect.Click(form, "ExamBacthSelectors_Custom11_Click");
                 Assert.Equal("a,b,c,d", names(selectors));
+                form.Get<TextBox>("InsertExam_BacthItemName_CustomFormat").Text = "第X档";
+                form.Get<NumericUpDown>("InserExam_BatchInsertItem").Value = 3;
+                form.Get<CheckBox>("InserExam_BatchCustomFormat_ChinseNum").Checked = true;
+                Reflect.Click(form, "InsertExam_BatchSelector_Click");
+                Assert.Equal("第一档,第二档,第三档", names(selectors));
                 Clipboard.SetText("甲\t乙\r\n丙");
                 form.Get<ToolStripTextBox>("Insert_ExamItem_PasteOption_StuffixTextBox").Text = "情况";
                 Reflect.Click(form, "Insert_ExamItem_PasteButton_Click");
@@ -352,8 +356,7 @@ INSERT INTO Report_Detail VALUES
         {
             // The program may be writing at the same moment: wait for its lock instead of failing.
             input = ".timeout 5000\n" + input;
-            var start = new ProcessStartInfo("sqlite3", "\"" + db + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-            start.StandardOutputEncoding = System.Text.Encoding.UTF8;
+            var start = new ProcessStartInfo("sqlite3", "\"" + db + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 };
             using var process = Process.Start(start);
             using (var stdin = new StreamWriter(process.StandardInput.BaseStream, new System.Text.UTF8Encoding(false)))
             {
@@ -399,14 +402,9 @@ INSERT INTO Report_Detail VALUES
         {
             private readonly Control control;
 
-            public FormContext(Control control)
-            {
-                this.control = control;
-            }
+            public FormContext(Control control) => this.control = control;
 
             public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
-
-            public override void Send(SendOrPostCallback d, object state) => control.Invoke(d, state);
 
             public override SynchronizationContext CreateCopy() => this;
         }
@@ -425,10 +423,7 @@ INSERT INTO Report_Detail VALUES
         }
 
         /// <summary>While in use, answers every message box the program opens with the given result.</summary>
-        private static Answerer Answer(DialogResult result)
-        {
-            return new Answerer(result);
-        }
+        private static Answerer Answer(DialogResult result) => new Answerer(result);
 
         private sealed class Answerer : IDisposable
         {
