@@ -124,9 +124,9 @@ namespace DocumentTools.Tests
                 cards.SelectedItem = name;
                 form.Fire("update_network_info_Click");
                 WaitFor(() => form.Get<ComboBox>("network_info_ipv4").Text == "10.9.8.7");
-                WaitFor(() => form.Get<IPAddressInputTextBox>("set_interface_dns2").Text == "0.0.0.0");
+                WaitFor(() => form.Get<IPAddressInputTextBox>("set_interface_dns1").Text == "10.9.0.53");
                 Assert.True(form.Get<RadioButton>("set_interface_mode_static").Checked);
-                Assert.Equal("10.9.0.53", form.Get<IPAddressInputTextBox>("set_interface_dns1").Text);
+                Assert.Equal("0.0.0.0", form.Get<IPAddressInputTextBox>("set_interface_dns2").Text);
 
                 Util.SetInterfaceInformation(name, "10.9.8.7", "255.255.0.0", "10.9.0.1", "10.9.0.53", "0.0.0.0", false);
                 info = Util.GetCard_Information(name);
