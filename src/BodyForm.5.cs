@@ -458,9 +458,9 @@ public partial class BodyForm : Form
 
     private void CompressImage_NotUseSelfExt_CheckedChanged(object sender, EventArgs e)
     {
-        // The output-format box can be used only while this checkbox is ticked.
+        // The output format can be chosen when either box is checked.
         CompressImage_OutPutImageFormat.Enabled =
-            CompressImage_NotUseSelfExt.Checked || CompressImage_NotUseSelfExt.Checked;
+            CompressImage_NotUseSelfExt.Checked || CompressIamge_NoCompress.Checked;
     }
 
     private void PlayCXKMusic_Click(object sender, EventArgs e)

@@ -694,7 +694,7 @@ namespace DocumentTools
                                     BodyForm.MainForm.html2pdf_textbox_chromepath.Text, BodyForm.MainForm.html2pdf_combox_pagesize.SelectedIndex, bool.Parse(BodyForm.MainForm.html2pdf_combox_pagedirect.SelectedValue.ToString()),
                                     BodyForm.MainForm.html2pdf_checkbox_usecss.Checked, BodyForm.MainForm.html2pdf_textbox_margin_top.Text,
                                     BodyForm.MainForm.html2pdf_textbox_margin_left.Text, BodyForm.MainForm.html2pdf_textbox_margin_bottom.Text, BodyForm.MainForm.html2pdf_textbox_margin_right.Text,
-                                    BodyForm.MainForm.html2pdf_timeout.Value, BodyForm.MainForm.html2pdf_wait_timeout.Value, BodyForm.MainForm.html2pdf_wait_all_resource.Checked);
+                                    BodyForm.MainForm.html2pdf_timeout.Value, BodyForm.MainForm.html2pdf_wait_timeout.Value, BodyForm.MainForm.html2pdf_wait_all_resource.Checked).GetAwaiter().GetResult();
                                 break;
                             case ConvertFileType.Word2EPUB:
                                 // 100 is used when the box is empty. Non-numeric text throws.

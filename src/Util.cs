@@ -1410,10 +1410,10 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// async void, so it returns to the caller at the first await; the caller cannot wait for
-        /// the PDF or catch its errors. A missing browser path returns with no output.
+        /// The returned task ends when the PDF is written; the caller waits on it. A missing
+        /// browser path returns with no output.
         /// </summary>
-        public static async void ConvertHtml2PDFAsync(string DocumentFileName, string SavedFileName, string ChromeDriverPath, int PdfPaperSizeIndex, bool isLand, bool isUseCss, string TopPx, string LeftPx, string BottomPx, string RightPx, decimal DefaultTimeOut, decimal WaitTimeOut, bool WaitAllResouce)
+        public static async Task ConvertHtml2PDFAsync(string DocumentFileName, string SavedFileName, string ChromeDriverPath, int PdfPaperSizeIndex, bool isLand, bool isUseCss, string TopPx, string LeftPx, string BottomPx, string RightPx, decimal DefaultTimeOut, decimal WaitTimeOut, bool WaitAllResouce)
         {
             if (string.IsNullOrEmpty(ChromeDriverPath) || !File.Exists(ChromeDriverPath))
             {
@@ -1441,7 +1441,7 @@ namespace DocumentTools
                         TempPage.DefaultTimeout = (int)DefaultTimeOut * 1000;
                         TempPage.DefaultNavigationTimeout = (int)WaitTimeOut * 1000;
                     }
-                    await TempPage.GoToAsync(DocumentFileName);
+                    await TempPage.GoToAsync(new Uri(Path.GetFullPath(DocumentFileName)).AbsoluteUri);
                     // Index 0-10 maps to A0 through Tabloid; anything else gives A4.
                     TempPdfOption.Format = PdfPaperSizeIndex switch
                     {
@@ -1489,12 +1489,13 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// icoSize reaches the output only through the vector rasterization options.
+        /// The image is resized to icoSize x icoSize; vector input is rasterized at that page size.
         /// </summary>
         public static void ConvertImage2Ico(string ImageFileName, string SaveFileName, int icoSize)
         {
             using (Image image = Image.Load(ImageFileName))
             {
+                image.Resize(icoSize, icoSize);
                 IcoOptions saveOptions = new IcoOptions
                 {
                     BitsPerPixel = 32,
@@ -1942,8 +1943,8 @@ namespace DocumentTools
 
         /// <summary>
         /// Renders Word, PDF or Excel pages to images. ConvertImageType must be ".jpg", ".png" or
-        /// ".bmp"; for any other value imageDevice stays null and the font setting below throws.
-        /// Source extensions compare case-sensitively.
+        /// ".bmp"; for any other value no PDF device is made. Source extensions compare
+        /// case-sensitively; a PowerPoint file writes no image.
         /// </summary>
         public static void ConvertWord2Image(string DocumentsFileName, string SavedImageFileName, string ConvertImageType, bool SetGrayMode, bool PageExport, int DpiValue = 150)
         {
@@ -2023,7 +2024,10 @@ namespace DocumentTools
             imageSaveOptions.ColorMode = ColorMode.Normal;
             imageSaveOptions.UseAntiAliasing = true;
             imageSaveOptions.AllowEmbeddingPostScriptFonts = true;
-            imageDevice.RenderingOptions.DefaultFontName = "SimSun";
+            if (imageDevice != null)
+            {
+                imageDevice.RenderingOptions.DefaultFontName = "SimSun";
+            }
             cellSaveOptions.CheckWorkbookDefaultFont = true;
             cellSaveOptions.HorizontalResolution = DpiValue;
             cellSaveOptions.VerticalResolution = DpiValue;
@@ -2046,7 +2050,7 @@ namespace DocumentTools
                             // "word_8_bmp_image" folder next to the output.
                             string text = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "word_8_bmp_image");
                             Directory.CreateDirectory(text);
-                            string outputFile2 = text + "\\" + Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp");
+                            string outputFile2 = Path.Combine(text, Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp"));
                             using Bitmap inputBitmap = new Bitmap(outputFile);
                             using Bitmap bitmap = ConvertTo256Color(inputBitmap);
                             bitmap.Save(outputFile2, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -2064,14 +2068,14 @@ namespace DocumentTools
                         {
                             string text3 = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "pdf_8_bmp_image");
                             Directory.CreateDirectory(text3);
-                            string outputFile3 = text3 + "\\" + Path.GetFileName(text2).Replace(ConvertImageType, ".bmp");
+                            string outputFile3 = Path.Combine(text3, Path.GetFileName(text2).Replace(ConvertImageType, ".bmp"));
                             using Bitmap inputBitmap2 = new Bitmap(text2);
                             using Bitmap bitmap2 = ConvertTo256Color(inputBitmap2);
                             bitmap2.Save(outputFile3, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                     }
                 }
-                else
+                else if (workbook != null)
                 {
                     for (int k = 0; k < workbook.Worksheets.Count; k++)
                     {
