@@ -507,13 +507,9 @@ namespace DocumentTools
                     // event would fire several times.
                     TempListView.DragEnter += ListViewDragEnter;
                     TempListView.DragDrop += ListviewDragDrop;
-                    TempListView.MouseClick += (MouseSender, MouseEvent) =>
-                    {
-                        if (MouseEvent.Button == MouseButtons.Right)
-                        {
-                            ListViewRightMenu.Show(TempListView, MouseEvent.Location);
-                        }
-                    };
+                    // The list opens the menu itself on a right click, which also sets its
+                    // SourceControl (Mono leaves it null when the menu is shown by hand).
+                    TempListView.ContextMenuStrip = ListViewRightMenu;
                 }
 
                 #endregion

@@ -217,5 +217,25 @@ namespace DocumentTools.Tests
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
             });
         }
+
+        [Fact]
+        public void RightClickMenuRemovesFromTheListItOpenedOn()
+        {
+            FormRunner.WithForm(form =>
+            {
+                var list = form.Get<ListView>("WordFileListView");
+                var menu = form.Get<ContextMenuStrip>("ListViewRightMenu");
+                Assert.Same(menu, list.ContextMenuStrip);
+                list.Items.AddRange(new[] { new ListViewItem("a.docx"), new ListViewItem("b.docx") });
+                list.FocusedItem = list.Items[0];
+                // What the list does on a right click before the menu opens.
+                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { list });
+                Assert.Same(list, menu.SourceControl);
+                form.Fire("删除本项ToolStripMenuItem_Click");
+                Assert.Equal(new[] { "b.docx" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                form.Fire("清空列表ToolStripMenuItem_Click");
+                Assert.Empty(list.Items);
+            });
+        }
     }
 }
