@@ -880,6 +880,7 @@ namespace DocumentTools
 
 		private void SplitPPT_Button_Click(object sender, EventArgs e)
 		{
+			StartConvert(SplitPPTFilesList, SplitPPTStatusText, ConvertFileType.SplitPPT, ".pptx", false, sender);
 		}
 
 		private void 拆分PPTToolStripMenuItem_Click(object sender, EventArgs e)

@@ -578,15 +578,18 @@ namespace DocumentTools
                                     List<(string, string)> stringPairs = new List<(string, string)>();
 
                                     // 获取两个panel的控件列表
-                                    var findControls = BodyForm.MainForm.ExcelFindReplace_FindPanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                                    var replaceControls = BodyForm.MainForm.ExcelFindReplace_ReplacePanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
+                                    var findControls = BodyForm.MainForm.ExcelFindReplace_FindPanel.Controls.OfType<TextBox>().ToList();
+                                    var replaceControls = BodyForm.MainForm.ExcelFindReplace_ReplacePanel.Controls.OfType<TextBox>().ToList();
 
-                                    // 枚举查找和替换字符串对
+                                    // 枚举查找和替换字符串对（同一行的查找框和替换框成对，查找为空的行跳过，替换为空即删除）
                                     for (int c = 0; c < Math.Min(findControls.Count, replaceControls.Count); c++)
                                     {
                                         TextBox findTextBox = findControls[c];
                                         TextBox replaceTextBox = replaceControls[c];
-                                        stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        if (findTextBox.Text != string.Empty)
+                                        {
+                                            stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        }
                                     }
 
                                     // 调用替换函数

@@ -1336,7 +1336,7 @@ namespace DocumentTools
             {
                 Aspose.Cells.PdfSaveOptions pdfSaveOptions = new Aspose.Cells.PdfSaveOptions
                 {
-                    OnePagePerSheet = ExportEachSheet,
+                    OnePagePerSheet = false,
                     AllColumnsInOnePagePerSheet = ForceSheetContentAtOnePage,
                     CalculateFormula = true
                 };
