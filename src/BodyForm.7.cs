@@ -395,9 +395,10 @@ namespace DocumentTools
 							FilesPaths.Sort(new FileNameComparerInstance());
 							foreach (var file in FilesPaths)
 							{
-								// The first path without an image extension ends the loop. Files
-								// sorted after it are not processed.
-								if (!(file.Contains(".jpeg") || file.Contains(".jpg") || file.Contains(".png") || file.Contains(".bmp")))
+								// The first path without an image extension (in any letter case) ends the
+								// loop. Files sorted after it are not processed.
+								string lowerFile = file.ToLowerInvariant();
+								if (!(lowerFile.Contains(".jpeg") || lowerFile.Contains(".jpg") || lowerFile.Contains(".png") || lowerFile.Contains(".bmp")))
 								{
 									break;
 								}
