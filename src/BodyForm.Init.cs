@@ -512,6 +512,8 @@ namespace DocumentTools
                         if (MouseEvent.Button == MouseButtons.Right)
                         {
                             ListViewRightMenu.Show(TempListView, MouseEvent.Location);
+                            // Mono's Show(Control, Point) leaves SourceControl empty (only its WM_CONTEXTMENU path sets it); .NET has no such method.
+                            typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.Invoke(ListViewRightMenu, new object[] { TempListView });
                         }
                     };
                 }

@@ -551,21 +551,21 @@ namespace DocumentTools
                                     List<(string, string)> stringPairs = new List<(string, string)>();
 
                                     // 获取两个panel的控件列表
-                                    var findControls = BodyForm.MainForm.WordReplaceFindPanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                                    var replaceControls = BodyForm.MainForm.WordReplaceReplacePanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
+                                    var findControls = BodyForm.MainForm.WordReplaceFindPanel.Controls.OfType<TextBox>().ToList();
+                                    var replaceControls = BodyForm.MainForm.WordReplaceReplacePanel.Controls.OfType<TextBox>().ToList();
 
-                                    // 枚举查找和替换字符串对
+                                    // 枚举查找和替换字符串对（按行配对，查找为空的行跳过，替换为空即删除）
                                     for (int c = 0; c < Math.Min(findControls.Count, replaceControls.Count); c++)
                                     {
                                         TextBox findTextBox = findControls[c];
                                         TextBox replaceTextBox = replaceControls[c];
-                                        stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        if (!string.IsNullOrEmpty(findTextBox.Text)) stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
                                     }
 
                                     // 调用替换函数
                                     Util.ReplaceDocumentContent(file_name, save_file_name, "WORD", stringPairs,
                                         BodyForm.MainForm.IgnoreFootContent.Checked, BodyForm.MainForm.IgnoreCase.Checked, false, -1, -1, false, ReplaceWordFontSetting.FontName, ReplaceWordFontSetting.FontSize,
-                                        false, BodyForm.MainForm.WordReplace_MatchWholeWord.Checked,
+                                        BodyForm.MainForm.UseNewStyle.Checked, BodyForm.MainForm.WordReplace_MatchWholeWord.Checked,
                                             BodyForm.MainForm.WordReplace_IgnoreDelete.Checked, BodyForm.MainForm.WordReplace_IgnoreFiledCodes.Checked, BodyForm.MainForm.WordReplace_IgnoreFileds.Checked,
                                             BodyForm.MainForm.WordReplace_IgnoreInsert.Checked, BodyForm.MainForm.WordReplace_IgnoreShapes.Checked, BodyForm.MainForm.WordReplace_UseRegextSub.Checked, false);
                                 }
@@ -578,15 +578,15 @@ namespace DocumentTools
                                     List<(string, string)> stringPairs = new List<(string, string)>();
 
                                     // 获取两个panel的控件列表
-                                    var findControls = BodyForm.MainForm.ExcelFindReplace_FindPanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                                    var replaceControls = BodyForm.MainForm.ExcelFindReplace_ReplacePanel.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
+                                    var findControls = BodyForm.MainForm.ExcelFindReplace_FindPanel.Controls.OfType<TextBox>().ToList();
+                                    var replaceControls = BodyForm.MainForm.ExcelFindReplace_ReplacePanel.Controls.OfType<TextBox>().ToList();
 
-                                    // 枚举查找和替换字符串对
+                                    // 枚举查找和替换字符串对（按行配对，查找为空的行跳过，替换为空即删除）
                                     for (int c = 0; c < Math.Min(findControls.Count, replaceControls.Count); c++)
                                     {
                                         TextBox findTextBox = findControls[c];
                                         TextBox replaceTextBox = replaceControls[c];
-                                        stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        if (!string.IsNullOrEmpty(findTextBox.Text)) stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
                                     }
 
                                     // 调用替换函数

@@ -218,8 +218,9 @@ namespace Aspose.Words
                 {
                     text.Append('\t');
                 }
-                else if (element is W.Break || element is W.CarriageReturn)
+                else if (element is W.Break br && (br.Type == null || br.Type.Value == W.BreakValues.TextWrapping) || element is W.CarriageReturn)
                 {
+                    // A line break; page and column breaks only cut pages.
                     text.Append('\n');
                 }
             }
