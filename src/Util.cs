@@ -655,11 +655,12 @@ namespace DocumentTools
                 foreach (Aspose.Pdf.Page page in document.Pages)
                 {
                     double num = page.Rect.Width;
-                    // Tile counts for full-screen mode. On a 595 x 842 pt page with both spacings
+                    // Tile counts for full-screen mode: rows step by the vertical spacing and
+                    // columns by the horizontal one. On a 595 x 842 pt page with both spacings
                     // at 25, 842/25 = 33 and 595/25 = 23; the inclusive loops give 34 x 24 = 816
                     // placements per page.
-                    int num2 = (int)(page.Rect.Height / WaterDmi_Hor);
-                    int num3 = (int)(num / WaterDmi_Ver);
+                    int num2 = (int)(page.Rect.Height / WaterDmi_Ver);
+                    int num3 = (int)(num / WaterDmi_Hor);
                     if (!string.IsNullOrEmpty(AddImageFileName))
                     {
                         lock (page)
@@ -3650,19 +3651,22 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// Only entries with the exact extension ".pdf" are concatenated, in list order.
+        /// Every entry is concatenated in list order. An entry whose extension is not exactly
+        /// ".pdf" is taken as an image and becomes a one-page PDF (as 图片转PDF makes it) in its place.
         /// </summary>
         public static void MergerPdfFIle(List<string> pdfFileNames, string mergrePdfFileName)
         {
             List<string> TempFileList = new List<string>();
-            Aspose.Words.Document TempMergeWordDocument = new Aspose.Words.Document();
-            DocumentBuilder TempPicturePdfBuilder = new DocumentBuilder(TempMergeWordDocument);
+            List<string> TempPicturePdfList = new List<string>();
             pdfFileNames.ForEach(delegate (string FileName)
                 {
                     if (string.Compare(Path.GetExtension(FileName), ".pdf", StringComparison.Ordinal) != 0)
                     {
-                        TempPicturePdfBuilder.InsertImage(FileName);
-                        TempPicturePdfBuilder.Writeln();
+                        //图片先转为单页PDF，按列表位置合并
+                        string TempPicturePdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+                        ConvertImage2PDF(FileName, TempPicturePdf, false, null, 0, false, false);
+                        TempPicturePdfList.Add(TempPicturePdf);
+                        TempFileList.Add(TempPicturePdf);
                     }
                     else
                     {
@@ -3671,6 +3675,7 @@ namespace DocumentTools
                 });
             PdfFileEditor pdfFileEditor = new PdfFileEditor();
             pdfFileEditor.Concatenate(TempFileList.ToArray(), mergrePdfFileName);
+            TempPicturePdfList.ForEach(File.Delete);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 // Stand-in for Aspose.Pdf (not available here): Document, its pages and save formats.
 // Pages, merging and saving are handed on to PDFsharp 6.2.4; text for Word/Excel to PdfPig and the
 // Open XML SDK; page images to poppler-utils' pdftoppm; version/PDF-A conversion and image
-// compression to ghostscript.
+// compression to ghostscript; fast web view (linearizing) to qpdf when it is installed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -450,6 +450,20 @@ namespace Aspose.Pdf
                 current = linearized;
             }
             File.Copy(current, target, true);
+            // The steps' files are not kept, so a document that is never disposed leaves no work files behind.
+            foreach (string step in new[] { "save", "gs", "unembed", "web" })
+            {
+                string file = Path.Combine(WorkDir, $"{step}{changes}.pdf");
+                if (file != convertedFile)
+                {
+                    File.Delete(file);
+                }
+            }
+            if (!Directory.EnumerateFileSystemEntries(WorkDir).Any())
+            {
+                Tools.DeleteDir(workDir);
+                workDir = null;
+            }
         }
 
         // Fast web view (linearization) is done by qpdf when it is installed; without it the

@@ -1,9 +1,6 @@
 // Stand-in for Aspose.Pdf.Facades (not available here): merge, extract, bookmarks and page sizes with PDFsharp 6.2.4.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using Aspose.Pdf.Internal;
-using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 
@@ -11,25 +8,13 @@ namespace Aspose.Pdf.Facades
 {
     public sealed class PdfFileEditor
     {
-        private static readonly HashSet<string> ImageExtensions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        {
-            ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff"
-        };
-
-        // Joins the files in order. Besides PDFs, an image file becomes one page of its own
-        // (its pixel size in points, shrunk to fit an A4 page of the same orientation).
+        // Joins the PDF files in order.
         public bool Concatenate(string[] inputFiles, string outputFile)
         {
-            MachineFontResolver.Install();
             using (var output = new PdfDocument())
             {
                 foreach (string file in inputFiles)
                 {
-                    if (ImageExtensions.Contains(Path.GetExtension(file)))
-                    {
-                        AddImagePage(output, file);
-                        continue;
-                    }
                     using (PdfDocument input = Document.OpenForImport(file, null))
                     {
                         foreach (PdfPage page in input.Pages)
@@ -64,26 +49,6 @@ namespace Aspose.Pdf.Facades
                 }
             }
             return true;
-        }
-
-        private static void AddImagePage(PdfDocument output, string file)
-        {
-            using (XImage image = ImageLoader.Load(file))
-            {
-                double w = image.PixelWidth;
-                double h = image.PixelHeight;
-                double boxW = w > h ? 842 : 595;
-                double boxH = w > h ? 595 : 842;
-                double scale = Math.Min(1, Math.Min(boxW / w, boxH / h));
-                w *= scale;
-                h *= scale;
-                PdfPage page = output.AddPage();
-                page.MediaBox = new PdfRectangle(new XPoint(0, 0), new XPoint(w, h));
-                using (XGraphics gfx = XGraphics.FromPdfPage(page))
-                {
-                    gfx.DrawImage(image, 0, 0, w, h);
-                }
-            }
         }
     }
 

@@ -1,6 +1,9 @@
 // Stand-in for Aspose.Pdf (not available here): "unembed fonts" removes the font programs of simple
 // (TrueType/Type 1) fonts with PDFsharp 6.2.4, so viewers use the installed font of that name.
-// Composite (CID) fonts, which Chinese text uses, keep theirs: without it the glyph ids would not match.
+// Composite (CID) fonts, and simple fonts whose codes stand for other than Latin letters (Chinese text
+// written in simple-font subsets, as LibreOffice does), keep theirs: without it the glyphs would not match.
+using System.Globalization;
+using System.Text.RegularExpressions;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 
@@ -24,7 +27,7 @@ namespace Aspose.Pdf.Internal
                         continue;
                     }
                     PdfDictionary descriptor = font.Elements.GetDictionary("/FontDescriptor");
-                    if (descriptor == null)
+                    if (descriptor == null || ShowsNonLatinText(font))
                     {
                         continue;
                     }
@@ -41,6 +44,25 @@ namespace Aspose.Pdf.Internal
                 }
                 pdf.Save(output);
             }
+        }
+
+        // The font's ToUnicode map gives a character above U+00FF for some code (its destinations
+        // have four or more hex digits; a simple font's codes have two).
+        private static bool ShowsNonLatinText(PdfDictionary font)
+        {
+            byte[] map = font.Elements.GetDictionary("/ToUnicode")?.Stream?.UnfilteredValue;
+            if (map == null)
+            {
+                return false;
+            }
+            foreach (Match m in Regex.Matches(System.Text.Encoding.ASCII.GetString(map), "<([0-9A-Fa-f]{4,})>"))
+            {
+                if (int.Parse(m.Groups[1].Value.Substring(0, 4), NumberStyles.HexNumber) > 0xFF)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Aspose.Pdf (not available here): version and PDF/A conversion, image recompression,
-// downsampling and fast-web-view are handed on to ghostscript's pdfwrite device.
+// downsampling and font re-embedding are handed on to ghostscript's pdfwrite device.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -94,8 +94,18 @@ namespace Aspose.Pdf.Internal
 
         private static List<string> Base(string output)
         {
-            return new List<string> { "-dNOPAUSE", "-dBATCH", "-dSAFER", "-sDEVICE=pdfwrite", "-o", output };
+            var args = new List<string> { "-dNOPAUSE", "-dBATCH", "-dSAFER", "-sDEVICE=pdfwrite", "-o", output };
+            if (LegacyReader.Value)
+            {
+                args.Add("-dNEWPDF=false");
+            }
+            return args;
         }
+
+        // ghostscript 10.00's new PDF reader loses the text (ToUnicode) of fonts in a PDF that
+        // ghostscript wrote before, e.g. compressing a converted file; its older reader keeps it.
+        private static readonly Lazy<bool> LegacyReader = new Lazy<bool>(() =>
+            Tools.Run(Tools.Ghostscript(), new[] { "--version" }).Trim().StartsWith("10.00", StringComparison.Ordinal));
 
         private static string FindRgbProfile(string gs)
         {

@@ -106,7 +106,7 @@ namespace Aspose.Pdf.Internal
                         line.Cells.Add(cell);
                         text.Clear();
                     }
-                    else if (pendingSpace || gap > size * 0.2)
+                    else if (pendingSpace || (gap > size * 0.2 && !(Wide(text[text.Length - 1]) && Wide(letter.Value[0]))))
                     {
                         text.Append(' ');
                     }
@@ -121,6 +121,12 @@ namespace Aspose.Pdf.Internal
                 lines.Add(line);
             }
             return lines;
+        }
+
+        // Chinese characters and full-width punctuation: no space is guessed between two of them.
+        private static bool Wide(char c)
+        {
+            return c >= 0x2E80;
         }
 
         private static double Size(Letter letter)
