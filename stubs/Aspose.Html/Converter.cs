@@ -31,7 +31,7 @@ namespace Aspose.Html.Converters
             string work = NewWorkFolder();
             try
             {
-                Office.Convert(document.Location, PdfFilter(options), Path.Combine(work, "out"), outputPath);
+                HtmlOffice.Convert(document.Location, PdfFilter(options), Path.Combine(work, "out"), outputPath);
             }
             finally
             {
@@ -53,7 +53,7 @@ namespace Aspose.Html.Converters
                 ZipFile.ExtractToDirectory(source, book);
                 string html = Path.Combine(work, Path.GetFileNameWithoutExtension(outputPath) + ".html");
                 File.WriteAllText(html, Epub.JoinChapters(book), new UTF8Encoding(false));
-                Office.Convert(html, filter, Path.Combine(work, "out"), outputPath);
+                HtmlOffice.Convert(html, filter, Path.Combine(work, "out"), outputPath);
             }
             finally
             {
@@ -201,46 +201,14 @@ namespace Aspose.Html.Converters
         }
     }
 
-    internal static class Office
+    // Hands the HTML on to LibreOffice Writer through the Words stand-in's runner (linked into this assembly) and
+    // moves the written file to outputPath.
+    internal static class HtmlOffice
     {
-        // LibreOffice's own profile for this process, so a desktop LibreOffice does not block it.
-        private static readonly string Profile = Path.Combine(Path.GetTempPath(), "aspose-html-soffice-" + Process.GetCurrentProcess().Id);
-
-        private static readonly object Gate = new object();
-
-        static Office()
-        {
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
-            {
-                try
-                {
-                    if (Directory.Exists(Profile))
-                    {
-                        Directory.Delete(Profile, true);
-                    }
-                }
-                catch (IOException)
-                {
-                }
-            };
-        }
-
-        // Loads the HTML into Writer and writes outputPath with the given --convert-to filter.
         public static void Convert(string input, string filter, string outFolder, string outputPath)
         {
             Directory.CreateDirectory(outFolder);
-            string arguments = "\"-env:UserInstallation=" + new Uri(Profile).AbsoluteUri + "\" --headless --norestore"
-                + " \"--infilter=HTML (StarWriter)\" --convert-to " + Quote(filter) + " --outdir \"" + outFolder + "\" \"" + input + "\"";
-            string output;
-            lock (Gate)
-            {
-                output = Run(SofficePath(), arguments);
-            }
-            string produced = Directory.GetFiles(outFolder).FirstOrDefault();
-            if (produced == null)
-            {
-                throw new InvalidOperationException("LibreOffice wrote nothing for " + input + ": " + output.Trim());
-            }
+            string produced = Aspose.Words.Office.Convert(input, outFolder, filter, "HTML (StarWriter)");
             string target = Path.GetFullPath(outputPath);
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             if (File.Exists(target))
@@ -248,59 +216,6 @@ namespace Aspose.Html.Converters
                 File.Delete(target);
             }
             File.Move(produced, target);
-        }
-
-        private static string Quote(string argument)
-        {
-            return "\"" + argument.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
-        }
-
-        private static string SofficePath()
-        {
-            foreach (string candidate in new[] { "/usr/bin/soffice", "/usr/lib/libreoffice/program/soffice", @"C:\Program Files\LibreOffice\program\soffice.exe" })
-            {
-                if (File.Exists(candidate))
-                {
-                    return candidate;
-                }
-            }
-            return "soffice";
-        }
-
-        private static string Run(string fileName, string arguments)
-        {
-            ProcessStartInfo start = new ProcessStartInfo(fileName, arguments)
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                CreateNoWindow = true
-            };
-            Process process;
-            try
-            {
-                process = Process.Start(start);
-            }
-            catch (System.ComponentModel.Win32Exception e)
-            {
-                throw new InvalidOperationException("LibreOffice (soffice, Debian package libreoffice-writer) could not be started: " + e.Message, e);
-            }
-            using (process)
-            {
-                System.Threading.Tasks.Task<string> errors = process.StandardError.ReadToEndAsync();
-                string output = process.StandardOutput.ReadToEnd();
-                if (!process.WaitForExit(10 * 60 * 1000))
-                {
-                    process.Kill();
-                    throw new TimeoutException("LibreOffice did not finish within 10 minutes.");
-                }
-                string all = output + errors.Result;
-                if (process.ExitCode != 0)
-                {
-                    throw new InvalidOperationException("LibreOffice failed (" + process.ExitCode + "): " + all.Trim());
-                }
-                return all;
-            }
         }
     }
 }

@@ -168,8 +168,9 @@ namespace Aspose.Words
             }
         }
 
-        // soffice --convert-to TARGET; returns the written file (outDir/<input name>.<target extension>).
-        internal static string Convert(string input, string outDir, string target)
+        // soffice --convert-to TARGET (reading the input with inFilter when given); returns the written file
+        // (outDir/<input name>.<target extension>).
+        internal static string Convert(string input, string outDir, string target, string inFilter = null)
         {
             string extension = target.Split(':')[0];
             string output = Path.Combine(outDir, Path.GetFileNameWithoutExtension(input) + "." + extension);
@@ -179,7 +180,13 @@ namespace Aspose.Words
                 {
                     File.Delete(output);
                 }
-                Run(Soffice(), new[] { "-env:UserInstallation=" + ProfileUrl(), "--headless", "--norestore", "--nologo", "--convert-to", target, "--outdir", outDir, input }, "LibreOffice could not convert " + Path.GetFileName(input));
+                var args = new List<string> { "-env:UserInstallation=" + ProfileUrl(), "--headless", "--norestore", "--nologo" };
+                if (inFilter != null)
+                {
+                    args.Add("--infilter=" + inFilter);
+                }
+                args.AddRange(new[] { "--convert-to", target, "--outdir", outDir, input });
+                Run(Soffice(), args, "LibreOffice could not convert " + Path.GetFileName(input));
             }
             if (!File.Exists(output))
             {
