@@ -28,14 +28,14 @@ namespace Aspose.Html.Converters
 
         public static void ConvertHTML(HTMLDocument document, PdfSaveOptions options, string outputPath)
         {
-            string work = NewWorkFolder();
+            string work = Aspose.Words.Office.NewTempDir();
             try
             {
                 HtmlOffice.Convert(document.Location, PdfFilter(options), Path.Combine(work, "out"), outputPath);
             }
             finally
             {
-                DeleteFolder(work);
+                Aspose.Words.Office.DeleteDir(work);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Aspose.Html.Converters
 
         private static void ConvertEpub(string source, string filter, string outputPath)
         {
-            string work = NewWorkFolder();
+            string work = Aspose.Words.Office.NewTempDir();
             try
             {
                 string book = Path.Combine(work, "book");
@@ -57,25 +57,7 @@ namespace Aspose.Html.Converters
             }
             finally
             {
-                DeleteFolder(work);
-            }
-        }
-
-        private static string NewWorkFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "aspose-html-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
-        private static void DeleteFolder(string folder)
-        {
-            try
-            {
-                Directory.Delete(folder, true);
-            }
-            catch (IOException)
-            {
+                Aspose.Words.Office.DeleteDir(work);
             }
         }
     }
