@@ -68,6 +68,11 @@ namespace DocumentTools
         }
         
         /// <summary>
+        /// 更新标签的点击事件（只保留最近一次检查的下载地址）
+        /// </summary>
+        private EventHandler UpdateCheckTextClick;
+
+        /// <summary>
         /// 自动更新回调函数
         /// </summary>
         /// <param name="updateArgs"></param>
@@ -83,8 +88,9 @@ namespace DocumentTools
                     VersionInfo.VersionUpdateLogUrl = updateArgs.ChangelogURL;
                     UpdateCheckText.IsLink = true;
                     UpdateCheckText.Text = $"当前版本为：{VersionInfo.VersionNumber}，最新版本为：{updateArgs.CurrentVersion}，点击更新";
-                    UpdateCheckText.Click -= (s1, s2)=> { System.Diagnostics.Process.Start(updateArgs.DownloadURL); };
-                    UpdateCheckText.Click += (s1, s2) => { System.Diagnostics.Process.Start(updateArgs.DownloadURL); };
+                    UpdateCheckText.Click -= UpdateCheckTextClick;
+                    UpdateCheckTextClick = (s1, s2) => { System.Diagnostics.Process.Start(updateArgs.DownloadURL); };
+                    UpdateCheckText.Click += UpdateCheckTextClick;
                 }
             }
         }

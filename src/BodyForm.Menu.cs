@@ -242,10 +242,14 @@ namespace DocumentTools
         }
 
         /// <summary>
-        /// 按标签页设置图标（按页而非索引，隐藏的页不影响其他页）
+        /// 按标签页设置图标（按页而非索引，隐藏的页不影响其他页）；标签卡不显示图标时不设置
         /// </summary>
         private void InitTabPageIcon()
         {
+            if (MainTabPage.ImageList == null)
+            {
+                return;
+            }
             var TabPageIcons = new Dictionary<TabPage, string>
             {
                 { TabPage_01, "word.png" }, { TabPage_02, "pdf.png" }, { TabPage_03, "Excel.png" },

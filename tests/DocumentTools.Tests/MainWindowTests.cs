@@ -121,6 +121,41 @@ namespace DocumentTools.Tests
             }
         }
 
+        [Fact]
+        public void LoadRunsToItsEndWithTabHighlightingOnOrTabIconsOff()
+        {
+            var configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            var original = File.ReadAllText(configFile);
+            try
+            {
+                foreach (var box in new[] { "menu_tabpage_heigh_light_combox", "menu_tabpage_icon_combox" })
+                {
+                    File.WriteAllText(configFile, original);
+                    ReloadConfiguration();
+                    FormRunner.WithForm(form =>
+                    {
+                        // 高亮标签卡 = 开启 (index 0), or 标签卡图标 = 关闭 (index 1).
+                        form.Get<ToolStripComboBox>(box).SelectedIndex = box == "menu_tabpage_icon_combox" ? 1 : 0;
+                        var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = configFile }, ConfigurationUserLevel.None);
+                        form.Call("SaveConfigSettings", config);
+                    });
+                    ReloadConfiguration();
+                    FormRunner.WithForm(form =>
+                    {
+                        Assert.Null(form.Get<TabControl>("MainTabPage").ImageList);
+                        Assert.Equal(42, form.Get<ToolStripComboBox>("MenuSearchTextBox").Items.Count);
+                        var button = form.Get<Button>("DecodeDataMarix");
+                        Assert.True(FormRunner.PumpUntil(() => !button.Visible && !form.Get<GroupBox>("groupBox67").Visible), box);
+                    });
+                }
+            }
+            finally
+            {
+                File.WriteAllText(configFile, original);
+                ReloadConfiguration();
+            }
+        }
+
         /// <summary>
         /// The program reads its settings again when it restarts; Mono's RefreshSection keeps the
         /// loaded file, so its cached configuration is dropped here instead.
@@ -173,9 +208,17 @@ namespace DocumentTools.Tests
                 Assert.True(FormRunner.PumpUntil(() => label.Text.Contains("9.1.0.0")), label.Text);
                 Assert.Equal($"当前版本为：{VersionInfo.VersionNumber}，最新版本为：9.1.0.0，点击更新", label.Text);
                 Assert.Equal("http://127.0.0.1:8766/log.html", VersionInfo.VersionUpdateLogUrl);
+                // A second positive check (检查更新, its question answered 取消) leaves one click handler.
+                FormRunner.Answer = DialogResult.Cancel;
+                form.Fire("CheckVersionButton_Click");
+                Assert.True(FormRunner.PumpUntil(() => FormRunner.Messages.Count == 1));
+                var clickKey = typeof(ToolStripItem).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Single(f => f.Name.Contains("Click") && !f.Name.Contains("Double")).GetValue(null);
+                var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label);
+                Assert.Single(events[clickKey].GetInvocationList());
             });
             listener.Stop();
             serve.Join();
+            typeof(AutoUpdaterDotNET.AutoUpdater).GetField("CheckForUpdateEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         [Fact]
