@@ -26,7 +26,7 @@ namespace Aspose.Imaging
             BitmapCompression compression = options.Compression;
             if (compression == BitmapCompression.Jpeg || compression == BitmapCompression.Png || compression == BitmapCompression.Dxt1)
             {
-                throw new NotSupportedException("BMP files with " + compression + " compression are not written here (issue 8); choose Rgb, Rle8, Rle4 or Bitfields.");
+                throw new NotSupportedException("BMP files with " + compression + " compression are not written here; choose Rgb, Rle8, Rle4 or Bitfields.");
             }
             int width = raster.Width;
             int height = raster.Height;
@@ -311,7 +311,7 @@ namespace Aspose.Imaging
         {
             if (bitsPerPixel != 32)
             {
-                throw new NotSupportedException("Only 32-bit icons are written here (issue 8).");
+                throw new NotSupportedException("Only 32-bit icons are written here.");
             }
             Bitmap source = raster;
             if (raster.Width > 256 || raster.Height > 256)

@@ -17,7 +17,7 @@ using Xunit;
 namespace DocumentTools.Tests
 {
     /// <summary>
-    /// The PDF tabs (issue 6). Tabs with a "save to source folder" box (PDF转WORD, PDF转PPT) are run
+    /// The PDF tabs. Tabs with a "save to source folder" box (PDF转WORD, PDF转PPT) are run
     /// through their start buttons; the others ask for a folder or file name in a dialog, so their
     /// Util method is called with the path the dialog would give.
     /// </summary>

@@ -149,11 +149,11 @@ namespace DocumentTools.Tests
         [Fact]
         public void SingleTablesTakeTheBuiltInCodesInTurn()
         {
-            string[] files = SingleTables("SignDocumentUseEmbedImage", null, "SignDocumentUseOnlyNumber", 3);
-            Assert.Equal(new[] { "单人表（001测评人）.docx", "单人表（002测评人）.docx", "单人表（003测评人）.docx" }, files.Select(Path.GetFileName));
+            string[] files = SingleTables("SignDocumentUseEmbedImage", null, "SignDocumentUseOnlyNumber", 12);
+            Assert.Equal(Enumerable.Range(1, 12).Select(i => $"单人表（{i:000}测评人）.docx"), files.Select(Path.GetFileName));
             List<byte[]> codes = Util.GetPersonCodeZipFileStream().Select(s => ((MemoryStream)s).ToArray()).ToList();
-            Assert.Equal(10, codes.Count);
-            for (int i = 0; i < 3; i++)
+            Assert.Equal(999, codes.Count);
+            for (int i = 0; i < 12; i++)
             {
                 Dictionary<string, byte[]> shapes = Shapes(files[i]);
                 Assert.Equal(codes[i], shapes["码甲"]);
