@@ -72,6 +72,9 @@ namespace Aspose.Cells
                         string replaced = regex.Replace(text, replacement);
                         if (replaced != text)
                         {
+                            // Blanked first (style kept), so an inline-string cell becomes a shared-string one: NPOI would
+                            // write the new text to <v> and leave the old <is> in place.
+                            cell.SetBlank();
                             cell.SetCellValue(replaced);
                             count++;
                         }

@@ -10,6 +10,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using S = DocumentFormat.OpenXml.Spreadsheet;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace DocumentTools.Tests
@@ -196,6 +197,15 @@ namespace DocumentTools.Tests
         public void ExcelReplaceTabReplacesEveryPairAndDeletesWithAnEmptyReplacement()
         {
             string xls = Book("book", xls: true);
+            // Text kept as inline strings (t="inlineStr"), as streaming writers save it.
+            string inline = Path.Combine(dir, "inline.xlsx");
+            using (var doc = SpreadsheetDocument.Create(inline, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var part = doc.AddWorkbookPart().AddNewPart<WorksheetPart>();
+                part.Worksheet = new S.Worksheet(new S.SheetData(new S.Row(new[] { "张三", "apple pie", "李四" }.Select((t, c) =>
+                    new S.Cell(new S.InlineString(new S.Text(t))) { CellReference = "ABC"[c] + "1", DataType = S.CellValues.InlineString })) { RowIndex = 1 }));
+                doc.WorkbookPart.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Name = "成绩", SheetId = 1, Id = doc.WorkbookPart.GetIdOfPart(part) }));
+            }
             FormRunner.WithForm(form =>
             {
                 form.ShowOpenTargetDialog = "off";
@@ -204,8 +214,9 @@ namespace DocumentTools.Tests
                 form.Get<Panel>("ExcelFindReplace_FindPanel").Controls.OfType<TextBox>().Last().Text = "张三";
                 form.Get<Panel>("ExcelFindReplace_ReplacePanel").Controls.OfType<TextBox>().Last().Text = "王五";
                 // No 保存到源目录 box on this tab either.
-                Start(form, "ReplaceExcelFileView", "ReplaceExcelStatusText", "ReplaceExcelContentButton", ConvertFileType.ExcelReplace, ".xlsx", xls);
+                Start(form, "ReplaceExcelFileView", "ReplaceExcelStatusText", "ReplaceExcelContentButton", ConvertFileType.ExcelReplace, ".xlsx", xls, inline);
             });
+            Assert.Equal(new[] { "王五", " pie", "李四" }, Texts(inline, 0));
             string xlsx = Path.Combine(dir, "book.xlsx");
             Assert.Equal(new[] { "王五", "10", " pie" }, Texts(xlsx, 1));
             Assert.Equal(new[] { "李四", "32", "" }, Texts(xlsx, 2));
