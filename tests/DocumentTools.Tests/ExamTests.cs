@@ -318,6 +318,7 @@ INSERT INTO Report_Detail VALUES
                     form.Fire("ExamComputerNameChange_Click", form.Get<Button>("ExamComputerNameChange"));
                     PumpUntil(() => names.Items.Contains("NEWPC"));
                     form.Get<RadioButton>("ChangeExamPicPathSelect").Checked = true;
+                    Assert.False(names.Enabled);
                     form.Get<ComboBox>("ExamPicPathCombox").SelectedItem = @"E:\img\";
                     form.Get<TextBox>("ExamTargetPicPathTextBox").Text = Path.GetTempPath().TrimEnd('/');
                     form.Fire("ExamComputerNameChange_Click", form.Get<Button>("ExamComputerNameChange"));

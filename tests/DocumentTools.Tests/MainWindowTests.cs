@@ -20,8 +20,9 @@ namespace DocumentTools.Tests
             {
                 var tabs = form.Get<TabControl>("MainTabPage");
                 var menu = form.Get<ToolStripMenuItem>("liblist");
-                var items = menu.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                    .ToList();
+                // The sub-menus' items, and 关于软件, which stands in the menu itself.
+                var items = menu.DropDownItems.OfType<ToolStripMenuItem>()
+                    .SelectMany(m => m.HasDropDownItems ? m.DropDownItems.OfType<ToolStripMenuItem>() : new[] { m }).ToList();
                 Assert.True(items.Count > 30, items.Count.ToString());
                 foreach (var item in items)
                 {

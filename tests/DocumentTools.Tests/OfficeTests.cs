@@ -221,35 +221,27 @@ namespace DocumentTools.Tests
             Assert.Equal(new[] { "王五", "10", " pie" }, Texts(xlsx, 1));
             Assert.Equal(new[] { "李四", "32", "" }, Texts(xlsx, 2));
             Assert.Equal(new[] { "合计", "42" }, Texts(xlsx, 3));
-        }
 
-        [Fact]
-        public void ExcelReplaceHonoursCaseWholeCellAndRegex()
-        {
-            string xlsx = Book("book");
+            // Case-sensitive, whole-cell and regex matching.
+            string book = Book("options");
             var pairs = new System.Collections.Generic.List<(string, string)> { ("apple", "X") };
             string saved = Path.Combine(dir, "case.xlsx");
-            Util.ReplaceDocumentContent(xlsx, saved, "EXCEL", pairs, false, NoIgnoreCase: true);
+            Util.ReplaceDocumentContent(book, saved, "EXCEL", pairs, false, NoIgnoreCase: true);
             Assert.Equal("X pie", Texts(saved, 1)[2]);
             Assert.Equal("Apple", Texts(saved, 2)[2]);
-            Util.ReplaceDocumentContent(xlsx, saved, "EXCEL", pairs, false, false, ExcelReplace_MatchWholeWord: true);
+            Util.ReplaceDocumentContent(book, saved, "EXCEL", pairs, false, false, ExcelReplace_MatchWholeWord: true);
             Assert.Equal("apple pie", Texts(saved, 1)[2]);
             Assert.Equal("X", Texts(saved, 2)[2]);
-            Util.ReplaceDocumentContent(xlsx, saved, "EXCEL", new System.Collections.Generic.List<(string, string)> { ("^(张|李).$", "某人") }, false, false, UseRegex: true);
+            Util.ReplaceDocumentContent(book, saved, "EXCEL", new System.Collections.Generic.List<(string, string)> { ("^(张|李).$", "某人") }, false, false, UseRegex: true);
             Assert.Equal(new[] { "某人", "某人", "合计" }, new[] { 1, 2, 3 }.Select(r => Texts(saved, r)[0]));
-        }
 
-        [Fact]
-        public void ExcelReplaceRemovesOrClearsTheRowRange()
-        {
-            string xlsx = Book("book");
-            var pairs = new System.Collections.Generic.List<(string, string)>();
-            string saved = Path.Combine(dir, "rows.xlsx");
-            Util.ReplaceDocumentContent(xlsx, saved, "EXCEL", pairs, false, false, true, 2, 2);
+            // The row range is removed (rows below move up) or only cleared.
+            pairs.Clear();
+            Util.ReplaceDocumentContent(book, saved, "EXCEL", pairs, false, false, true, 2, 2);
             Assert.Equal(new[] { "李四", "32", "Apple" }, Texts(saved, 1));
             Assert.Equal(new[] { "合计", "32" }, Texts(saved, 2));
             Assert.Empty(Texts(saved, 3));
-            Util.ReplaceDocumentContent(xlsx, saved, "EXCEL", pairs, false, false, false, 2, 2);
+            Util.ReplaceDocumentContent(book, saved, "EXCEL", pairs, false, false, false, 2, 2);
             Assert.Empty(Texts(saved, 1));
             Assert.Equal("李四", Texts(saved, 2)[0]);
         }

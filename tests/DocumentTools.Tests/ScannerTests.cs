@@ -53,34 +53,6 @@ namespace DocumentTools.Tests
         }
 
         [Fact]
-        public void SelectDeviceFillsBoxesAndExportsCapabilities()
-        {
-            FormRunner.WithForm(form =>
-            {
-                var capsFile = Path.GetFullPath("DocumentTools Stand-in Scanner_Support_Capabilities.txt");
-                try
-                {
-                    form.Get<CheckBox>("ExportCaps").Checked = true;
-                    OpenTabAndSelectDevice(form);
-                    Assert.Equal("15", form.Get<ComboBox>("TwainSleepTimeSet").Text);
-                    Assert.Equal("200", form.Get<ComboBox>("TwainDpi").Text);
-                    Assert.Equal(8, form.Get<ComboBox>("TwainDpi").Items.Count);
-                    Assert.Equal("A4", form.Get<ComboBox>("TwainPaperSizeBox").Text);
-                    Assert.Equal("STANDIN-0001", form.Get<TextBox>("ScanSerialNumberTextBox").Text);
-                    Assert.True(form.Get<Button>("TwainSetDeviceSaveTime").Enabled);
-                    var caps = File.ReadAllLines(capsFile);
-                    Assert.Contains("CapPowerSaveTime", caps);
-                    Assert.Contains("ICapXResolution", caps);
-                    Assert.Equal(11, caps.Length);
-                }
-                finally
-                {
-                    File.Delete(capsFile);
-                }
-            });
-        }
-
-        [Fact]
         public void ScanThreePagesAt200DpiWritesA4JpegsAndCounts()
         {
             var folder = TempFolder();
@@ -88,11 +60,16 @@ namespace DocumentTools.Tests
             {
                 FormRunner.WithForm(form =>
                 {
+                    // Numbering continues after the files already in the folder.
+                    File.WriteAllText(Path.Combine(folder, "old.txt"), "x");
                     OpenTabAndSelectDevice(form);
+                    // The device settings window leaves the source free for the scan.
+                    form.Call("SetTwainDevice_LinkClicked", form.Get<LinkLabel>("SetTwainDevice"), null);
+                    Application.DoEvents();
                     Choose(form.Get<ComboBox>("TwainDpi"), "200");
                     Scan(form, folder, 3);
-                    var files = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(x => x).ToArray();
-                    Assert.Equal(new[] { "ScanImage_1.jpg", "ScanImage_2.jpg", "ScanImage_3.jpg" }, files);
+                    var files = Directory.GetFiles(folder, "*.jpg").Select(Path.GetFileName).OrderBy(x => x).ToArray();
+                    Assert.Equal(new[] { "ScanImage_2.jpg", "ScanImage_3.jpg", "ScanImage_4.jpg" }, files);
                     foreach (var file in files)
                     {
                         using var img = Image.FromFile(Path.Combine(folder, file));
@@ -100,8 +77,8 @@ namespace DocumentTools.Tests
                     }
                     Assert.Equal("本次扫描数量：3", form.Get<Label>("NowScanNumber").Text);
                     Assert.Equal("扫描总数量：3", form.Get<Label>("ScannTotalNumber").Text);
-                    Assert.Equal("扫描路径内文件数量：3", form.Get<Label>("SavedPathFileCount").Text);
-                    Assert.Equal("图片名称：ScanImage_3.jpg", form.Get<Label>("PreviewPictureName").Text);
+                    Assert.Equal("扫描路径内文件数量：4", form.Get<Label>("SavedPathFileCount").Text);
+                    Assert.Equal("图片名称：ScanImage_4.jpg", form.Get<Label>("PreviewPictureName").Text);
                     Assert.StartsWith("本次扫描时间：", form.Get<Label>("ScanSpendTime").Text);
                     Assert.EndsWith("秒", form.Get<Label>("ScanSpendTime").Text);
                     // A page count turns duplex and blank-page skipping off.
@@ -146,9 +123,15 @@ namespace DocumentTools.Tests
             var folder = TempFolder();
             try
             {
+                var capsFile = Path.GetFullPath("DocumentTools Stand-in Scanner_Support_Capabilities.txt");
                 FormRunner.WithForm(form =>
                 {
+                    // 导出Cap项 writes the source's capabilities when the device is selected.
+                    form.Get<CheckBox>("ExportCaps").Checked = true;
                     OpenTabAndSelectDevice(form);
+                    Assert.Contains("CapPowerSaveTime", File.ReadAllLines(capsFile));
+                    File.Delete(capsFile);
+                    form.Get<CheckBox>("ExportCaps").Checked = false;
                     var sleep = form.Get<ComboBox>("TwainSleepTimeSet");
                     Choose(sleep, "30");
                     form.Fire("TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
@@ -158,53 +141,6 @@ namespace DocumentTools.Tests
                     form.Fire("TwainSetDeviceSaveTime_Click", form.Get<Button>("TwainSetDeviceSaveTime"));
                     Scan(form, folder, 1);
                     Assert.True(File.Exists(Path.Combine(folder, "ScanImage_1.jpg")));
-                });
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void DeviceSettingsWindowThenScanStillWorks()
-        {
-            var folder = TempFolder();
-            try
-            {
-                FormRunner.WithForm(form =>
-                {
-                    OpenTabAndSelectDevice(form);
-                    form.Call("SetTwainDevice_LinkClicked", form.Get<LinkLabel>("SetTwainDevice"), null);
-                    Application.DoEvents();
-                    Scan(form, folder, 1);
-                    Assert.Equal("本次扫描数量：1", form.Get<Label>("NowScanNumber").Text);
-                });
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void NumberingContinuesAfterFolderFilesAtChosenDpi()
-        {
-            var folder = TempFolder();
-            try
-            {
-                FormRunner.WithForm(form =>
-                {
-                    File.WriteAllText(Path.Combine(folder, "old.txt"), "x");
-                    OpenTabAndSelectDevice(form);
-                    Choose(form.Get<ComboBox>("TwainDpi"), "300");
-                    Scan(form, folder, 1);
-                    using (var img = Image.FromFile(Path.Combine(folder, "ScanImage_2.jpg")))
-                    {
-                        Assert.Equal(new Size(2480, 3508), img.Size);
-                    }
-                    Assert.Equal("本次扫描数量：1", form.Get<Label>("NowScanNumber").Text);
-                    Assert.Equal("扫描路径内文件数量：2", form.Get<Label>("SavedPathFileCount").Text);
                 });
             }
             finally

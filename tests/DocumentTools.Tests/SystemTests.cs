@@ -80,14 +80,12 @@ namespace DocumentTools.Tests
             FormRunner.WithForm(form =>
             {
                 var cards = NetworkTab(form);
-                form.Call("UpdateNetworkList");
+                form.Fire("网卡设置ToolStripMenuItem_Click");
+                Assert.Same(form.Get<TabPage>("TabPage_37"), form.Get<TabControl>("MainTabPage").SelectedTab);
                 WaitFor(() => cards.Items.Count == machine.Count);
+                Assert.Equal(cards.Items.Count, form.Get<ComboBox>("set_interface_name_list").Items.Count);
                 Assert.Equal(machine.Select(n => n.Description), cards.Items.Cast<string>());
                 var adapter = AdapterWithIPv4();
-                if (adapter == null)
-                {
-                    return;
-                }
                 cards.SelectedItem = adapter.Description;
                 form.Fire("update_network_info_Click");
                 var ipv4 = adapter.GetIPProperties().UnicastAddresses.First(u => u.Address.AddressFamily == AddressFamily.InterNetwork);
@@ -102,10 +100,6 @@ namespace DocumentTools.Tests
         public void StaticSettingShowsInTheInfoAndDhcpGivesTheAdapterBack()
         {
             var adapter = AdapterWithIPv4();
-            if (adapter == null)
-            {
-                return;
-            }
             string name = adapter.Description;
             var machineIPv4 = Util.GetCard_Information(name).Item1;
             FormRunner.WithForm(form =>
@@ -127,6 +121,11 @@ namespace DocumentTools.Tests
                 WaitFor(() => form.Get<IPAddressInputTextBox>("set_interface_dns1").Text == "10.9.0.53");
                 Assert.True(form.Get<RadioButton>("set_interface_mode_static").Checked);
                 Assert.Equal("0.0.0.0", form.Get<IPAddressInputTextBox>("set_interface_dns2").Text);
+                // 重置 clears the boxes in static mode; 自动获取 disables them.
+                form.Get<Button>("set_interface_reset").Call("OnClick", EventArgs.Empty);
+                Assert.Equal("0.0.0.0", form.Get<IPAddressInputTextBox>("set_interface_dns1").Text);
+                form.Get<RadioButton>("set_interface_mode_auto").Checked = true;
+                Assert.False(form.Get<IPAddressInputTextBox>("set_interface_ipaddress").Enabled);
 
                 Util.SetInterfaceInformation(name, "10.9.8.7", "255.255.0.0", "10.9.0.1", "10.9.0.53", "0.0.0.0", false);
                 info = Util.GetCard_Information(name);
@@ -139,10 +138,6 @@ namespace DocumentTools.Tests
         public void DisabledAdapterShowsNoAddressAndTheSetBoxesFallBackToZeros()
         {
             var adapter = AdapterWithIPv4();
-            if (adapter == null)
-            {
-                return;
-            }
             string name = adapter.Description;
             try
             {
@@ -190,26 +185,6 @@ namespace DocumentTools.Tests
                 form.Call("GetAdministratorBehaviorStatus");
                 Assert.Equal("禁用管理员批准模式", button.Text);
             }));
-        }
-
-        [Fact]
-        public void EmojiUnmutesTheSoundAndUnlocksTheMoneyBoxes()
-        {
-            Util.SetSystemAudioVolume(true, 0.8f);
-            FormRunner.WithForm(form =>
-            {
-                var emoji = form.Get<PictureBox>("EmojiPicture");
-                var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-                Assert.False(form.Get<TextBox>("money_small").Enabled);
-                form.Call("EmojiPicture_MouseClick", emoji, click);
-                Assert.NotNull(emoji.Image);
-                Assert.Equal((false, 0.3f), Util.GetSystemDefaultAudioStatus());
-                Assert.True(form.Get<TextBox>("money_small").Enabled);
-                Assert.True(form.Get<TextBox>("money_big").Enabled);
-
-                form.Call("EmojiPicture_MouseClick", emoji, click);
-                Assert.False(form.Get<TextBox>("money_small").Enabled);
-            });
         }
 
         [Fact]
@@ -276,7 +251,7 @@ namespace DocumentTools.Tests
 
         private static NetworkInterface AdapterWithIPv4()
         {
-            return NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback
+            return NetworkInterface.GetAllNetworkInterfaces().First(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback
                 && n.GetIPProperties().UnicastAddresses.Any(u => u.Address.AddressFamily == AddressFamily.InterNetwork));
         }
 

@@ -220,23 +220,31 @@ namespace DocumentTools.Tests
         [Fact]
         public void MoneyBoxesUnlockByEmojiAndShowCapitals()
         {
+            Util.SetSystemAudioVolume(true, 0.8f);
             FormRunner.WithForm(form =>
             {
                 var small = form.Get<TextBox>("money_small");
                 var big = form.Get<TextBox>("money_big");
+                var emoji = form.Get<PictureBox>("EmojiPicture");
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
                 Assert.False(small.Enabled);
-                form.Call("EmojiPicture_MouseClick", form.Get<PictureBox>("EmojiPicture"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                form.Call("EmojiPicture_MouseClick", emoji, click);
                 Assert.True(small.Enabled);
+                Assert.True(big.Enabled);
+                Assert.NotNull(emoji.Image);
+                // The click also unmutes the sound at 30 %.
+                Assert.Equal((false, 0.3f), Util.GetSystemDefaultAudioStatus());
 
+                // Typing goes through the designer's TextChanged wiring.
                 small.Text = "1005";
-                form.Call("money_small_TextChanged", small, EventArgs.Empty);
                 Assert.Equal("壹仟零伍元整", big.Text);
                 small.Text = "0.5";
-                form.Call("money_small_TextChanged", small, EventArgs.Empty);
                 Assert.Equal("伍角整", big.Text);
                 small.Text = "0";
-                form.Call("money_small_TextChanged", small, EventArgs.Empty);
                 Assert.Equal(string.Empty, big.Text);
+
+                form.Call("EmojiPicture_MouseClick", emoji, click);
+                Assert.False(small.Enabled);
             });
         }
 
