@@ -267,17 +267,21 @@ namespace Aspose.Pdf
         }
 
         // Fonts, images and graphics states no longer named in the content (those of the
-        // deleted artifacts) are taken out of the page's resources.
+        // deleted artifacts) are taken out of the page's resources; the page gets its own copy
+        // of them first, as other pages may share the same dictionaries.
         private void DropUnusedResources(byte[] content)
         {
             string text = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(content);
+            PdfDictionary resources = PdfPage.Resources.Clone();
+            PdfPage.Elements["/Resources"] = resources;
             foreach (string category in new[] { "/Font", "/XObject", "/ExtGState" })
             {
-                PdfDictionary group = PdfPage.Resources.Elements.GetDictionary(category);
+                PdfDictionary group = resources.Elements.GetDictionary(category)?.Clone();
                 if (group == null)
                 {
                     continue;
                 }
+                resources.Elements[category] = group;
                 foreach (string name in group.Elements.Keys.ToList())
                 {
                     if (!System.Text.RegularExpressions.Regex.IsMatch(text, System.Text.RegularExpressions.Regex.Escape(name) + @"(?![^\s/\[\]<>(){}%])"))

@@ -258,16 +258,27 @@ namespace DocumentTools.Tests
         [Fact]
         public void TextWatermarkIsWrittenOnEveryPageAndRemovedAgain()
         {
+            // LibreOffice writes one resource dictionary for all pages; the bold heading's fonts are used on page 1 only.
             string dir = NewDir();
-            string pdf = MakePdf(dir, "a.pdf", new[] { "正文一", "正文二" });
+            File.WriteAllText(Path.Combine(dir, "a.fodt"), "<?xml version=\"1.0\" encoding=\"UTF-8\"?><office:document xmlns:office=\"urn:oasis:names:tc:opendocument:xmlns:office:1.0\""
+                + " xmlns:style=\"urn:oasis:names:tc:opendocument:xmlns:style:1.0\" xmlns:text=\"urn:oasis:names:tc:opendocument:xmlns:text:1.0\""
+                + " xmlns:fo=\"urn:oasis:names:tc:opendocument:xmlns:xsl-fo-compatible:1.0\" office:version=\"1.2\" office:mimetype=\"application/vnd.oasis.opendocument.text\">"
+                + "<office:automatic-styles><style:style style:name=\"h\" style:family=\"paragraph\"><style:text-properties fo:font-weight=\"bold\" style:font-weight-asian=\"bold\"/></style:style>"
+                + "<style:style style:name=\"b\" style:family=\"paragraph\"><style:paragraph-properties fo:break-before=\"page\"/></style:style></office:automatic-styles>"
+                + "<office:body><office:text><text:h text:style-name=\"h\">第一章 Introduction</text:h><text:p>正文一 Alpha</text:p><text:p text:style-name=\"b\">正文二 Bravo</text:p>"
+                + "<text:p text:style-name=\"b\">正文三 Charlie</text:p><text:p text:style-name=\"b\">正文四 Delta</text:p></office:text></office:body></office:document>");
+            Process.Start(new ProcessStartInfo("soffice", $"-env:UserInstallation=file://{dir}/lo --headless --convert-to pdf --outdir \"{dir}\" \"{Path.Combine(dir, "a.fodt")}\"") { UseShellExecute = false }).WaitForExit();
+            string pdf = Path.Combine(dir, "a.pdf");
             string marked = Path.Combine(dir, "marked.pdf");
             Util.AddWaterMark2Pdf(pdf, marked, "机密文件", 0.5f, "0", 2, 2, System.Drawing.Color.Red, "宋体", 36);
             Assert.Contains("机密文件", Text(marked, 1));
-            Assert.Contains("机密文件", Text(marked, 2));
+            Assert.Contains("机密文件", Text(marked, 4));
             string clean = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "out")).FullName, "marked.pdf");
             Util.RemovePdfWaterMark(marked, clean);
-            Assert.DoesNotContain("机密", Text(clean, 1) + Text(clean, 2));
-            Assert.Contains("正文二", Text(clean, 2));
+            for (int page = 1; page <= 4; page++)
+            {
+                Assert.Equal(Text(pdf, page), Text(clean, page));
+            }
         }
 
         [Fact]
