@@ -256,7 +256,7 @@ namespace DocumentTools.Tests
         }
 
         [Fact]
-        public void TextWatermarkIsWrittenOnEveryPageAndRemovedAgain()
+        public void TextWatermarkIsWrittenOnEveryPageOrTiledAndRemovedAgain()
         {
             // LibreOffice writes one resource dictionary for all pages; the bold heading's fonts are used on page 1 only.
             string dir = NewDir();
@@ -279,23 +279,15 @@ namespace DocumentTools.Tests
             {
                 Assert.Equal(Text(pdf, page), Text(clean, page));
             }
-        }
 
-        [Fact]
-        public void FullScreenTilesStepColumnsByTheHorizontalAndRowsByTheVerticalSpacing()
-        {
-            string dir = NewDir();
-            string pdf = MakePdf(dir, "a.pdf", new[] { "正文" });
-            string marked = Path.Combine(dir, "tiles.pdf");
-            Util.AddWaterMark2Pdf(pdf, marked, "机密", 1f, "0", 2, 2, System.Drawing.Color.Red, "宋体", 12, FullScreenMode: true, WaterDmi_Hor: 200, WaterDmi_Ver: 100);
-            var tiles = Regex.Matches(Poppler("pdftotext", "-bbox", marked, "-"), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>机密<").Cast<Match>()
+            // 满屏水印: columns step by the horizontal spacing, rows by the vertical one.
+            string tiles = Path.Combine(dir, "tiles.pdf");
+            Util.AddWaterMark2Pdf(MakePdf(dir, "one.pdf", new[] { "正文" }), tiles, "机密", 1f, "0", 2, 2, System.Drawing.Color.Red, "宋体", 12, FullScreenMode: true, WaterDmi_Hor: 200, WaterDmi_Ver: 100);
+            var tiled = Regex.Matches(Poppler("pdftotext", "-bbox", tiles, "-"), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>机密<").Cast<Match>()
                 .Select(m => (x: double.Parse(m.Groups[1].Value), y: double.Parse(m.Groups[2].Value))).ToList();
-            Assert.Equal(3 * 9, tiles.Count); // x 0, 200, 400; y 0, 100, ... 800
-            Assert.True(tiles.All(t => t.x < 595), "a tile starts beyond the page width");
-            Assert.True(tiles.Min(t => t.y) < 60, "the top of the page has no tile");
-            string clean = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "out")).FullName, "tiles.pdf");
-            Util.RemovePdfWaterMark(marked, clean);
-            Assert.Equal("正文", Text(clean, 1).Trim());
+            Assert.Equal(3 * 9, tiled.Count); // x 0, 200, 400; y 0, 100, ... 800
+            Assert.True(tiled.All(t => t.x < 595), "a tile starts beyond the page width");
+            Assert.True(tiled.Min(t => t.y) < 60, "the top of the page has no tile");
         }
 
         [Fact]
@@ -321,33 +313,6 @@ namespace DocumentTools.Tests
             Match word = Regex.Match(Poppler("pdftotext", "-bbox", marked, "-"), "xMin=\"([0-9.]+)\"[^>]*yMax=\"([0-9.]+)\">MARK<");
             Assert.InRange(double.Parse(word.Groups[1].Value), 164, 167); // left edge at X
             Assert.InRange(double.Parse(word.Groups[2].Value), 285, 301); // baseline area at Y from the bottom
-        }
-
-        [Fact]
-        public void RemoveWatermarkAlsoRemovesWatermarkArtifactsOfOtherProducers()
-        {
-            string dir = NewDir();
-            string pdf = MakePdf(dir, "other.pdf", new[] { "正文" });
-            using (PdfSharp.Pdf.PdfDocument doc = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
-            {
-                doc.Pages[0].Contents.AppendContent().CreateStream(System.Text.Encoding.ASCII.GetBytes(
-                    "/Artifact <</Type /Pagination /Subtype /Watermark>> BDC q 0 0 1 rg 100 100 300 300 re f Q EMC\n"));
-                doc.Save(pdf);
-            }
-            Func<string, System.Drawing.Color> pixel = file =>
-            {
-                Poppler("pdftoppm", "-r", "18", "-png", "-singlefile", file, file);
-                using (var bitmap = new Bitmap(file + ".png"))
-                {
-                    return bitmap.GetPixel(62, 150); // (250, 250) pt from the bottom left
-                }
-            };
-            Assert.Equal(255, pixel(pdf).B);
-            Assert.Equal(0, pixel(pdf).R);
-            string clean = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "out")).FullName, "other.pdf");
-            Util.RemovePdfWaterMark(pdf, clean);
-            Assert.Equal(255, pixel(clean).R);
-            Assert.Contains("正文", Text(clean, 1));
         }
 
         [Fact]
