@@ -427,49 +427,33 @@ namespace Aspose.Words
 
             private void ImportNotes(List<OpenXmlElement> content)
             {
-                List<FootnoteReference> footnotes = content.SelectMany(e => e.Descendants<FootnoteReference>()).ToList();
-                if (footnotes.Count > 0 && source.Main.FootnotesPart?.Footnotes != null)
+                ImportNotes<FootnoteReference, Footnote>(content, source.Main.FootnotesPart?.Footnotes, destination.Main.FootnotesPart?.Footnotes,
+                    notes => destination.Main.AddNewPart<FootnotesPart>().Footnotes = new Footnotes(notes));
+                ImportNotes<EndnoteReference, Endnote>(content, source.Main.EndnotesPart?.Endnotes, destination.Main.EndnotesPart?.Endnotes,
+                    notes => destination.Main.AddNewPart<EndnotesPart>().Endnotes = new Endnotes(notes));
+            }
+
+            // Copies the notes the content refers to and renumbers them after the destination's; a new notes part
+            // starts with the source's separator notes.
+            private static void ImportNotes<TReference, TNote>(List<OpenXmlElement> content, OpenXmlElement sourceNotes, OpenXmlElement notes,
+                Func<IEnumerable<OpenXmlElement>, OpenXmlElement> addPart)
+                where TReference : FootnoteEndnoteReferenceType where TNote : FootnoteEndnoteType
+            {
+                List<TReference> references = content.SelectMany(e => e.Descendants<TReference>()).ToList();
+                if (references.Count > 0 && sourceNotes != null)
                 {
-                    FootnotesPart part = destination.Main.FootnotesPart;
-                    if (part == null)
+                    notes = notes ?? addPart(sourceNotes.Elements<TNote>().Where(f => f.Type != null && f.Type.Value != FootnoteEndnoteValues.Normal).Select(f => f.CloneNode(true)));
+                    long next = notes.Elements<TNote>().Select(f => f.Id?.Value ?? 0L).DefaultIfEmpty(0L).Max() + 1;
+                    foreach (TReference reference in references)
                     {
-                        part = destination.Main.AddNewPart<FootnotesPart>();
-                        part.Footnotes = new Footnotes(source.Main.FootnotesPart.Footnotes.Elements<Footnote>().Where(f => f.Type != null && f.Type.Value != FootnoteEndnoteValues.Normal).Select(f => f.CloneNode(true)));
-                    }
-                    long next = part.Footnotes.Elements<Footnote>().Select(f => f.Id?.Value ?? 0L).DefaultIfEmpty(0L).Max() + 1;
-                    foreach (FootnoteReference reference in footnotes)
-                    {
-                        Footnote note = source.Main.FootnotesPart.Footnotes.Elements<Footnote>().FirstOrDefault(f => f.Id?.Value == reference.Id?.Value);
+                        TNote note = sourceNotes.Elements<TNote>().FirstOrDefault(f => f.Id?.Value == reference.Id?.Value);
                         if (note != null)
                         {
-                            var copy = (Footnote)note.CloneNode(true);
+                            var copy = (TNote)note.CloneNode(true);
                             copy.Id = next;
                             reference.Id = next;
                             next++;
-                            part.Footnotes.AppendChild(copy);
-                        }
-                    }
-                }
-                List<EndnoteReference> endnotes = content.SelectMany(e => e.Descendants<EndnoteReference>()).ToList();
-                if (endnotes.Count > 0 && source.Main.EndnotesPart?.Endnotes != null)
-                {
-                    EndnotesPart part = destination.Main.EndnotesPart;
-                    if (part == null)
-                    {
-                        part = destination.Main.AddNewPart<EndnotesPart>();
-                        part.Endnotes = new Endnotes(source.Main.EndnotesPart.Endnotes.Elements<Endnote>().Where(f => f.Type != null && f.Type.Value != FootnoteEndnoteValues.Normal).Select(f => f.CloneNode(true)));
-                    }
-                    long next = part.Endnotes.Elements<Endnote>().Select(f => f.Id?.Value ?? 0L).DefaultIfEmpty(0L).Max() + 1;
-                    foreach (EndnoteReference reference in endnotes)
-                    {
-                        Endnote note = source.Main.EndnotesPart.Endnotes.Elements<Endnote>().FirstOrDefault(f => f.Id?.Value == reference.Id?.Value);
-                        if (note != null)
-                        {
-                            var copy = (Endnote)note.CloneNode(true);
-                            copy.Id = next;
-                            reference.Id = next;
-                            next++;
-                            part.Endnotes.AppendChild(copy);
+                            notes.AppendChild(copy);
                         }
                     }
                 }
