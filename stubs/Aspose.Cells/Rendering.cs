@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Aspose.StandIn;
+using Aspose.Words;
 
 namespace Aspose.Cells.Drawing
 {
@@ -48,7 +49,7 @@ namespace Aspose.Cells.Rendering
             {
                 visible.Add(sheet.IsVisible);
             }
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 worksheet.IsVisible = true;
@@ -86,7 +87,7 @@ namespace Aspose.Cells.Rendering
                 {
                     sheets[i].IsVisible = visible[i];
                 }
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
     }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using Aspose.StandIn;
+using Aspose.Words;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -134,7 +135,7 @@ namespace Aspose.Cells
                 SaveXlsx(fileName);
                 return;
             }
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 string file = WriteNative(dir, "book");
@@ -146,7 +147,7 @@ namespace Aspose.Cells
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
 
@@ -168,7 +169,7 @@ namespace Aspose.Cells
 
         private void SaveXlsx(string fileName)
         {
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 string file = WriteNative(dir, "book");
@@ -180,7 +181,7 @@ namespace Aspose.Cells
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
 
@@ -198,7 +199,7 @@ namespace Aspose.Cells
                     sheet.PageSetup.FitToPagesTall = 0;
                 }
             }
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 var filter = new Dictionary<string, object>();
@@ -211,7 +212,7 @@ namespace Aspose.Cells
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
 
@@ -304,7 +305,7 @@ namespace Aspose.Cells
                 }
             }
             // .et and other spreadsheet formats NPOI does not read: LibreOffice turns them into .xlsx first.
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 string copy = Path.Combine(dir, "source" + extension);
@@ -314,7 +315,7 @@ namespace Aspose.Cells
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
     }

@@ -173,7 +173,7 @@ namespace Aspose.Pdf
 
         public bool IsPdfUaCompliant => MetadataText().Contains("pdfuaid:part");
 
-        internal string WorkDir => workDir ?? (workDir = Tools.TempDir());
+        internal string WorkDir => workDir ?? (workDir = Aspose.Words.Office.NewTempDir());
 
         internal void Changed()
         {
@@ -442,11 +442,11 @@ namespace Aspose.Pdf
                 FontUnembedder.Run(current, unembedded);
                 current = unembedded;
             }
-            string qpdf = optimizeForWeb ? Tools.Find("qpdf") : null;
+            string qpdf = optimizeForWeb ? Aspose.Words.Office.FindProgram("qpdf") : null;
             if (qpdf != null)
             {
                 string linearized = Path.Combine(WorkDir, $"web{changes}.pdf");
-                Tools.Run(qpdf, new[] { "--linearize", current, linearized }, okExitCodes: new[] { 0, 3 });
+                Aspose.Words.Office.Run(qpdf, new[] { "--linearize", current, linearized }, "qpdf 失败", new[] { 0, 3 });
                 current = linearized;
             }
             File.Copy(current, target, true);
@@ -461,7 +461,7 @@ namespace Aspose.Pdf
             }
             if (!Directory.EnumerateFileSystemEntries(WorkDir).Any())
             {
-                Tools.DeleteDir(workDir);
+                Aspose.Words.Office.DeleteDir(workDir);
                 workDir = null;
             }
         }
@@ -552,7 +552,7 @@ namespace Aspose.Pdf
 
         ~Document()
         {
-            Tools.DeleteDir(workDir);
+            Aspose.Words.Office.DeleteDir(workDir);
         }
 
         public void Dispose()
@@ -561,7 +561,7 @@ namespace Aspose.Pdf
             importTwin?.Dispose();
             importTwin = null;
             Pdf?.Dispose();
-            Tools.DeleteDir(workDir);
+            Aspose.Words.Office.DeleteDir(workDir);
             workDir = null;
         }
     }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Aspose.Slides.Export;
 using Aspose.StandIn;
+using Aspose.Words;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using P = DocumentFormat.OpenXml.Presentation;
@@ -59,7 +60,7 @@ namespace Aspose.Slides
                 WritePptx(fileName);
                 return;
             }
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 string pptx = Path.Combine(dir, "slides.pptx");
@@ -91,7 +92,7 @@ namespace Aspose.Slides
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
 
@@ -130,7 +131,7 @@ namespace Aspose.Slides
                 throw new InvalidOperationException("The presentation is password protected: " + file);
             }
             // .ppt and other formats: LibreOffice turns them into .pptx first.
-            string dir = LibreOffice.NewTempDirectory();
+            string dir = Office.NewTempDir();
             try
             {
                 string copy = Path.Combine(dir, "source" + Path.GetExtension(file));
@@ -139,7 +140,7 @@ namespace Aspose.Slides
             }
             finally
             {
-                LibreOffice.TryDeleteDirectory(dir);
+                Office.DeleteDir(dir);
             }
         }
 

@@ -30,7 +30,10 @@ namespace Aspose.Words
         {
             try
             {
-                Directory.Delete(dir, true);
+                if (dir != null)
+                {
+                    Directory.Delete(dir, true);
+                }
             }
             catch (IOException)
             {
@@ -40,21 +43,24 @@ namespace Aspose.Words
             }
         }
 
-        internal static string FindProgram(string name)
+        // The first of the names found on PATH.
+        internal static string FindProgram(params string[] names)
         {
-            string exe = IsWindows ? name + ".exe" : name;
             foreach (string dir in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator))
             {
-                try
+                foreach (string name in names)
                 {
-                    string candidate = Path.Combine(dir.Trim('"'), exe);
-                    if (File.Exists(candidate))
+                    try
                     {
-                        return candidate;
+                        string candidate = Path.Combine(dir.Trim('"'), IsWindows ? name + ".exe" : name);
+                        if (File.Exists(candidate))
+                        {
+                            return candidate;
+                        }
                     }
-                }
-                catch (ArgumentException)
-                {
+                    catch (ArgumentException)
+                    {
+                    }
                 }
             }
             return null;
@@ -130,7 +136,8 @@ namespace Aspose.Words
             return sb.ToString();
         }
 
-        internal static string Run(string exe, IEnumerable<string> args, string failureMessage)
+        // Runs a program and returns its standard output; an exit code other than the accepted ones (0) throws.
+        internal static string Run(string exe, IEnumerable<string> args, string failureMessage, int[] okExitCodes = null, int timeoutMs = TimeoutMs)
         {
             var psi = new ProcessStartInfo(exe, string.Join(" ", args.Select(Quote)))
             {
@@ -146,7 +153,7 @@ namespace Aspose.Words
                 process.StandardInput.Close();
                 var stdout = process.StandardOutput.ReadToEndAsync();
                 var stderr = process.StandardError.ReadToEndAsync();
-                if (!process.WaitForExit(TimeoutMs))
+                if (!process.WaitForExit(timeoutMs))
                 {
                     try
                     {
@@ -160,7 +167,7 @@ namespace Aspose.Words
                 // A child the program left running may hold the output pipes open: do not wait for them long.
                 System.Threading.Tasks.Task.WaitAll(new System.Threading.Tasks.Task[] { stdout, stderr }, 10000);
                 string errors = stderr.IsCompleted ? stderr.Result.Trim() : string.Empty;
-                if (process.ExitCode != 0)
+                if (!(okExitCodes ?? new[] { 0 }).Contains(process.ExitCode))
                 {
                     throw new InvalidOperationException(failureMessage + ": " + Path.GetFileName(exe) + " exited with " + process.ExitCode + ". " + errors);
                 }

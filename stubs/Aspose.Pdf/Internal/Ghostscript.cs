@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using Aspose.Words;
 using Aspose.Pdf.Optimization;
 
 namespace Aspose.Pdf.Internal
@@ -35,7 +36,7 @@ namespace Aspose.Pdf.Internal
             {
                 args.Add("-dCompatibilityLevel=" + version);
                 args.Add(input);
-                return Tools.Run(Tools.Ghostscript(), args);
+                return Office.Run(Tools.Ghostscript(), args, "ghostscript 失败");
             }
             if (PdfaParts.TryGetValue(format, out int part))
             {
@@ -50,7 +51,7 @@ namespace Aspose.Pdf.Internal
                 args.Add("--permit-file-read=" + icc);
                 args.Add(definition);
                 args.Add(input);
-                return Tools.Run(gs, args);
+                return Office.Run(gs, args, "ghostscript 失败");
             }
             throw new NotSupportedException($"无法转换为 {format}：此版本只能转换为 PDF 1.0–2.0、PDF/A-1b、PDF/A-2b、PDF/A-3b。");
         }
@@ -89,7 +90,7 @@ namespace Aspose.Pdf.Internal
                 }
             }
             args.Add(input);
-            Tools.Run(Tools.Ghostscript(), args);
+            Office.Run(Tools.Ghostscript(), args, "ghostscript 失败");
         }
 
         private static List<string> Base(string output)
@@ -105,7 +106,7 @@ namespace Aspose.Pdf.Internal
         // ghostscript 10.00's new PDF reader loses the text (ToUnicode) of fonts in a PDF that
         // ghostscript wrote before, e.g. compressing a converted file; its older reader keeps it.
         private static readonly Lazy<bool> LegacyReader = new Lazy<bool>(() =>
-            Tools.Run(Tools.Ghostscript(), new[] { "--version" }).Trim().StartsWith("10.00", StringComparison.Ordinal));
+            Office.Run(Tools.Ghostscript(), new[] { "--version" }, "ghostscript 失败").Trim().StartsWith("10.00", StringComparison.Ordinal));
 
         private static string FindRgbProfile(string gs)
         {

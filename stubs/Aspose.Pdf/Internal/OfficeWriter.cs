@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using Aspose.Words;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
@@ -270,21 +271,12 @@ namespace Aspose.Pdf.Internal
         // pdftoppm and placed as the slide's picture.
         public static void WritePptx(string pdf, string output, PptxSaveOptions options, string workDir)
         {
-            string soffice = options.SlidesAsImages ? null : Tools.Find("soffice", "libreoffice");
-            if (soffice != null)
+            if (!options.SlidesAsImages && Office.FindProgram("soffice") != null)
             {
                 try
                 {
-                    string outDir = Path.Combine(workDir, "impress");
-                    Directory.CreateDirectory(outDir);
-                    string profile = new Uri(Path.Combine(workDir, "lo-profile")).AbsoluteUri;
-                    Tools.Run(soffice, new[] { "-env:UserInstallation=" + profile, "--headless", "--infilter=impress_pdf_import", "--convert-to", "pptx", "--outdir", outDir, pdf }, 10 * 60 * 1000);
-                    string produced = Path.Combine(outDir, Path.GetFileNameWithoutExtension(pdf) + ".pptx");
-                    if (File.Exists(produced))
-                    {
-                        File.Copy(produced, output, true);
-                        return;
-                    }
+                    File.Copy(Office.Convert(pdf, Path.Combine(workDir, "impress"), "pptx", "impress_pdf_import"), output, true);
+                    return;
                 }
                 catch (Exception)
                 {
@@ -298,7 +290,7 @@ namespace Aspose.Pdf.Internal
         {
             string imageDir = Path.Combine(workDir, "slides");
             Directory.CreateDirectory(imageDir);
-            Tools.Run(Tools.Pdftoppm(), new[] { "-r", "150", "-png", pdf, Path.Combine(imageDir, "page") });
+            Office.Run(Tools.Pdftoppm(), new[] { "-r", "150", "-png", pdf, Path.Combine(imageDir, "page") }, "pdftoppm 失败");
             List<string> images = Directory.GetFiles(imageDir, "page-*.png")
                 .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring(5), CultureInfo.InvariantCulture)).ToList();
             List<TextPage> sizes = PageSizes(pdf);
