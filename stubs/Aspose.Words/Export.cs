@@ -2,7 +2,7 @@
 // .docx is the package itself. PDF, EPUB and .doc are written by LibreOffice from the .docx; page images are
 // LibreOffice's PDF of the page (see Pages.cs for what a page is) rasterised by poppler's pdftoppm (PNG, JPEG,
 // BMP; a page LibreOffice lays out on several sheets becomes one tall image) or pdftocairo (SVG, first sheet).
-// .xlsx is written in Xlsx.cs. Grey PDFs are made by Ghostscript.
+// .xlsx is written in Xlsx.cs. Grey PDFs are made by Ghostscript; qpdf sets PDF 1.7 on the others but PDF/A.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -156,7 +156,8 @@ namespace Aspose.Words
             }
         }
 
-        // PDF export filter options of LibreOffice 7.4 (SelectPdfVersion: 1 = PDF/A-1b, 2 = PDF/A-2b, 3 = PDF/A-3b, 17 = PDF 1.7).
+        // PDF export filter options of LibreOffice 7.4 (SelectPdfVersion: 1 = PDF/A-1b, 2 = PDF/A-2b, 3 = PDF/A-3b; 17 is
+        // ignored by 7.4, which writes PDF 1.6: RenderPdf makes that PDF 1.7 with qpdf).
         // LibreOffice 7.4 has no PDF 2.0 or PDF/A-4: Pdf20 gives PDF 1.7, PdfA4/PdfA4Ua2 give PDF/A-3b.
         private static string PdfFilterOptions(PdfSaveOptions options)
         {
@@ -242,6 +243,13 @@ namespace Aspose.Words
                 string grey = Path.Combine(dir, "grey.pdf");
                 Office.Run(gs, new[] { "-q", "-dNOPAUSE", "-dBATCH", "-dSAFER", "-sDEVICE=pdfwrite", "-sColorConversionStrategy=Gray", "-dProcessColorModel=/DeviceGray", "-dCompatibilityLevel=1.7", "-sOutputFile=" + grey, pdf }, "Ghostscript could not make the PDF grey");
                 pdf = grey;
+            }
+            else if (new[] { PdfCompliance.Pdf17, PdfCompliance.Pdf20, PdfCompliance.PdfUa1, PdfCompliance.PdfUa2 }.Contains(options.Compliance))
+            {
+                string qpdf = Office.FindProgram("qpdf") ?? throw new FileNotFoundException("qpdf is needed for PDF 1.7: install it (Debian: qpdf).");
+                string versioned = Path.Combine(dir, "versioned.pdf");
+                Office.Run(qpdf, new[] { "--min-version=1.7", pdf, versioned }, "qpdf could not set the PDF version");
+                pdf = versioned;
             }
             return pdf;
         }

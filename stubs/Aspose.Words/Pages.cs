@@ -10,7 +10,9 @@
 // explicit break followed by Word's recorded break counts once and a document has at least one page.
 // Breaks inside tables and other block containers, and inside inline containers (hyperlinks, content controls),
 // are not cut at: a table stays whole on the page where it starts. A paragraph holding a break in one of its
-// runs is split there into two paragraphs with the same paragraph properties; the break itself is dropped.
+// runs is split there into two paragraphs with the same paragraph properties; the second starts with a page break
+// (Word's recorded break becomes one too), so pieces of several pages keep their pages. The first page of a
+// piece loses that break and its "page break before".
 // Word's own layout (pages overflowing without a break) is not rebuilt.
 using System.Collections.Generic;
 using System.Linq;
@@ -57,6 +59,10 @@ namespace Aspose.Words
             if (body.FirstChild is Paragraph first && first.ParagraphProperties?.PageBreakBefore != null)
             {
                 first.ParagraphProperties.PageBreakBefore.Remove();
+            }
+            if (body.FirstChild is Paragraph start && start.ChildElements.FirstOrDefault(e => !(e is ParagraphProperties)) is Run lead && lead.ChildElements.FirstOrDefault(e => !(e is RunProperties)) is Break leading && leading.Type?.Value == BreakValues.Page)
+            {
+                leading.Remove();
             }
             if (!body.Elements<Paragraph>().Any() && !body.Elements<Table>().Any())
             {
@@ -199,6 +205,7 @@ namespace Aspose.Words
                                     {
                                         current.AppendChild(run.RunProperties.CloneNode(true));
                                     }
+                                    current.AppendChild(new Break { Type = BreakValues.Page });
                                 }
                                 continue;
                             }

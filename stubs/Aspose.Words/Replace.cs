@@ -2,6 +2,8 @@
 // The text of each paragraph (body, tables, headers, footers, text boxes, foot/endnotes) is joined across its
 // runs, so a match may span runs with different formatting; the replacement takes the formatting of the run
 // where the match starts (plus FindReplaceOptions.ApplyFont when set). Tabs count as '\t', line breaks as '\v'.
+// In the replacement a tab becomes w:tab and a line break (CR, LF or CRLF) w:br, so the text goes on in a new line of
+// the same paragraph (callers that move to a paragraph by its index after replacing still find it).
 // Matches do not cross paragraphs; empty matches are skipped.
 using System;
 using System.Collections.Generic;
@@ -200,6 +202,7 @@ namespace Aspose.Words
                 suffix = original.Substring(from);
             }
             SetText(firstText, original.Substring(0, Math.Min(prefix, original.Length)) + (separateRun ? string.Empty : newText) + suffix);
+            Expand(firstText);
             foreach (Atom atom in covered.Skip(1))
             {
                 if (atom.Element == first.Element)
@@ -258,7 +261,7 @@ namespace Aspose.Words
                 properties.FontSizeComplexScript = new FontSizeComplexScript { Val = halfPoints };
             }
             inserted.AppendChild(properties);
-            inserted.AppendChild(new Text(newText) { Space = SpaceProcessingModeValues.Preserve });
+            Expand(inserted.AppendChild(new Text(newText) { Space = SpaceProcessingModeValues.Preserve }));
             run.InsertAfterSelf(inserted);
             if (tail.ChildElements.Any(e => !(e is RunProperties)))
             {
@@ -267,6 +270,21 @@ namespace Aspose.Words
             if (!run.ChildElements.Any(e => !(e is RunProperties) && !(e is TextType t && t.Text.Length == 0)))
             {
                 run.Remove();
+            }
+        }
+
+        // Splits TEXT at its tabs and line breaks into texts with w:tab and w:br between them.
+        private static void Expand(TextType text)
+        {
+            string[] parts = Regex.Split(text.Text, "(\r\n|\r|\n|\t)");
+            SetText(text, parts[0]);
+            OpenXmlElement last = text;
+            for (int i = 1; i < parts.Length; i += 2)
+            {
+                last = last.InsertAfterSelf(parts[i] == "\t" ? (OpenXmlElement)new TabChar() : new Break());
+                var rest = (TextType)text.CloneNode(false);
+                SetText(rest, parts[i + 1]);
+                last = last.InsertAfterSelf(rest);
             }
         }
 

@@ -33,7 +33,7 @@ namespace DocumentTools.Tests
             string file = Path.Combine(dir, "报告单.docx");
             using (var template = new MemoryStream((byte[])Util.GetEmbedResourceObj("VoteReportDoc")))
             {
-                Util.GenerateVoteReportDocx(template, "XX大会计票结果报告单", "计票结果如下：", "姓名", "赞成票", "不赞成票", "弃权票", "总监票人：", "2024年05月06日", names, file, random, 0.8, 12, footer, index, another);
+                Util.GenerateVoteReportDocx(template, "XX大会\r\n计票结果报告单", "本次大会实到XX人。\r\n\t计票结果如下：", "姓名", "赞成票", "不赞成票", "弃权票", "总监票人：", "2024年05月06日", names, file, random, 0.8, 12, footer, index, another);
             }
             return file;
         }
@@ -51,8 +51,8 @@ namespace DocumentTools.Tests
             {
                 W.Body body = doc.MainDocumentPart.Document.Body;
                 Assert.Equal(new[] { "序号|姓名|赞成票|不赞成票|弃权票", "1|张三|0|0|0", "2|李四|0|0|0", "3|王五|0|0|0", "4|赵六|0|0|0", "5|钱七|0|0|0" }, Tables(doc).Single());
-                List<string> order = body.Elements().Where(e => e is W.Table || e.InnerText != string.Empty).Select(e => e is W.Table ? "表格" : e.InnerText).ToList();
-                Assert.Equal(new[] { "XX大会计票结果报告单", "计票结果如下：", "表格", "总监票人：", "2024年05月06日" }, order);
+                List<string> order = body.Elements().Where(e => e is W.Table || e.InnerText != string.Empty).Select(e => e is W.Table ? "表格" : string.Concat(e.Descendants().Select(d => d is W.Text t ? t.Text : d is W.Break ? "<br/>" : d is W.TabChar ? "<tab/>" : ""))).ToList();
+                Assert.Equal(new[] { "XX大会<br/>计票结果报告单", "本次大会实到XX人。<br/><tab/>计票结果如下：", "表格", "总监票人：", "2024年05月06日" }, order);
                 Assert.Contains("PAGE", doc.MainDocumentPart.FooterParts.Single().Footer.InnerText);
                 Assert.NotEmpty(body.Descendants<W.FooterReference>());
             }

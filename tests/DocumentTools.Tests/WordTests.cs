@@ -133,7 +133,7 @@ namespace DocumentTools.Tests
                 Assert.Contains("合同甲方签字", text);
                 Assert.Contains("苹果", text);
                 Assert.Contains("第三页的内容", text);
-                Assert.Matches(@"Pages:\s+3\n", Run("pdfinfo", $"\"{pdf}\""));
+                Assert.Matches(@"Pages:\s+3\n(.*\n)*PDF version:\s+1\.7\n", Run("pdfinfo", $"\"{pdf}\""));
             }
             Assert.True(File.Exists(Path.Combine(folder, "TempDocx", "旧版.docx")));
         }
@@ -243,20 +243,22 @@ namespace DocumentTools.Tests
                 Fill(list, docx);
                 Start(form, "StartSplitWordStatusText", () => UI.ConvertStart(list, form.Get<Label>("StartSplitWordStatusText"), ConvertFileType.SplitWord, ".docx", true, form.Get<Button>("StartSplitWord")));
                 form.Get<RadioButton>("SplitWord_Range").Checked = true;
-                form.Get<TextBox>("SplitWord_Range_Start").Text = "2";
+                form.Get<TextBox>("SplitWord_Range_Start").Text = "1";
                 form.Get<TextBox>("SplitWord_Range_End").Text = "3";
                 form.Get<CheckBox>("SplitWordReUpdatePageNumber").Checked = true;
                 form.Get<Label>("StartSplitWordStatusText").Text = "";
                 Start(form, "StartSplitWordStatusText", () => UI.ConvertStart(list, form.Get<Label>("StartSplitWordStatusText"), ConvertFileType.SplitWord, ".docx", true, form.Get<Button>("StartSplitWord")));
             });
-            Assert.Equal(new[] { "分册_第1页.docx", "分册_第2到3页.docx", "分册_第2页.docx", "分册_第3页.docx" }, Directory.GetFiles(folder, "分册_*").Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+            Assert.Equal(new[] { "分册_第1到3页.docx", "分册_第1页.docx", "分册_第2页.docx", "分册_第3页.docx" }, Directory.GetFiles(folder, "分册_*").Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             Assert.Equal("第一章 总则合同甲方签字名称数量苹果12", DocxText(Path.Combine(folder, "分册_第1页.docx")));
             Assert.Equal("第二章 图片", DocxText(Path.Combine(folder, "分册_第2页.docx")));
             Assert.Equal("第三章 结尾第三页的内容", DocxText(Path.Combine(folder, "分册_第3页.docx")));
-            using var range = WordprocessingDocument.Open(Path.Combine(folder, "分册_第2到3页.docx"), false);
+            using var range = WordprocessingDocument.Open(Path.Combine(folder, "分册_第1到3页.docx"), false);
             Assert.Single(range.MainDocumentPart.ImageParts);
-            Assert.Equal("第二章 图片第三章 结尾第三页的内容", range.MainDocumentPart.Document.Body.InnerText);
+            Assert.Equal("第一章 总则合同甲方签字名称数量苹果12第二章 图片第三章 结尾第三页的内容", range.MainDocumentPart.Document.Body.InnerText);
             Assert.Equal(1, range.MainDocumentPart.Document.Body.Descendants<W.PageNumberType>().First().Start.Value);
+            Run("soffice", $"-env:UserInstallation=file://{folder}/lo --headless --convert-to pdf --outdir \"{folder}\" \"{folder}/分册_第1到3页.docx\"");
+            Assert.Matches(@"Pages:\s+3\n", Run("pdfinfo", $"\"{folder}/分册_第1到3页.pdf\""));
         }
 
         [Fact]
