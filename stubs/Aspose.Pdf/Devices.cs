@@ -67,7 +67,7 @@ namespace Aspose.Pdf.Devices
             args.AddRange(FormatArguments());
             args.Add(pdf);
             args.Add(prefix);
-            Aspose.Words.Office.Run(Tools.Pdftoppm(), args, "pdftoppm 失败");
+            Aspose.Words.Office.Run(Tools.Pdftoppm(), args, "pdftoppm 失败", timeoutMs: Tools.TimeoutMs);
             string produced = prefix + (this is JpegDevice ? ".jpg" : ".png");
             if (this is BmpDevice)
             {

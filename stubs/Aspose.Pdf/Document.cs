@@ -446,7 +446,7 @@ namespace Aspose.Pdf
             if (qpdf != null)
             {
                 string linearized = Path.Combine(WorkDir, $"web{changes}.pdf");
-                Aspose.Words.Office.Run(qpdf, new[] { "--linearize", current, linearized }, "qpdf 失败", new[] { 0, 3 });
+                Aspose.Words.Office.Run(qpdf, new[] { "--linearize", current, linearized }, "qpdf 失败", new[] { 0, 3 }, timeoutMs: Tools.TimeoutMs);
                 current = linearized;
             }
             File.Copy(current, target, true);

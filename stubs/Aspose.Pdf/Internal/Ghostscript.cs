@@ -36,7 +36,7 @@ namespace Aspose.Pdf.Internal
             {
                 args.Add("-dCompatibilityLevel=" + version);
                 args.Add(input);
-                return Office.Run(Tools.Ghostscript(), args, "ghostscript 失败");
+                return Office.Run(Tools.Ghostscript(), args, "ghostscript 失败", timeoutMs: Tools.TimeoutMs);
             }
             if (PdfaParts.TryGetValue(format, out int part))
             {
@@ -51,7 +51,7 @@ namespace Aspose.Pdf.Internal
                 args.Add("--permit-file-read=" + icc);
                 args.Add(definition);
                 args.Add(input);
-                return Office.Run(gs, args, "ghostscript 失败");
+                return Office.Run(gs, args, "ghostscript 失败", timeoutMs: Tools.TimeoutMs);
             }
             throw new NotSupportedException($"无法转换为 {format}：此版本只能转换为 PDF 1.0–2.0、PDF/A-1b、PDF/A-2b、PDF/A-3b。");
         }
@@ -90,7 +90,7 @@ namespace Aspose.Pdf.Internal
                 }
             }
             args.Add(input);
-            Office.Run(Tools.Ghostscript(), args, "ghostscript 失败");
+            Office.Run(Tools.Ghostscript(), args, "ghostscript 失败", timeoutMs: Tools.TimeoutMs);
         }
 
         private static List<string> Base(string output)

@@ -290,7 +290,7 @@ namespace Aspose.Pdf.Internal
         {
             string imageDir = Path.Combine(workDir, "slides");
             Directory.CreateDirectory(imageDir);
-            Office.Run(Tools.Pdftoppm(), new[] { "-r", "150", "-png", pdf, Path.Combine(imageDir, "page") }, "pdftoppm 失败");
+            Office.Run(Tools.Pdftoppm(), new[] { "-r", "150", "-png", pdf, Path.Combine(imageDir, "page") }, "pdftoppm 失败", timeoutMs: Tools.TimeoutMs);
             List<string> images = Directory.GetFiles(imageDir, "page-*.png")
                 .OrderBy(f => int.Parse(Path.GetFileNameWithoutExtension(f).Substring(5), CultureInfo.InvariantCulture)).ToList();
             List<TextPage> sizes = PageSizes(pdf);

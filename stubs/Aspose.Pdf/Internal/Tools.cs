@@ -7,6 +7,9 @@ namespace Aspose.Pdf.Internal
 {
     internal static class Tools
     {
+        // ghostscript and pdftoppm on a large PDF take longer than the runner's default.
+        public const int TimeoutMs = 30 * 60 * 1000;
+
         public static string Ghostscript()
         {
             return Office.FindProgram("gs", "gswin64c", "gswin32c") ?? throw new InvalidOperationException("未找到 ghostscript（gs），无法完成此 PDF 操作。请安装 ghostscript。");
