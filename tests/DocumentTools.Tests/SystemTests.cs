@@ -82,8 +82,8 @@ namespace DocumentTools.Tests
                 var cards = NetworkTab(form);
                 form.Fire("网卡设置ToolStripMenuItem_Click");
                 Assert.Same(form.Get<TabPage>("TabPage_37"), form.Get<TabControl>("MainTabPage").SelectedTab);
-                WaitFor(() => cards.Items.Count == machine.Count);
-                Assert.Equal(cards.Items.Count, form.Get<ComboBox>("set_interface_name_list").Items.Count);
+                // The list is filled on a worker thread, the 设置 list after the 信息 list.
+                WaitFor(() => cards.Items.Count == machine.Count && form.Get<ComboBox>("set_interface_name_list").Items.Count == machine.Count);
                 Assert.Equal(machine.Select(n => n.Description), cards.Items.Cast<string>());
                 var adapter = AdapterWithIPv4();
                 cards.SelectedItem = adapter.Description;
