@@ -87,14 +87,11 @@ namespace Aspose.Pdf.Internal
                         W.ParagraphProperties lastProperties = last.GetFirstChild<W.ParagraphProperties>() ?? last.PrependChild(new W.ParagraphProperties());
                         lastProperties.Append(section);
                     }
-                    else
-                    {
-                        paragraphs.ForEach(x => body.Append(x));
-                        body.Append(section);
-                        Report(options, p, pages.Count);
-                        break;
-                    }
                     paragraphs.ForEach(x => body.Append(x));
+                    if (p == pages.Count - 1)
+                    {
+                        body.Append(section);
+                    }
                     Report(options, p, pages.Count);
                 }
                 if (pages.Count == 0)

@@ -13,7 +13,6 @@ namespace Aspose.Pdf.Internal
     {
         public string Text;
         public double Left;
-        public double Right;
     }
 
     internal sealed class TextLine
@@ -21,12 +20,9 @@ namespace Aspose.Pdf.Internal
         public List<TextCell> Cells = new List<TextCell>();
         public double Baseline;
         public double Left;
-        public double Right;
         public double FontSize;
         public string FontName;
         public bool Bold;
-
-        public string Text => string.Join("\t", Cells.Select(c => c.Text));
     }
 
     internal sealed class TextPage
@@ -94,7 +90,6 @@ namespace Aspose.Pdf.Internal
                         continue;
                     }
                     double left = letter.BoundingBox.Left;
-                    double right = Math.Max(letter.BoundingBox.Right, left + letter.Width);
                     double gap = double.IsNaN(previousRight) ? 0 : left - previousRight;
                     if (cell == null || gap > size * 1.5)
                     {
@@ -111,13 +106,11 @@ namespace Aspose.Pdf.Internal
                         text.Append(' ');
                     }
                     text.Append(letter.Value);
-                    cell.Right = right;
-                    previousRight = right;
+                    previousRight = Math.Max(letter.BoundingBox.Right, left + letter.Width);
                     pendingSpace = false;
                 }
                 cell.Text = text.ToString().Trim();
                 line.Left = line.Cells[0].Left;
-                line.Right = line.Cells[line.Cells.Count - 1].Right;
                 lines.Add(line);
             }
             return lines;
@@ -136,7 +129,7 @@ namespace Aspose.Pdf.Internal
         }
 
         // "ABCDEF+SimSun,Bold" gives "SimSun".
-        public static string CleanFontName(string name)
+        private static string CleanFontName(string name)
         {
             if (string.IsNullOrEmpty(name))
             {
