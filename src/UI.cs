@@ -559,7 +559,10 @@ namespace DocumentTools
                                     {
                                         TextBox findTextBox = findControls[c];
                                         TextBox replaceTextBox = replaceControls[c];
-                                        if (!string.IsNullOrEmpty(findTextBox.Text)) stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        if (!string.IsNullOrEmpty(findTextBox.Text))
+                                        {
+                                            stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
+                                        }
                                     }
 
                                     // 调用替换函数
@@ -586,7 +589,7 @@ namespace DocumentTools
                                     {
                                         TextBox findTextBox = findControls[c];
                                         TextBox replaceTextBox = replaceControls[c];
-                                        if (findTextBox.Text != string.Empty)
+                                        if (!string.IsNullOrEmpty(findTextBox.Text))
                                         {
                                             stringPairs.Add((findTextBox.Text, replaceTextBox.Text));
                                         }
