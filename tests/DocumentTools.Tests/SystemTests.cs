@@ -89,10 +89,20 @@ namespace DocumentTools.Tests
                 cards.SelectedItem = adapter.Description;
                 form.Fire("update_network_info_Click");
                 var ipv4 = adapter.GetIPProperties().UnicastAddresses.First(u => u.Address.AddressFamily == AddressFamily.InterNetwork);
-                WaitFor(() => form.Get<ComboBox>("network_info_ipv4").Text == ipv4.Address.ToString());
+                // The info tasks the first fill started (for the first adapter) may end after this click's: 刷新 again
+                // every second until both panels show the chosen adapter.
+                int polls = 0;
+                WaitFor(() =>
+                {
+                    if (++polls % 50 == 0)
+                    {
+                        form.Fire("update_network_info_Click");
+                    }
+                    return form.Get<ComboBox>("network_info_ipv4").Text == ipv4.Address.ToString()
+                        && form.Get<ComboBox>("network_info_mac_address").Text == BitConverter.ToString(adapter.GetPhysicalAddress().GetAddressBytes())
+                        && form.Get<IPAddressInputTextBox>("set_interface_ipaddress").Text == ipv4.Address.ToString();
+                });
                 Assert.Equal(ipv4.IPv4Mask.ToString(), form.Get<ComboBox>("network_info_mask").Text);
-                Assert.Equal(BitConverter.ToString(adapter.GetPhysicalAddress().GetAddressBytes()), form.Get<ComboBox>("network_info_mac_address").Text);
-                WaitFor(() => form.Get<IPAddressInputTextBox>("set_interface_ipaddress").Text == ipv4.Address.ToString());
             });
         }
 
