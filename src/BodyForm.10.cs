@@ -525,15 +525,17 @@ namespace DocumentTools
                 }
                 //获取项目设置数据
                 var TempExamTitles = this.InsertExam_ExamSet.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                var TempExamScores = this.InsertExam_ExamSet.Controls.OfType<NumericUpDown>().Where(x => (x.Value) >= -1).ToList();
+                var AllExamTitles = this.InsertExam_ExamSet.Controls.OfType<TextBox>().ToList();
+                var TempExamScores = this.InsertExam_ExamSet.Controls.OfType<NumericUpDown>().Where((x, idx) => (x.Value) >= -1 && !string.IsNullOrEmpty(AllExamTitles.ElementAtOrDefault(idx)?.Text)).ToList();
 
 
                 //获取选项选择设置数据
                 var TempSelectorTitles = this.InsertExam_ExamSelectorSet.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
                 // Selector titles, percentages and average check boxes are likewise paired by
                 // position within InsertExam_ExamSelectorSet.
-                var TempSelectorPers = this.InsertExam_ExamSelectorSet.Controls.OfType<NumericUpDown>().Where(x => (x.Value) >= -1).ToList();
-                var TempCalcAvgSelectors = this.InsertExam_ExamSelectorSet.Controls.OfType<CheckBox>().ToList();
+                var AllSelectorTitles = this.InsertExam_ExamSelectorSet.Controls.OfType<TextBox>().ToList();
+                var TempSelectorPers = this.InsertExam_ExamSelectorSet.Controls.OfType<NumericUpDown>().Where((x, idx) => (x.Value) >= -1 && !string.IsNullOrEmpty(AllSelectorTitles.ElementAtOrDefault(idx)?.Text)).ToList();
+                var TempCalcAvgSelectors = this.InsertExam_ExamSelectorSet.Controls.OfType<CheckBox>().Where((x, idx) => !string.IsNullOrEmpty(AllSelectorTitles.ElementAtOrDefault(idx)?.Text)).ToList();
 
                 //存储JSON数据
                 var Content = new Newtonsoft.Json.Linq.JObject();
