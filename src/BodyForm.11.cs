@@ -277,14 +277,16 @@ namespace DocumentTools
                         // Controls come back in the panel's Controls order, including the fixed
                         // template boxes. Names and scores are paired purely by index below, so
                         // these lists must keep the same order.
-                        List<TextBox> AllItemControl = InsertExam_ExamSet.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                        List<NumericUpDown> AllPerControl = InsertExam_ExamSet.Controls.OfType<NumericUpDown>().Where(x => x.Value >= -1).ToList();
+                        List<TextBox> AllItemTextBoxes = InsertExam_ExamSet.Controls.OfType<TextBox>().ToList();
+                        List<TextBox> AllItemControl = AllItemTextBoxes.Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
+                        List<NumericUpDown> AllPerControl = InsertExam_ExamSet.Controls.OfType<NumericUpDown>().Where((x, idx) => x.Value >= -1 && idx < AllItemTextBoxes.Count && !string.IsNullOrEmpty(AllItemTextBoxes[idx].Text)).ToList();
 
-                        List<TextBox> AllItemSelectorControl = InsertExam_ExamSelectorSet.Controls.OfType<TextBox>().Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
-                        List<NumericUpDown> AllItemSelectorPerCentContro = InsertExam_ExamSelectorSet.Controls.OfType<NumericUpDown>().Where(x => x.Value >= -1).ToList();
-                        // Checkboxes are taken unfiltered and paired by index with the non-empty
-                        // selector names.
-                        List<CheckBox> AllItemSelecotrIsAvgControl = InsertExam_ExamSelectorSet.Controls.OfType<CheckBox>().ToList();
+                        List<TextBox> AllItemSelectorTextBoxes = InsertExam_ExamSelectorSet.Controls.OfType<TextBox>().ToList();
+                        List<TextBox> AllItemSelectorControl = AllItemSelectorTextBoxes.Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
+                        List<NumericUpDown> AllItemSelectorPerCentContro = InsertExam_ExamSelectorSet.Controls.OfType<NumericUpDown>().Where((x, idx) => x.Value >= -1 && idx < AllItemSelectorTextBoxes.Count && !string.IsNullOrEmpty(AllItemSelectorTextBoxes[idx].Text)).ToList();
+                        // Percents and checkboxes of rows with an empty selector name are left out
+                        // too, so they stay paired by index with the non-empty selector names.
+                        List<CheckBox> AllItemSelecotrIsAvgControl = InsertExam_ExamSelectorSet.Controls.OfType<CheckBox>().Where((x, idx) => idx < AllItemSelectorTextBoxes.Count && !string.IsNullOrEmpty(AllItemSelectorTextBoxes[idx].Text)).ToList();
 
                         AllItemControl.ForEach(TempExam =>
                         {
@@ -543,11 +545,11 @@ namespace DocumentTools
                     // Every generated selector percent starts from the same
                     // InsertExam_BacthScoreSet value used for item scores, and its average box
                     // starts checked.
-                    ItemSelectorPer.Value = this.InsertExam_BacthScoreSet.Value;
                     ItemSelectorPer.DecimalPlaces = 1;
                     ItemSelectorPer.Maximum = 10000;
                     ItemSelectorPer.Minimum = -1;
                     ItemSelectorPer.Increment = 1;
+                    ItemSelectorPer.Value = this.InsertExam_BacthScoreSet.Value;
                     ItemSelectorAvg.Checked = true;
                     DynamicAddControlParams.InsertExam_ExamSelectorControl_Lists.Add(ItemSelector);
                     DynamicAddControlParams.InsertExam_ExamSelectorPerControl_Lists.Add(ItemSelectorPer);

@@ -186,9 +186,15 @@ INSERT INTO Report_Detail VALUES
                 form.Get<ComboBox>("InserExamBaseInfo_FlowClassCombox").SelectedItem = "人员横排";
                 form.Get<TextBox>("InsertExam_ExamName").Text = "纪律";
                 form.Get<NumericUpDown>("InsertExam_ExamScore").Value = 20;
+                // A row left without a name between named ones, and a batch percent above 100.
+                form.Fire("InsertExam_AddControl_Click_1");
                 form.Fire("InsertExam_AddControl_Click_1");
                 DynamicAddControlParams.InsertExam_ExamNameControl_Lists.Last().Text = "作风";
+                ((NumericUpDown)DynamicAddControlParams.InsertExam_ExamScoreControl_Lists.Last()).Value = 5;
+                form.Get<NumericUpDown>("InsertExam_BacthScoreSet").Value = 150;
                 form.Fire("InsertExam_BatchSelectors_C10_Click");
+                DynamicAddControlParams.InsertExam_ExamSelectorControl_Lists[0].Text = "";
+                ((NumericUpDown)DynamicAddControlParams.InsertExam_ExamSelectorPerControl_Lists[1]).Value = 50;
                 var tables = form.Get<DataGridView>("InsertExamTableView");
                 using (Answer(DialogResult.Yes))
                 {
@@ -197,8 +203,9 @@ INSERT INTO Report_Detail VALUES
                 }
             });
             Assert.Equal("3|丙表|人员横排", Sql(db, "SELECT * FROM Exam_EssInfo WHERE ExamID=3"));
-            Assert.Equal("项目|纪律|20.0;项目|作风|0.0", Sql(db, "SELECT Kind, ItemName, Score FROM Exam_Score WHERE ExamID=3 AND Kind='项目' ORDER BY rowid"));
-            Assert.Equal("A,B,C,D,无效,弃权", Sql(db, "SELECT group_concat(SelName) FROM Exam_Score WHERE ExamID=3 AND Kind='选项' AND ItemName='作风'"));
+            Assert.Equal("项目|纪律|20.0;项目|作风|5.0", Sql(db, "SELECT Kind, ItemName, Score FROM Exam_Score WHERE ExamID=3 AND Kind='项目' ORDER BY rowid"));
+            Assert.Equal("A,C,D,无效,弃权", Sql(db, "SELECT group_concat(SelName) FROM Exam_Score WHERE ExamID=3 AND Kind='选项' AND ItemName='作风'"));
+            Assert.Equal("50.0;150.0", Sql(db, "SELECT Score FROM Exam_Score WHERE ExamID=3 AND Kind='选项' AND ItemName='作风' AND SelName IN ('C','D') ORDER BY SelName"));
             Assert.Equal("5", Sql(db, "SELECT count(*) FROM Exam_Ruler WHERE ExamID=3"));
         }
 
