@@ -286,6 +286,8 @@ namespace DocumentTools
                     // bound.
                     CaculateColumnsWidthAutoSize(InsertExamTableView, dataTable, this.Width - 120);
 
+                    InsertExamTableView.DataSource = null;
+
                     InsertExamTableView.ColumnCount = dataTable.Columns.Count;
 
                     InsertExamTableView.ReadOnly = true;
@@ -327,7 +329,7 @@ namespace DocumentTools
                 //第1列预留给混合合计，用数据源方式处理
                 var dicColumns = new Dictionary<string, string>() { { "混合合计", "Long" } };
 
-                foreach (Control itemControl in InsertExam_ExamSet.Controls)
+                foreach (Control itemControl in InsertExam_ExamSet.Controls.Cast<Control>().ToList())
                 {
                     foreach (Control selectorControl in itemControl.Controls)
                     {
