@@ -153,7 +153,7 @@ namespace DocumentTools
                 //Sort
                 senderItem.ListViewItemSorter = new ListViewItemComparer_ASC();
             }
-            else if (e.Data.GetDataPresent(typeof(ListViewItem)))
+            else if (e.Data.GetDataPresent("ListViewItemArray"))
             {
                 //Get index of item to insert into
                 var index = senderItem.PointToClient(new Point(e.X, e.Y));
@@ -169,6 +169,7 @@ namespace DocumentTools
                 {
                     //Remove moved items and insert them at the dragged index
                     foreach (var listViewItem in itemArray) senderItem.Items.Remove(listViewItem);
+                    insertIndex = Math.Min(insertIndex, senderItem.Items.Count);
                     // The items are inserted at consecutive positions, so a multi-item drag keeps
                     // the order they had in SelectedItems.
                     for (var i = 0; i < itemArray.Length; i++) senderItem.Items.Insert(insertIndex + i, itemArray[i]);
@@ -313,9 +314,10 @@ namespace DocumentTools
                     dataSource = twainSession.DefaultSource;
                 // Numbering continues after the files already in the folder. With 3 files present,
                 // the first new image is saved as ScanImage_4.jpg because of the pre-increment in
-                // Twain_Scanning. Every file in the folder is counted, not only earlier scans.
+                // Twain_Scanning, and a name already taken is skipped. Every file in the folder is
+                // counted, not only earlier scans.
                 ImageIndex = Directory.GetFiles(ScanPictureSavePathBox.Text).Length;
-                if (dataSource.Open() == ReturnCode.Success)
+                if (dataSource?.Open() == ReturnCode.Success)
                 {
                     //DPI
                     if (dataSource.Capabilities.ICapXResolution.CanSet && dataSource.Capabilities.ICapYResolution.CanSet &&
@@ -399,6 +401,9 @@ namespace DocumentTools
                     TotalTempImageCount++;
                     var targetImage =
                         Path.Combine(ScanPictureSavePathBox.Text, string.Format("ScanImage_{0}.jpg",  ++ImageIndex));
+                    while (File.Exists(targetImage))
+                        targetImage =
+                            Path.Combine(ScanPictureSavePathBox.Text, string.Format("ScanImage_{0}.jpg", ++ImageIndex));
                     img.Save(targetImage, ImageFormat.Jpeg);
                     PreviewPictureName.Text = "图片名称：" + Path.GetFileName(targetImage);
                     NowScanNumber.Text = $"本次扫描数量：{TempImageCount}";

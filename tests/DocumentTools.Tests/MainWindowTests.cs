@@ -86,6 +86,12 @@ namespace DocumentTools.Tests
                 form.Call("ListviewDragDrop", list, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.True(FormRunner.PumpUntil(() => list.Items.Count == 2));
                 Assert.Equal(new[] { "a2.doc", "a10.docx" }, list.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.Text)));
+                // Items dragged within a list onto its empty area move to its end.
+                var pdfList = form.Get<ListView>("PdfFileListView");
+                pdfList.Items.AddRange(new[] { new ListViewItem("a.pdf"), new ListViewItem("b.pdf"), new ListViewItem("c.pdf") });
+                var items = new DataObject("ListViewItemArray", new[] { pdfList.Items[0], pdfList.Items[1] });
+                form.Call("ListviewDragDrop", pdfList, new DragEventArgs(items, 0, 10000, 10000, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(new[] { "c.pdf", "a.pdf", "b.pdf" }, pdfList.Items.Cast<ListViewItem>().Select(i => i.Text));
             });
         }
 

@@ -83,6 +83,10 @@ namespace DocumentTools.Tests
                     Assert.EndsWith("秒", form.Get<Label>("ScanSpendTime").Text);
                     // A page count turns duplex and blank-page skipping off.
                     Assert.False(form.Get<CheckBox>("DoubleScanBox").Enabled);
+                    // With a gap in the numbering the next free name is taken; no scan is overwritten.
+                    File.Delete(Path.Combine(folder, "ScanImage_2.jpg"));
+                    Scan(form, folder, 1);
+                    Assert.Equal("图片名称：ScanImage_5.jpg", form.Get<Label>("PreviewPictureName").Text);
                 });
             }
             finally
