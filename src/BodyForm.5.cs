@@ -307,14 +307,14 @@ public partial class BodyForm : Form
                             // nothing is converted.
                             if (SavePath != null)
                             {
-                                (sender as Button).Enabled = false;
+                                Invoke((Action)(() => (sender as Button).Enabled = false));
                                 // The counter is pre-incremented, so the status is 1-based. The
                                 // third image shows as file 3.
                                 var ImageCount = 0;
 
                                 ImageFiles.Result.ForEach((TempFile =>
                                 {
-                                    COnvertImage2PDFStatusText.Text = $"正在转换第{++ImageCount}个文件"; //显示状态
+                                    Invoke((Action)(() => COnvertImage2PDFStatusText.Text = $"正在转换第{++ImageCount}个文件")); //显示状态
                                     // Each image becomes <folder>\<name>.pdf. For example, C:\out
                                     // with photo.jpg gives C:\out\photo.pdf.
                                     var pdfFileFullName =
@@ -329,7 +329,7 @@ public partial class BodyForm : Form
                                         double.Parse(ImagePdfPageSIze_LEFT.Text),
                                         double.Parse(ImagePdfPageSIze_BOTTOM.Text),
                                         double.Parse(ImagePdfPageSIze_RIGHT.Text));
-                                    COnvertImage2PDFStatusText.Text = "转换完毕";
+                                    Invoke((Action)(() => COnvertImage2PDFStatusText.Text = "转换完毕"));
                                 }));
                                 // The prompt and the button re-enable go back to the UI thread.
                                 // Process.Start on a folder opens it in Explorer.
@@ -368,8 +368,11 @@ public partial class BodyForm : Form
                     {
                         if (MeregePdfFileName != string.Empty)
                         {
-                            (sender as Button).Enabled = false;
-                            COnvertImage2PDFStatusText.Text = "正在合并中..."; //显示状态
+                            Invoke((Action)(() =>
+                            {
+                                (sender as Button).Enabled = false;
+                                COnvertImage2PDFStatusText.Text = "正在合并中..."; //显示状态
+                            }));
                             // In merge mode the single-file argument is empty and every listed
                             // image goes into the one chosen PDF.
                             Util.ConvertImage2PDF(string.Empty, MeregePdfFileName, true, ImageFiles.Result,
@@ -377,7 +380,7 @@ public partial class BodyForm : Form
                                 Image2PDFCOmpressImage.Checked, double.Parse(ImagePdfPageSIze_UP.Text),
                                 double.Parse(ImagePdfPageSIze_LEFT.Text), double.Parse(ImagePdfPageSIze_BOTTOM.Text),
                                 double.Parse(ImagePdfPageSIze_RIGHT.Text));
-                            COnvertImage2PDFStatusText.Text = "合并完毕";
+                            Invoke((Action)(() => COnvertImage2PDFStatusText.Text = "合并完毕"));
 
                             BeginInvoke((() =>
                             {
@@ -712,7 +715,7 @@ public partial class BodyForm : Form
             var _listView = (ListViewRightMenu.SourceControl as ListView);
             // The first column holds the source path. If the file is missing, the click does
             // nothing.
-            if (File.Exists(_listView.FocusedItem.Text))
+            if (_listView.FocusedItem != null && File.Exists(_listView.FocusedItem.Text))
             {
                 Process.Start(Path.GetDirectoryName(_listView.FocusedItem.Text));
             }
@@ -725,7 +728,7 @@ public partial class BodyForm : Form
         {
             // 转换空间类型为Listview
             var _listView = (ListViewRightMenu.SourceControl as ListView);
-            if (File.Exists(_listView.FocusedItem.Text))
+            if (_listView.FocusedItem != null && File.Exists(_listView.FocusedItem.Text))
             {
                 Process.Start(_listView.FocusedItem.Text);
             }
@@ -739,7 +742,7 @@ public partial class BodyForm : Form
             var _listView = (ListViewRightMenu.SourceControl as ListView);
             // At least four subitems means the row has a result. Subitem 2 holds the converted
             // file's path.
-            if (_listView.FocusedItem.SubItems.Count >= 4)
+            if (_listView.FocusedItem?.SubItems.Count >= 4)
             {
                 // If the converted file is gone, the click does nothing.
                 if (File.Exists(_listView.FocusedItem.SubItems[2].Text))
@@ -755,7 +758,7 @@ public partial class BodyForm : Form
         if (ListViewRightMenu.SourceControl.GetType() == typeof(ListView))
         {
             var _listView = (ListViewRightMenu.SourceControl as ListView);
-            if (_listView.FocusedItem.SubItems.Count >= 4)
+            if (_listView.FocusedItem?.SubItems.Count >= 4)
             {
                 if (File.Exists(_listView.FocusedItem.SubItems[2].Text))
                 {
@@ -772,7 +775,7 @@ public partial class BodyForm : Form
             var _listView = (ListViewRightMenu.SourceControl as ListView);
             Task.Run((() =>
             {
-                var filename = _listView.FocusedItem.Text;
+                var filename = _listView.FocusedItem?.Text;
                 var Information = string.Empty;
                 if (File.Exists(filename))
                 {

@@ -285,6 +285,11 @@ namespace DocumentTools.Tests
                 Assert.Equal(new[] { "b.docx" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 form.Fire("清空列表ToolStripMenuItem_Click");
                 Assert.Empty(list.Items);
+                // With no item left, the open entries do nothing.
+                foreach (var open in new[] { "打开源文件目录", "打开源文件", "打开转换后目录", "打开转换后文件" })
+                {
+                    form.Fire(open + "ToolStripMenuItem_Click");
+                }
             });
         }
     }
