@@ -41,9 +41,9 @@ namespace DocumentTools
 
         private void barcodeReadStart_Click(object sender, EventArgs e)
         {
-            try
+            Task.Run(() =>
             {
-                Task.Run(() =>
+                try
                 {
                     if (barcodeRegionPicture.Image != null)
                     {
@@ -51,16 +51,16 @@ namespace DocumentTools
                         barcodeReaderResultbox.Text = Util.ReadBarCodeContent((Bitmap)barcodeRegionPicture.Image);
                         (sender as Button).Enabled = true;
                     }
-                });
-            }
-            catch (Exception ex)
-            {
-                BeginInvoke(new Action(() =>
+                }
+                catch (Exception ex)
                 {
-                    MessageBox.Show(ex.ToString(), "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    (sender as Button).Enabled = true;
-                }));
-            }
+                    BeginInvoke(new Action(() =>
+                    {
+                        MessageBox.Show(ex.ToString(), "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        (sender as Button).Enabled = true;
+                    }));
+                }
+            });
         }
 
         private void CopyBarcodeReadResult_Click(object sender, EventArgs e)
@@ -178,17 +178,22 @@ namespace DocumentTools
             // generated.
             if (Gen_Copied_SourceFileBox.Text != string.Empty && Gen_Copied_TargetPath.Text != string.Empty)
             {
+                (sender as Button).Enabled = false;
+                // The assignment below writes "副本" back into the box
+                // when it is empty. The box then shows the name that is actually passed
+                // on.
+                string sourceFile = Gen_Copied_SourceFileBox.Text;
+                decimal copyNumber = Gen_Copied_Number.Value;
+                string namer = Gen_Copied_Namer.Text = Gen_Copied_Namer.Text == string.Empty ? "副本" : Gen_Copied_Namer.Text;
+                string prefixCount = copied_number_prefix_count.Text;
+                string targetPath = Gen_Copied_TargetPath.Text;
                 Task.Run(() =>
                 {
                     try
                     {
-                        (sender as Button).Enabled = false;
-                        // The assignment inside the argument list writes "副本" back into the box
-                        // when it is empty. The box then shows the name that is actually passed
-                        // on.
-                        Util.GenCopySameFile(Gen_Copied_SourceFileBox.Text, int.Parse(Gen_Copied_Number.Value.ToString()),
-                            Gen_Copied_StatusText, Gen_Copied_Namer.Text = Gen_Copied_Namer.Text == string.Empty ? "副本" : Gen_Copied_Namer.Text, copied_number_prefix_count.Text,
-                             Gen_Copied_TargetPath.Text);
+                        Util.GenCopySameFile(sourceFile, int.Parse(copyNumber.ToString()),
+                            Gen_Copied_StatusText, namer, prefixCount,
+                             targetPath);
                         BeginInvoke(new Action(() =>
                         {
                             (sender as Button).Enabled = true;
@@ -236,9 +241,10 @@ namespace DocumentTools
 
         private void UpdateNetworkInfo()
         {
+            string cardName = network_info_card_list.Text;
             Task.Run(() =>
             {
-                var r = Util.GetCard_Information(network_info_card_list.Text);
+                var r = Util.GetCard_Information(cardName);
                 var ipaddressList = r.Item1;
                 var ipMaskList = r.Item2;
                 var ipGatewayList = r.Item3;
@@ -247,62 +253,74 @@ namespace DocumentTools
                 var mac = r.Item6;
                 bool isAuto = r.Item7;
 
-                if (network_info_ipv4 != null && network_info_mask != null && network_info_gateway != null &&
-                    network_info_dns1 != null && network_info_dns2 != null && network_info_mac_address != null)
+                BeginInvoke(new Action(() =>
                 {
-                    // "未获取到" is a placeholder entry shown when nothing was found. The copy
-                    // handlers compare against this exact string so the placeholder is never
-                    // copied, so the wording must match in every place.
-                    network_info_ipv4.DataSource = ipaddressList.Count != 0 ? ipaddressList : new List<string>() { "未获取到" };
-                    network_info_mask.DataSource = ipMaskList.Count != 0 ? ipMaskList : new List<string>() { "未获取到" };
-                    network_info_gateway.DataSource = ipGatewayList.Count != 0 ? ipGatewayList : new List<string>() { "未获取到" };
-                    network_info_dns1.DataSource = new[] { dns1 == string.Empty ? "未获取到" : dns1 };
-                    network_info_dns2.DataSource = new[] { dns2 == string.Empty ? "未获取到" : dns2 };
-                    network_info_mac_address.DataSource = new[] { mac == string.Empty ? "未获取到" : mac };
-                }
+                    if (network_info_ipv4 != null && network_info_mask != null && network_info_gateway != null &&
+                        network_info_dns1 != null && network_info_dns2 != null && network_info_mac_address != null)
+                    {
+                        // "未获取到" is a placeholder entry shown when nothing was found. The copy
+                        // handlers compare against this exact string so the placeholder is never
+                        // copied, so the wording must match in every place.
+                        network_info_ipv4.DataSource = ipaddressList.Count != 0 ? ipaddressList : new List<string>() { "未获取到" };
+                        network_info_mask.DataSource = ipMaskList.Count != 0 ? ipMaskList : new List<string>() { "未获取到" };
+                        network_info_gateway.DataSource = ipGatewayList.Count != 0 ? ipGatewayList : new List<string>() { "未获取到" };
+                        network_info_dns1.DataSource = new[] { dns1 == string.Empty ? "未获取到" : dns1 };
+                        network_info_dns2.DataSource = new[] { dns2 == string.Empty ? "未获取到" : dns2 };
+                        network_info_mac_address.DataSource = new[] { mac == string.Empty ? "未获取到" : mac };
+                    }
 
-                // isAuto decides which mode option is checked each time the info panel refreshes.
-                if (isAuto)
-                {
-                    set_interface_mode_auto.Checked = true;
-                }
-                else
-                {
-                    set_interface_mode_static.Checked = true;
-                }
+                    // isAuto decides which mode option is checked each time the info panel refreshes.
+                    if (isAuto)
+                    {
+                        set_interface_mode_auto.Checked = true;
+                    }
+                    else
+                    {
+                        set_interface_mode_static.Checked = true;
+                    }
+                }));
             });
         }
 
         private void UpdateSetNetWorkInfo()
         {
+            string cardName = network_info_card_list.Text;
             Task.Run(() =>
             {
-                var r = Util.GetCard_Information(network_info_card_list.Text);
+                var r = Util.GetCard_Information(cardName);
                 var ipaddressList = r.Item1;
                 var ipMaskList = r.Item2;
                 var ipGatewayList = r.Item3;
                 var dns1 = r.Item4;
                 var dns2 = r.Item5;
 
-                set_interface_ipaddress.Text = ipaddressList.Count == 0 ? "0.0.0.0" : ipaddressList[0];
-                set_interface_mask.Text = ipMaskList.Count == 0 ? "0.0.0.0" : ipMaskList[0];
-                set_interface_gateway.Text = ipGatewayList.Count == 0 ? "0.0.0.0" : ipGatewayList[0];
-                set_interface_dns1.Text = dns1 == string.Empty ? "0.0.0.0" : dns1;
-                set_interface_dns2.Text = dns2 == string.Empty ? "0.0.0.0" : dns2;
+                BeginInvoke(new Action(() =>
+                {
+                    set_interface_ipaddress.Text = ipaddressList.Count == 0 ? "0.0.0.0" : ipaddressList[0];
+                    set_interface_mask.Text = ipMaskList.Count == 0 ? "0.0.0.0" : ipMaskList[0];
+                    set_interface_gateway.Text = ipGatewayList.Count == 0 ? "0.0.0.0" : ipGatewayList[0];
+                    set_interface_dns1.Text = dns1 == string.Empty ? "0.0.0.0" : dns1;
+                    set_interface_dns2.Text = dns2 == string.Empty ? "0.0.0.0" : dns2;
+                }));
             });
         }
 
         private void UpdateNetworkList()
         {
+            bool showNormal = network_info_show_normal.Checked;
             Task.Run(() =>
             {
                 if (network_info_card_list != null && set_interface_name_list != null)
                 {
-                    network_info_card_list.DataSource = Util.GetNetWorkCardList(network_info_show_normal.Checked);
-                    // Both drop-downs are bound to the same list object, so they always offer the
-                    // same adapters. The checkbox state passed to GetNetWorkCardList decides the
-                    // list contents, and the list is rebuilt whenever that checkbox changes.
-                    set_interface_name_list.DataSource = network_info_card_list.DataSource;
+                    var cards = Util.GetNetWorkCardList(showNormal);
+                    BeginInvoke(new Action(() =>
+                    {
+                        network_info_card_list.DataSource = cards;
+                        // Both drop-downs are bound to the same list object, so they always offer the
+                        // same adapters. The checkbox state passed to GetNetWorkCardList decides the
+                        // list contents, and the list is rebuilt whenever that checkbox changes.
+                        set_interface_name_list.DataSource = network_info_card_list.DataSource;
+                    }));
                 }
             });
 

@@ -2457,7 +2457,7 @@ namespace DocumentTools
                 // File.Copy does not overwrite, so an existing name throws.
                 File.Copy(SourceFile, newFilePath);
 
-                StatusLabel.Text = $"目录内共有{maxExistingNumber + i}个该文件";
+                StatusLabel.Invoke(new Action(() => StatusLabel.Text = $"目录内共有{maxExistingNumber + i}个该文件"));
             }
         }
 
