@@ -55,7 +55,7 @@ namespace DocumentTools
                             .AddText("补充功能-图片文件监控", AdaptiveTextStyle.HeaderNumeral)
                             .AddText(e.Name, AdaptiveTextStyle.BodySubtle)
                             .AddInlineImage(new Uri(e.FullPath))
-                            .AddAppLogoOverride(new Uri(e.FullPath, UriKind.Relative), ToastGenericAppLogoCrop.Circle)
+                            .AddAppLogoOverride(new Uri(e.FullPath, UriKind.Absolute), ToastGenericAppLogoCrop.Circle)
                             .Show(x => { x.Group = "补充功能-图片文件监控"; x.Tag = "补充功能-图片文件监控"; });
                         }
                         else
