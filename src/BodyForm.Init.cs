@@ -164,7 +164,7 @@ namespace DocumentTools
         {
             // Setting Parent to null removes the page, so later indices refer to the shortened
             // list. For example, "1,2" hides the original pages 1 and 3.
-            foreach (var x in ConfigurationManager.AppSettings["HidePageIndex"].Split(',').ToList<string>())
+            foreach (var x in (ConfigurationManager.AppSettings["HidePageIndex"] ?? string.Empty).Split(',').ToList<string>())
             {
                 // Empty entries are skipped, so an empty value or a trailing comma hides nothing.
                 if(x == string.Empty) continue;
