@@ -21,7 +21,7 @@ namespace Aspose.Html
 
 namespace Aspose.Html.Rendering
 {
-    // No public types on purpose: BodyForm.5.cs imports it and uses Font, Rectangle and Color from System.Drawing
+    // No public types on purpose: BodyForm.PdfAndImageTools.cs imports it and uses Font, Rectangle and Color from System.Drawing
     // unqualified. This internal class only makes the namespace exist in the assembly.
     internal static class NamespaceMarker
     {

@@ -316,7 +316,7 @@ namespace DocumentTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if DUPLICATE_COPY // built from BodyForm.11.cs
+#if DUPLICATE_COPY // built from BodyForm.ExamInsert.cs
         private void InsertExamItemAndSelctor_StartInsert_Click_1(object sender, EventArgs e)
         {
             // The transaction is opened before the try block. It is committed only after the Excel
@@ -741,7 +741,7 @@ namespace DocumentTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if DUPLICATE_COPY // built from BodyForm.11.cs
+#if DUPLICATE_COPY // built from BodyForm.ExamInsert.cs
         private void InsertExamTable_SelectExamFile_Click_1(object sender, EventArgs e)
         {
             // Clearing Tag and resetting the text to "路径" keeps the Excel-source branch of the
@@ -762,7 +762,7 @@ namespace DocumentTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if DUPLICATE_COPY // built from BodyForm.11.cs
+#if DUPLICATE_COPY // built from BodyForm.ExamInsert.cs
         private void InsertExam_AddControl_Click_1(object sender, EventArgs e)
         {
             /*
@@ -779,7 +779,7 @@ namespace DocumentTools
         }
 #endif
 
-#if DUPLICATE_COPY // built from BodyForm.11.cs
+#if DUPLICATE_COPY // built from BodyForm.ExamInsert.cs
         private void InsertExam_ExamSelector_AddControl_Click_1(object sender, EventArgs e)
         {
             /*
@@ -880,7 +880,7 @@ namespace DocumentTools
         }
 #endif
 
-#if DUPLICATE_COPY // built from BodyForm.11.cs
+#if DUPLICATE_COPY // built from BodyForm.ExamInsert.cs
         private void InsertExam_ExamSelector_RemoveControl_Click_1(object sender, EventArgs e)
         {
         }
@@ -891,7 +891,7 @@ namespace DocumentTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void linkLabel10_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkLabel10.LinkVisited = true;
@@ -1527,7 +1527,7 @@ namespace DocumentTools
         }
 
         //插入相同项目
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void ExamReportColMode_ExamBox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1541,7 +1541,7 @@ namespace DocumentTools
 #endif
 
         //列模式左右联动
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void ExamReportColMode_Col_Combox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1554,7 +1554,7 @@ namespace DocumentTools
 #endif
 
         //当描述项目有选项的时候
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void ExamReportColMode_Row_End_Combox_MouseHover(object sender, EventArgs e)
         {
             var s = new ToolTip();
@@ -1566,7 +1566,7 @@ namespace DocumentTools
         }
 #endif
 
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void ExamReportColMode_Row_Start_Combox_MouseHover(object sender, EventArgs e)
         {
             ExamReportColMode_Row_End_Combox_MouseHover(sender, e);
@@ -1575,7 +1575,7 @@ namespace DocumentTools
 
 
         //点击开始修改
-#if DUPLICATE_COPY // built from BodyForm.8.cs
+#if DUPLICATE_COPY // built from BodyForm.RenamerUpdateAndHovers.cs
         private void ChangeExamReportParaButton_Click(object sender, EventArgs e)
         {
             ExamReportParaChangeProcessBar.Value = 0;
