@@ -311,11 +311,6 @@ INSERT INTO Report_Detail VALUES
                 form.Get<TextBox>("ChooseExamFileTextBox").Text = file;
                 form.Call("LoadUnitCompNameAndPicPathAsync");
                 var names = form.Get<ComboBox>("ExamComputerNames");
-                // The layout issue puts ExamComputerNames into groupBox28; until then it binds through the form.
-                if (names.Parent == null)
-                {
-                    names.BindingContext = form.BindingContext;
-                }
                 PumpUntil(() => names.Items.Count == 3);
                 form.Get<RadioButton>("ChangeExamCompNameSelect").Checked = true;
                 names.SelectedItem = "PC2";
