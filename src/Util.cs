@@ -180,34 +180,34 @@ namespace DocumentTools
             bitmap.Palette = palette;
             // Locking as 24bppRgb makes GDI+ supply three bytes per pixel whatever the source
             // format, so the fixed 3-byte step below also holds for 32-bit or indexed inputs.
-            System.Drawing.Imaging.BitmapData bitmapData = inputBitmap.LockBits(new Rectangle(0, 0, inputBitmap.Width, inputBitmap.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            System.Drawing.Imaging.BitmapData bitmapData2 = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
-            byte* ptr = (byte*)(void*)bitmapData.Scan0;
-            byte* ptr2 = (byte*)(void*)bitmapData2.Scan0;
+            System.Drawing.Imaging.BitmapData sourceData = inputBitmap.LockBits(new Rectangle(0, 0, inputBitmap.Width, inputBitmap.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            System.Drawing.Imaging.BitmapData grayData = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            byte* sourcePixel = (byte*)(void*)sourceData.Scan0;
+            byte* grayPixel = (byte*)(void*)grayData.Scan0;
             for (int j = 0; j < inputBitmap.Height; j++)
             {
                 for (int k = 0; k < inputBitmap.Width; k++)
                 {
                     // The bytes arrive in B, G, R order, so offset 2 is red and offset 0 is blue.
-                    byte b = ptr[2];
-                    byte b2 = ptr[1];
-                    byte b3 = *ptr;
+                    byte red = sourcePixel[2];
+                    byte green = sourcePixel[1];
+                    byte blue = *sourcePixel;
                     // The weights add up to 1.0, so the result never exceeds 255, and the cast
                     // truncates. R=200, G=100, B=50 gives 59.8 + 58.7 + 5.7 = 124.2, stored as
                     // 124.
-                    byte b4 = (byte)(b * 0.299 + b2 * 0.587 + b3 * 0.114);
-                    *ptr2 = b4;
-                    ptr += 3;
-                    ptr2++;
+                    byte gray = (byte)(red * 0.299 + green * 0.587 + blue * 0.114);
+                    *grayPixel = gray;
+                    sourcePixel += 3;
+                    grayPixel++;
                 }
                 // Each row is padded to a multiple of four bytes. A 5-pixel row uses 15 source
                 // bytes of a 16-byte stride, so 1 byte is skipped. Its 8-bit row uses 5 bytes of
                 // an 8-byte stride, so 3 are skipped.
-                ptr += bitmapData.Stride - inputBitmap.Width * 3;
-                ptr2 += bitmapData2.Stride - bitmap.Width;
+                sourcePixel += sourceData.Stride - inputBitmap.Width * 3;
+                grayPixel += grayData.Stride - bitmap.Width;
             }
-            inputBitmap.UnlockBits(bitmapData);
-            bitmap.UnlockBits(bitmapData2);
+            inputBitmap.UnlockBits(sourceData);
+            bitmap.UnlockBits(grayData);
             return bitmap;
         }
 
@@ -217,15 +217,15 @@ namespace DocumentTools
         /// </summary>
         private static void DeleteRegistryKey(RegistryHive OpenRegistryHive, string OpenRegistryPath, string DeleteName)
         {
-            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
-            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath, writable: true);
-            if (registryKey2 != null && registryKey2.GetValueNames().Contains(DeleteName))
+            RegistryKey baseKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            RegistryKey subKey = baseKey.OpenSubKey(OpenRegistryPath, writable: true);
+            if (subKey != null && subKey.GetValueNames().Contains(DeleteName))
             {
                 // Only the named value is removed; the subkey stays.
-                registryKey2.DeleteValue(DeleteName);
-                registryKey2.Close();
+                subKey.DeleteValue(DeleteName);
+                subKey.Close();
             }
-            registryKey.Dispose();
+            baseKey.Dispose();
         }
 
         /// <summary>
@@ -360,17 +360,17 @@ namespace DocumentTools
         private static object GetRegistryValue(RegistryHive OpenRegistryHive, string OpenRegistryPath, string RegistryName)
         {
             object result = null;
-            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
-            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath);
-            if (registryKey2 != null)
+            RegistryKey baseKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            RegistryKey subKey = baseKey.OpenSubKey(OpenRegistryPath);
+            if (subKey != null)
             {
-                result = registryKey2.GetValue(RegistryName);
+                result = subKey.GetValue(RegistryName);
             }
             if (result != null)
             {
-                registryKey2.Close();
+                subKey.Close();
             }
-            registryKey.Dispose();
+            baseKey.Dispose();
             return result;
         }
 
@@ -456,15 +456,15 @@ namespace DocumentTools
         /// </summary>
         private static void SetRegistryValue(RegistryHive OpenRegistryHive, string OpenRegistryPath, string WriteRegistryName, object WriteRegistryValue, RegistryValueKind WriteKind)
         {
-            RegistryKey registryKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
-            registryKey.CreateSubKey(OpenRegistryPath, writable: true);
-            RegistryKey registryKey2 = registryKey.OpenSubKey(OpenRegistryPath, writable: true);
-            if (registryKey2 != null)
+            RegistryKey baseKey = ((!Environment.Is64BitOperatingSystem) ? RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry32) : RegistryKey.OpenBaseKey(OpenRegistryHive, RegistryView.Registry64));
+            baseKey.CreateSubKey(OpenRegistryPath, writable: true);
+            RegistryKey subKey = baseKey.OpenSubKey(OpenRegistryPath, writable: true);
+            if (subKey != null)
             {
-                registryKey2.SetValue(WriteRegistryName, WriteRegistryValue, WriteKind);
-                registryKey2.Close();
+                subKey.SetValue(WriteRegistryName, WriteRegistryValue, WriteKind);
+                subKey.Close();
             }
-            registryKey.Dispose();
+            baseKey.Dispose();
         }
 
         /// <summary>
