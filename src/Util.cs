@@ -274,8 +274,8 @@ namespace DocumentTools
         {
             OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
             accessConnection.Open();
-            OleDbDataAdapter item = new OleDbDataAdapter(new OleDbCommand(QuerySqlString, accessConnection));
-            return (item: item, item2: accessConnection);
+            OleDbDataAdapter dataAdapter = new OleDbDataAdapter(new OleDbCommand(QuerySqlString, accessConnection));
+            return (item: dataAdapter, item2: accessConnection);
         }
 
         /// <summary>
@@ -288,8 +288,8 @@ namespace DocumentTools
             accessConnection.Open();
             OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
             AddAccessParameters(oleDbCommand, QueryParameters);
-            OleDbDataReader item = oleDbCommand.ExecuteReader();
-            return (item: item, item2: accessConnection);
+            OleDbDataReader dataReader = oleDbCommand.ExecuteReader();
+            return (item: dataReader, item2: accessConnection);
         }
 
         /// <summary>
@@ -301,8 +301,8 @@ namespace DocumentTools
             OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
             accessConnection.Open();
             OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
-            object item = oleDbCommand.ExecuteScalar();
-            return (item: item, item2: accessConnection);
+            object scalarValue = oleDbCommand.ExecuteScalar();
+            return (item: scalarValue, item2: accessConnection);
         }
 
         private static (object, OleDbConnection) GetAccessDataByOneWithParameters(string DataBaseFile, string QuerySqlString, params object[] QueryParameters)
@@ -311,8 +311,8 @@ namespace DocumentTools
             accessConnection.Open();
             OleDbCommand oleDbCommand = new OleDbCommand(QuerySqlString, accessConnection);
             AddAccessParameters(oleDbCommand, QueryParameters);
-            object item = oleDbCommand.ExecuteScalar();
-            return (item: item, item2: accessConnection);
+            object scalarValue = oleDbCommand.ExecuteScalar();
+            return (item: scalarValue, item2: accessConnection);
         }
 
         /// <summary>
@@ -326,10 +326,10 @@ namespace DocumentTools
             {
                 if (TempBookMark == TempCurrentMark)
                 {
-                    int num = TempBookMarks.IndexOf(TempBookMark);
-                    if (num < TempBookMarks.Count - 1)
+                    int markIndex = TempBookMarks.IndexOf(TempBookMark);
+                    if (markIndex < TempBookMarks.Count - 1)
                     {
-                        return TempBookMarks[num + 1];
+                        return TempBookMarks[markIndex + 1];
                     }
                 }
             }
@@ -391,15 +391,15 @@ namespace DocumentTools
         private static List<string> GetReportContentTexts(Regex RegexClass, string ContentString)
         {
             MatchCollection matchCollection = RegexClass.Matches(ContentString);
-            List<string> list = new List<string>();
-            foreach (Match item in matchCollection)
+            List<string> matchedTexts = new List<string>();
+            foreach (Match match in matchCollection)
             {
-                if (item.Success)
+                if (match.Success)
                 {
-                    list.Add(item.Value);
+                    matchedTexts.Add(match.Value);
                 }
             }
-            return list;
+            return matchedTexts;
         }
 
         /// <summary>
@@ -441,12 +441,12 @@ namespace DocumentTools
         /// </summary>
         private static void SetIconCacheAttr()
         {
-            string text = Environment.GetEnvironmentVariable("userprofile") + "\\AppData\\Local\\iconcache.db";
-            if (File.Exists(text))
+            string iconCacheFile = Environment.GetEnvironmentVariable("userprofile") + "\\AppData\\Local\\iconcache.db";
+            if (File.Exists(iconCacheFile))
             {
                 // File.Delete refuses a read-only file, so the attributes are reset first.
-                File.SetAttributes(text, FileAttributes.Normal);
-                File.Delete(text);
+                File.SetAttributes(iconCacheFile, FileAttributes.Normal);
+                File.Delete(iconCacheFile);
             }
         }
 
