@@ -473,7 +473,7 @@ namespace DocumentTools
         /// </summary>
         public static string[] AddText2List(string InputText, bool RemoveNumber, bool RemoveSquare, bool NameStorke, bool NameReplace, string SearchText, string ReplaceText)
         {
-            List<string> list = new List<string>();
+            List<string> nameList = new List<string>();
 
             // If the text contains a tab anywhere, it is treated as tab-separated cells. Line
             // breaks are removed first, then tabs become the separators. "A\tB\nC" becomes the
@@ -482,7 +482,7 @@ namespace DocumentTools
             {
                 InputText = Regex.Replace(InputText, "\n", string.Empty, RegexOptions.Multiline);
                 InputText = Regex.Replace(InputText, "\t", "\n", RegexOptions.Multiline);
-                string[] array = InputText.Split(new char[1]
+                string[] cells = InputText.Split(new char[1]
                 {
                 '\n'
                 });
@@ -495,21 +495,21 @@ namespace DocumentTools
                     "□",
                     "£"
                 };
-                string[] array2 = array;
-                foreach (string inputText in array2)
+                string[] cellsToClean = cells;
+                foreach (string inputText in cellsToClean)
                 {
-                    string text = RemoveSpeciCharacter(specialCharacters, inputText);
+                    string cleanedItem = RemoveSpeciCharacter(specialCharacters, inputText);
                     if (RemoveNumber)
                     {
                         // [0-9] matches ASCII digits only, so full-width digits stay.
-                        text = RemoveSpeciCharacter(new string[1] { "[0-9]" }, text);
+                        cleanedItem = RemoveSpeciCharacter(new string[1] { "[0-9]" }, cleanedItem);
                     }
                     if (RemoveSquare)
                     {
                         // Removes text in ASCII or full-width parentheses, brackets included, plus
                         // empty pairs. The lazy .+? turns "a(1)b(2)" into "ab" instead of cutting
                         // from the first "(" to the last ")".
-                        text = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, text);
+                        cleanedItem = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, cleanedItem);
                     }
                     if (NameReplace && SearchText != string.Empty)
                     {
@@ -517,16 +517,16 @@ namespace DocumentTools
                         // groups; otherwise both are literal text.
                         if (BodyForm.MainForm.NameReplaceMode)
                         {
-                            text = Regex.Replace(text, SearchText, ReplaceText, RegexOptions.Multiline);
+                            cleanedItem = Regex.Replace(cleanedItem, SearchText, ReplaceText, RegexOptions.Multiline);
                         }
                         else
                         {
-                            text = text.Replace(SearchText, ReplaceText);
+                            cleanedItem = cleanedItem.Replace(SearchText, ReplaceText);
                         }
                     }
-                    if (text != string.Empty)
+                    if (cleanedItem != string.Empty)
                     {
-                        list.Add(text);
+                        nameList.Add(cleanedItem);
                     }
                 }
             }
@@ -534,42 +534,42 @@ namespace DocumentTools
             {
                 // Without tabs, each line is one item. Lines are split on \n only; the \r of CRLF
                 // is removed by the \s pass below.
-                string[] array4 = InputText.Split(new char[1]
+                string[] lines = InputText.Split(new char[1]
                 {
                 '\n'
                 });
-                foreach (string text2 in array4)
+                foreach (string line in lines)
                 {
-                    if (text2 != string.Empty)
+                    if (line != string.Empty)
                     {
-                        string text3 = RemoveSpeciCharacter(new string[1] { "\\s" }, text2);
+                        string cleanedItem = RemoveSpeciCharacter(new string[1] { "\\s" }, line);
                         if (RemoveNumber)
                         {
-                            text3 = RemoveSpeciCharacter(new string[1] { "[0-9]" }, text3);
+                            cleanedItem = RemoveSpeciCharacter(new string[1] { "[0-9]" }, cleanedItem);
                         }
                         if (RemoveSquare)
                         {
-                            text3 = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, text3);
+                            cleanedItem = RemoveSpeciCharacter(new string[1] { "\\(.+?\\)|\\（.+?\\）|\\(\\)|\\（\\）" }, cleanedItem);
                         }
                         if (NameReplace && SearchText != string.Empty)
                         {
                             if (BodyForm.MainForm.NameReplaceMode)
                             {
-                                text3 = Regex.Replace(text3, SearchText, ReplaceText, RegexOptions.Multiline);
+                                cleanedItem = Regex.Replace(cleanedItem, SearchText, ReplaceText, RegexOptions.Multiline);
                             }
                             else
                             {
-                                text3 = text3.Replace(SearchText, ReplaceText);
+                                cleanedItem = cleanedItem.Replace(SearchText, ReplaceText);
                             }
                         }
-                        if (text3 != string.Empty)
+                        if (cleanedItem != string.Empty)
                         {
-                            list.Add(text3);
+                            nameList.Add(cleanedItem);
                         }
                     }
                 }
             }
-            string[] array5 = list.ToArray();
+            string[] names = nameList.ToArray();
             if (NameStorke)
             {
                 // Array.Sort compares using the thread culture, so the culture is set before
@@ -577,9 +577,9 @@ namespace DocumentTools
                 // later culture-sensitive formatting and comparison on that thread.
                 CultureInfo cultureInfo = new CultureInfo(133124);
                 Thread.CurrentThread.CurrentCulture = cultureInfo;
-                Array.Sort(array5);
+                Array.Sort(names);
             }
-            return array5;
+            return names;
         }
 
         /// <summary>
@@ -593,52 +593,52 @@ namespace DocumentTools
             {
                 foreach (Aspose.Pdf.Page page in document.Pages)
                 {
-                    BackgroundArtifact item = new BackgroundArtifact
+                    BackgroundArtifact backgroundArtifact = new BackgroundArtifact
                     {
                         BackgroundImage = File.OpenRead(AddBackGroundImageFileName)
                     };
                     switch (WaterMarkHorAlignIndex)
                     {
                         case 0:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.None;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.None;
                             break;
                         case 1:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Left;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Left;
                             break;
                         case 2:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Center;
                             break;
                         case 3:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Right;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Right;
                             break;
                         case 4:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Justify;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.Justify;
                             break;
                         case 5:
-                            item.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.FullJustify;
+                            backgroundArtifact.ArtifactHorizontalAlignment = Aspose.Pdf.HorizontalAlignment.FullJustify;
                             break;
                     }
                     switch (WaterMarkVerAlignIndex)
                     {
                         case 0:
-                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.None;
+                            backgroundArtifact.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.None;
                             break;
                         case 1:
-                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
+                            backgroundArtifact.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Top;
                             break;
                         case 2:
-                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
+                            backgroundArtifact.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Center;
                             break;
                         case 3:
-                            item.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Bottom;
+                            backgroundArtifact.ArtifactVerticalAlignment = Aspose.Pdf.VerticalAlignment.Bottom;
                             break;
                     }
                     // Convert.ToInt32 returns 0 for null and throws FormatException for "45.5" or
                     // "abc", so the rotation must be a whole-number string.
-                    item.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
-                    item.Opacity = WaterMarkOpactiyNum;
-                    page.Artifacts.Add(item);
-                    item.Dispose();
+                    backgroundArtifact.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                    backgroundArtifact.Opacity = WaterMarkOpactiyNum;
+                    page.Artifacts.Add(backgroundArtifact);
+                    backgroundArtifact.Dispose();
                 }
                 document.Save(SaveFileName, Aspose.Pdf.SaveFormat.Pdf);
             }
@@ -654,35 +654,35 @@ namespace DocumentTools
             {
                 foreach (Aspose.Pdf.Page page in document.Pages)
                 {
-                    double num = page.Rect.Width;
+                    double pageWidth = page.Rect.Width;
                     // Tile counts for full-screen mode: rows step by the vertical spacing and
                     // columns by the horizontal one. On a 595 x 842 pt page with both spacings
                     // at 25, 842/25 = 33 and 595/25 = 23; the inclusive loops give 34 x 24 = 816
                     // placements per page.
-                    int num2 = (int)(page.Rect.Height / WaterDmi_Ver);
-                    int num3 = (int)(num / WaterDmi_Hor);
+                    int tileRows = (int)(page.Rect.Height / WaterDmi_Ver);
+                    int tileColumns = (int)(pageWidth / WaterDmi_Hor);
                     if (!string.IsNullOrEmpty(AddImageFileName))
                     {
                         lock (page)
                         {
                             if (FullScreenMode)
                             {
-                                for (int i = 0; i <= num2; i++)
+                                for (int i = 0; i <= tileRows; i++)
                                 {
-                                    for (int j = 0; j <= num3; j++)
+                                    for (int j = 0; j <= tileColumns; j++)
                                     {
-                                        WatermarkArtifact watermarkArtifact = new WatermarkArtifact();
-                                        watermarkArtifact.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
-                                        watermarkArtifact.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
-                                        watermarkArtifact.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
-                                        watermarkArtifact.Opacity = WaterMarkOpactiyNum;
-                                        watermarkArtifact.IsBackground = false;
-                                        watermarkArtifact.SetImage(AddImageFileName);
-                                        watermarkArtifact.Position = new Aspose.Pdf.Point(j * WaterDmi_Hor, i * WaterDmi_Ver);
-                                        WatermarkArtifact watermarkArtifact2 = watermarkArtifact;
-                                        lock (watermarkArtifact2)
+                                        WatermarkArtifact imageArtifact = new WatermarkArtifact();
+                                        imageArtifact.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
+                                        imageArtifact.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
+                                        imageArtifact.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                                        imageArtifact.Opacity = WaterMarkOpactiyNum;
+                                        imageArtifact.IsBackground = false;
+                                        imageArtifact.SetImage(AddImageFileName);
+                                        imageArtifact.Position = new Aspose.Pdf.Point(j * WaterDmi_Hor, i * WaterDmi_Ver);
+                                        WatermarkArtifact imageArtifactLock = imageArtifact;
+                                        lock (imageArtifactLock)
                                         {
-                                            page.Artifacts.Add(watermarkArtifact);
+                                            page.Artifacts.Add(imageArtifact);
                                         }
                                     }
                                 }
@@ -710,42 +710,42 @@ namespace DocumentTools
                     }
                     lock (page)
                     {
-                        WatermarkArtifact watermarkArtifact3 = new WatermarkArtifact();
+                        WatermarkArtifact textArtifact = new WatermarkArtifact();
                         TextState state = new TextState
                         {
                             Font = FontRepository.FindFont(WaterMarkFontName),
                             FontSize = WaterMarkFontSize,
                             ForegroundColor = Aspose.Pdf.Color.FromArgb(WaterMarkFontColor.R, WaterMarkFontColor.G, WaterMarkFontColor.B)
                         };
-                        watermarkArtifact3.SetTextAndState(WaterMarkContent, state);
-                        watermarkArtifact3.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
-                        watermarkArtifact3.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
-                        watermarkArtifact3.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
-                        watermarkArtifact3.Opacity = WaterMarkOpactiyNum;
-                        watermarkArtifact3.IsBackground = false;
+                        textArtifact.SetTextAndState(WaterMarkContent, state);
+                        textArtifact.ArtifactHorizontalAlignment = GetHorizontalAlignment(WaterMarkHorAlignIndex);
+                        textArtifact.ArtifactVerticalAlignment = GetVerticalAlignment(WaterMarkVerAlignIndex);
+                        textArtifact.Rotation = Convert.ToInt32(WaterMarkRotateDegNum);
+                        textArtifact.Opacity = WaterMarkOpactiyNum;
+                        textArtifact.IsBackground = false;
                         // In full-screen mode, the tile loop below overwrites this custom
                         // position.
                         if (CustomPostion)
                         {
-                            watermarkArtifact3.Position = new Aspose.Pdf.Point(CustomPostion_X, CustomPostion_Y);
+                            textArtifact.Position = new Aspose.Pdf.Point(CustomPostion_X, CustomPostion_Y);
                         }
-                        WatermarkArtifact watermarkArtifact4 = watermarkArtifact3;
-                        lock (watermarkArtifact4)
+                        WatermarkArtifact textArtifactLock = textArtifact;
+                        lock (textArtifactLock)
                         {
                             if (FullScreenMode)
                             {
-                                for (int k = 0; k <= num2; k++)
+                                for (int k = 0; k <= tileRows; k++)
                                 {
-                                    for (int l = 0; l <= num3; l++)
+                                    for (int l = 0; l <= tileColumns; l++)
                                     {
-                                        watermarkArtifact3.Position = new Aspose.Pdf.Point(l * WaterDmi_Hor, k * WaterDmi_Ver);
-                                        page.Artifacts.Add(watermarkArtifact3);
+                                        textArtifact.Position = new Aspose.Pdf.Point(l * WaterDmi_Hor, k * WaterDmi_Ver);
+                                        page.Artifacts.Add(textArtifact);
                                     }
                                 }
                             }
                             else
                             {
-                                page.Artifacts.Add(watermarkArtifact3);
+                                page.Artifacts.Add(textArtifact);
                             }
                         }
                     }
