@@ -802,22 +802,22 @@ namespace DocumentTools
         {
             List<string> result = new List<string>();
             new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
+            (OleDbDataReader oleDbDataReader, OleDbConnection accessConnection) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
-                string item2 = oleDbDataReader["Content"].ToString();
+                string content = oleDbDataReader["Content"].ToString();
                 // "所有项目" is the first entry GetReportItems adds, standing for every item in the
                 // report.
                 if (string.Compare(ChangeType, "所有项目", StringComparison.Ordinal) == 0)
                 {
                     if (ChangeItemDataFormat)
                     {
-                        foreach (string reportContentText in GetReportContentTexts(VF_Report.KindFormat_Regex, item2))
+                        foreach (string kindText in GetReportContentTexts(VF_Report.KindFormat_Regex, content))
                         {
                             // Access Replace swaps every occurrence inside Content. This statement
                             // has no Content filter, so it applies to every row of the report and
                             // is emitted once for each Kind match found.
-                            result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(reportContentText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId);
+                            result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(kindText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId);
                         }
                     }
                     if (!ChangeItemRaid)
@@ -825,30 +825,30 @@ namespace DocumentTools
                         continue;
                     }
                     // Raid changes are limited to the row whose Content was just read.
-                    foreach (string reportContentText2 in GetReportContentTexts(VF_Report.RaidFormat_Regex, item2))
+                    foreach (string raidText in GetReportContentTexts(VF_Report.RaidFormat_Regex, content))
                     {
-                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(reportContentText2) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content='" + EscapeAccessText(item2) + "'");
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'" + EscapeAccessText(raidText) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content='" + EscapeAccessText(content) + "'");
                     }
                 }
-                else if (string.Compare(ChangeType, GetReportContentText(VF_Report.ExamItemFormat_Regex, item2).Replace("Item=", string.Empty), StringComparison.Ordinal) == 0)
+                else if (string.Compare(ChangeType, GetReportContentText(VF_Report.ExamItemFormat_Regex, content).Replace("Item=", string.Empty), StringComparison.Ordinal) == 0)
                 {
                     // Reached only for rows whose Item= value equals ChangeType exactly. The old
                     // Kind and Raid texts come from the caller, not from the row.
                     if (ChangeItemName)
                     {
-                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Item=" + EscapeAccessText(ChangeType) + "','Item=" + EscapeAccessText(ChangeItemText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Item=" + EscapeAccessText(ChangeType) + "','Item=" + EscapeAccessText(ChangeItemText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(content) + "'");
                     }
                     if (ChangeItemDataFormat)
                     {
-                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Kind=" + EscapeAccessText(ItemDataFormatText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Kind=" + EscapeAccessText(ItemDataFormatText) + "','Kind=" + EscapeAccessText(ChangeItemDataFormatText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(content) + "'");
                     }
                     if (ChangeItemRaid)
                     {
-                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Raid=" + EscapeAccessText(ItemRaidText) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(item2) + "'");
+                        result.Add("UPDATE Report_Detail SET Content = Replace(Content,'Raid=" + EscapeAccessText(ItemRaidText) + "','Raid=" + EscapeAccessText(ChangeItemRaidText) + "') WHERE ReportID=" + ReportId + " AND Content = '" + EscapeAccessText(content) + "'");
                     }
                 }
             }
-            item.Close();
+            accessConnection.Close();
             return result;
         }
 
@@ -870,16 +870,16 @@ namespace DocumentTools
                 oleDbConnection.Open();
                 using (OleDbCommand oleDbCommand = new OleDbCommand(cmdText, oleDbConnection))
                 {
-                    string parameterName = "@ReportID";
-                    string parameterName2 = "@Kind";
-                    string parameterName3 = "@Item";
-                    string parameterName4 = "@Content";
-                    string value = "单个项目";
-                    string value2 = "999";
-                    string value3 = "ReserveDec=0";
-                    HashSet<string> hashSet = new HashSet<string>();
-                    HashSet<string> hashSet2 = new HashSet<string>();
-                    Dictionary<string, string> dictionary = new Dictionary<string, string>();
+                    string reportIdParameterName = "@ReportID";
+                    string kindParameterName = "@Kind";
+                    string itemParameterName = "@Item";
+                    string contentParameterName = "@Content";
+                    string kind2Text = "单个项目";
+                    string numberMask = "999";
+                    string reserveDecText = "ReserveDec=0";
+                    HashSet<string> cellKeys = new HashSet<string>();
+                    HashSet<string> dataStrings = new HashSet<string>();
+                    Dictionary<string, string> cellDataStrings = new Dictionary<string, string>();
                     // A font setting needs exactly three comma-separated parts; anything else
                     // becomes the default "宋体,11,0".
                     DataFormatFontSetString = ((string.IsNullOrEmpty(DataFormatFontSetString) || DataFormatFontSetString.Split(new char[1] { ',' }).Length != 3) ? "宋体,11,0" : DataFormatFontSetString);
@@ -888,28 +888,28 @@ namespace DocumentTools
                     switch (DataFormatNumberPointSelectIndex)
                     {
                         case "0":
-                            value2 = "999";
-                            value3 = "ReserveDec=0";
+                            numberMask = "999";
+                            reserveDecText = "ReserveDec=0";
                             break;
                         case "1":
-                            value2 = "999.9";
-                            value3 = "ReserveDec=1";
+                            numberMask = "999.9";
+                            reserveDecText = "ReserveDec=1";
                             break;
                         case "2":
-                            value2 = "999.99";
-                            value3 = "ReserveDec=2";
+                            numberMask = "999.99";
+                            reserveDecText = "ReserveDec=2";
                             break;
                         case "3":
-                            value2 = "999%";
-                            value3 = "ReserveDec=3";
+                            numberMask = "999%";
+                            reserveDecText = "ReserveDec=3";
                             break;
                         case "4":
-                            value2 = "999.9%";
-                            value3 = "ReserveDec=4";
+                            numberMask = "999.9%";
+                            reserveDecText = "ReserveDec=4";
                             break;
                         case "5":
-                            value2 = "999.99%";
-                            value3 = "ReserveDec=5";
+                            numberMask = "999.99%";
+                            reserveDecText = "ReserveDec=5";
                             break;
                     }
                     if (isRowMode)
@@ -918,86 +918,86 @@ namespace DocumentTools
                         {
                             ChangeExamReporParaProgressBar.PerformStep();
                             // Cell keys are "row|column": row 3, column 5 gives "3|5".
-                            string item = string.Format("{0}|{1}", RowMode_Row, i);
+                            string cellKey = string.Format("{0}|{1}", RowMode_Row, i);
                             // In row mode, item names, selectors and kinds are all '|' lists, and
                             // every combination of the three yields one data string.
-                            string[] array = RowMode_ItemSelector.Split(new char[1] { '|' });
-                            string[] array2 = RowMode_ItemName.Split(new char[1] { '|' });
-                            string[] array3 = DataFormatKind.Split(new char[1] { '|' });
-                            foreach (string text in array2)
+                            string[] selectors = RowMode_ItemSelector.Split(new char[1] { '|' });
+                            string[] itemNames = RowMode_ItemName.Split(new char[1] { '|' });
+                            string[] kinds = DataFormatKind.Split(new char[1] { '|' });
+                            foreach (string itemName in itemNames)
                             {
-                                string[] array4 = array;
-                                foreach (string text2 in array4)
+                                string[] selectorsForItem = selectors;
+                                foreach (string selector in selectorsForItem)
                                 {
-                                    string[] array5 = array3;
-                                    foreach (string text3 in array5)
+                                    string[] kindsForSelector = kinds;
+                                    foreach (string kind in kindsForSelector)
                                     {
                                         // An '@' in a selector marks a multi-selector sum. "X@Y"
                                         // for item A becomes "GridItem=A#X，A#Y" joined with a
                                         // full-width comma, and Kind2 becomes the multi-item sum
                                         // label.
-                                        string[] array6 = text2.Split(new char[1] { '@' });
-                                        string item2 = "Item=" + text + "&vftab;Selector=" + text2;
-                                        DataFormatKind = text3;
-                                        if (array6.Length > 1)
+                                        string[] summedSelectors = selector.Split(new char[1] { '@' });
+                                        string rowItemPart = "Item=" + itemName + "&vftab;Selector=" + selector;
+                                        DataFormatKind = kind;
+                                        if (summedSelectors.Length > 1)
                                         {
-                                            item2 = string.Empty;
-                                            value = "多项合计";
-                                            string[] array7 = array6;
-                                            foreach (string text4 in array7)
+                                            rowItemPart = string.Empty;
+                                            kind2Text = "多项合计";
+                                            string[] summedSelectorsForJoin = summedSelectors;
+                                            foreach (string summedSelector in summedSelectorsForJoin)
                                             {
-                                                item2 = item2 + text + "#" + text4 + "，";
+                                                rowItemPart = rowItemPart + itemName + "#" + summedSelector + "，";
                                             }
-                                            item2 = ("GridItem=" + item2).TrimEnd('，');
+                                            rowItemPart = ("GridItem=" + rowItemPart).TrimEnd('，');
                                         }
                                         // Data string layout: Bool:Kind=..., Kind2=..., Raid=...,
                                         // ReserveDec=n, then the Item/Selector or GridItem part,
                                         // each joined by the "&vftab;" separator.
-                                        StringBuilder stringBuilder = new StringBuilder();
-                                        stringBuilder.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
-                                        stringBuilder.Append("Kind2=" + value + "&vftab;");
-                                        stringBuilder.Append("Raid=" + DataFormatRaid + "&vftab;");
-                                        stringBuilder.Append(value3 + "&vftab;" + item2);
+                                        StringBuilder dataStringBuilder = new StringBuilder();
+                                        dataStringBuilder.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
+                                        dataStringBuilder.Append("Kind2=" + kind2Text + "&vftab;");
+                                        dataStringBuilder.Append("Raid=" + DataFormatRaid + "&vftab;");
+                                        dataStringBuilder.Append(reserveDecText + "&vftab;" + rowItemPart);
                                         // The sets drop the copies made on later columns, which
                                         // repeat the same strings.
-                                        hashSet2.Add(stringBuilder.ToString());
-                                        hashSet.Add(item);
-                                        stringBuilder.Clear();
+                                        dataStrings.Add(dataStringBuilder.ToString());
+                                        cellKeys.Add(cellKey);
+                                        dataStringBuilder.Clear();
                                     }
                                 }
                             }
                             // Every cell gets four format rows: number mask, font, alignment code
                             // "4" and an empty border.
-                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatText");
-                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
-                            oleDbCommand.Parameters.AddWithValue(parameterName4, value2);
+                            oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatText");
+                            oleDbCommand.Parameters.AddWithValue(itemParameterName, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(contentParameterName, numberMask);
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
-                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatFont");
-                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
-                            oleDbCommand.Parameters.AddWithValue(parameterName4, DataFormatFontSetString);
+                            oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatFont");
+                            oleDbCommand.Parameters.AddWithValue(itemParameterName, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(contentParameterName, DataFormatFontSetString);
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
-                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatTextAlign");
-                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
-                            oleDbCommand.Parameters.AddWithValue(parameterName4, "4");
+                            oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatTextAlign");
+                            oleDbCommand.Parameters.AddWithValue(itemParameterName, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(contentParameterName, "4");
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
-                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatBorder");
-                            oleDbCommand.Parameters.AddWithValue(parameterName3, $"{RowMode_Row}|{i}");
-                            oleDbCommand.Parameters.AddWithValue(parameterName4, string.Empty);
+                            oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatBorder");
+                            oleDbCommand.Parameters.AddWithValue(itemParameterName, $"{RowMode_Row}|{i}");
+                            oleDbCommand.Parameters.AddWithValue(contentParameterName, string.Empty);
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
                         }
                         ChangeExamReporParaProgressBar.Value = 0;
-                        foreach (string item3 in hashSet)
+                        foreach (string cellKey in cellKeys)
                         {
                             ChangeExamReporParaProgressBar.PerformStep();
-                            foreach (string item4 in hashSet2)
+                            foreach (string dataString in dataStrings)
                             {
                                 // Each cell key receives at most one data string. With
                                 // RowMode_InsertSameItemSelector off, a string goes to one cell
@@ -1007,25 +1007,25 @@ namespace DocumentTools
                                 // and B. Off gives A, B and nothing; on gives A to all three.
                                 if (!RowMode_InsertSameItemSelector)
                                 {
-                                    if (!dictionary.ContainsKey(item3) && !dictionary.ContainsValue(item4))
+                                    if (!cellDataStrings.ContainsKey(cellKey) && !cellDataStrings.ContainsValue(dataString))
                                     {
-                                        dictionary.Add(item3, item4);
+                                        cellDataStrings.Add(cellKey, dataString);
                                     }
                                 }
-                                else if (!dictionary.ContainsKey(item3))
+                                else if (!cellDataStrings.ContainsKey(cellKey))
                                 {
-                                    dictionary.Add(item3, item4);
+                                    cellDataStrings.Add(cellKey, dataString);
                                 }
                             }
                         }
                         ChangeExamReporParaProgressBar.Value = 0;
-                        foreach (KeyValuePair<string, string> item5 in dictionary)
+                        foreach (KeyValuePair<string, string> cellEntry in cellDataStrings)
                         {
                             ChangeExamReporParaProgressBar.PerformStep();
-                            oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                            oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatData");
-                            oleDbCommand.Parameters.AddWithValue(parameterName3, item5.Key);
-                            oleDbCommand.Parameters.AddWithValue(parameterName4, item5.Value);
+                            oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                            oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatData");
+                            oleDbCommand.Parameters.AddWithValue(itemParameterName, cellEntry.Key);
+                            oleDbCommand.Parameters.AddWithValue(contentParameterName, cellEntry.Value);
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
                         }
@@ -1035,95 +1035,95 @@ namespace DocumentTools
                     // Column-mode counterpart of the loop above. Here Raid is the '|' list,
                     // DataFormatKind stays a single value, and ColMode_ItemSelector is only split
                     // on '@'.
-                    string text5 = string.Empty;
+                    string columnItemPart = string.Empty;
                     for (int l = int.Parse(ColMode_Row_Start); l <= int.Parse(ColMode_Row_End); l++)
                     {
                         ChangeExamReporParaProgressBar.PerformStep();
-                        string item6 = string.Format("{0}|{1}", l, ColMode_Col);
-                        string[] array8 = ColMode_ItemName.Split(new char[1] { '|' });
-                        string[] array9 = DataFormatRaid.Split(new char[1] { '|' });
-                        string[] array10 = array8;
-                        foreach (string text6 in array10)
+                        string cellKey = string.Format("{0}|{1}", l, ColMode_Col);
+                        string[] itemNames = ColMode_ItemName.Split(new char[1] { '|' });
+                        string[] raids = DataFormatRaid.Split(new char[1] { '|' });
+                        string[] itemNamesForCell = itemNames;
+                        foreach (string itemName in itemNamesForCell)
                         {
-                            string[] array11 = array9;
-                            foreach (string text7 in array11)
+                            string[] raidsForItem = raids;
+                            foreach (string raid in raidsForItem)
                             {
-                                DataFormatRaid = text7;
-                                string[] array12 = ColMode_ItemSelector.Split(new char[1] { '@' });
-                                text5 = "Item=" + text6 + "&vftab;Selector=" + ColMode_ItemSelector;
-                                if (array12.Length > 1)
+                                DataFormatRaid = raid;
+                                string[] summedSelectors = ColMode_ItemSelector.Split(new char[1] { '@' });
+                                columnItemPart = "Item=" + itemName + "&vftab;Selector=" + ColMode_ItemSelector;
+                                if (summedSelectors.Length > 1)
                                 {
-                                    text5 = string.Empty;
-                                    value = "多项合计";
-                                    string[] array13 = array12;
-                                    foreach (string text8 in array13)
+                                    columnItemPart = string.Empty;
+                                    kind2Text = "多项合计";
+                                    string[] summedSelectorsForJoin = summedSelectors;
+                                    foreach (string summedSelector in summedSelectorsForJoin)
                                     {
-                                        text5 = text5 + text6 + "#" + text8 + "，";
+                                        columnItemPart = columnItemPart + itemName + "#" + summedSelector + "，";
                                     }
-                                    text5 = ("GridItem=" + text5).TrimEnd('，');
+                                    columnItemPart = ("GridItem=" + columnItemPart).TrimEnd('，');
                                 }
-                                StringBuilder stringBuilder2 = new StringBuilder();
-                                stringBuilder2.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
-                                stringBuilder2.Append("Kind2=" + value + "&vftab;");
-                                stringBuilder2.Append("Raid=" + DataFormatRaid + "&vftab;");
-                                stringBuilder2.Append(value3 + "&vftab;" + text5);
-                                hashSet.Add(item6);
-                                hashSet2.Add(stringBuilder2.ToString());
-                                stringBuilder2.Clear();
+                                StringBuilder dataStringBuilder = new StringBuilder();
+                                dataStringBuilder.Append("Bool:Kind=" + DataFormatKind + "&vftab;");
+                                dataStringBuilder.Append("Kind2=" + kind2Text + "&vftab;");
+                                dataStringBuilder.Append("Raid=" + DataFormatRaid + "&vftab;");
+                                dataStringBuilder.Append(reserveDecText + "&vftab;" + columnItemPart);
+                                cellKeys.Add(cellKey);
+                                dataStrings.Add(dataStringBuilder.ToString());
+                                dataStringBuilder.Clear();
                             }
                         }
-                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatText");
-                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
-                        oleDbCommand.Parameters.AddWithValue(parameterName4, value2);
+                        oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatText");
+                        oleDbCommand.Parameters.AddWithValue(itemParameterName, cellKey);
+                        oleDbCommand.Parameters.AddWithValue(contentParameterName, numberMask);
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
-                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatFont");
-                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
-                        oleDbCommand.Parameters.AddWithValue(parameterName4, DataFormatFontSetString);
+                        oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatFont");
+                        oleDbCommand.Parameters.AddWithValue(itemParameterName, cellKey);
+                        oleDbCommand.Parameters.AddWithValue(contentParameterName, DataFormatFontSetString);
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
-                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatTextAlign");
-                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
-                        oleDbCommand.Parameters.AddWithValue(parameterName4, "4");
+                        oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatTextAlign");
+                        oleDbCommand.Parameters.AddWithValue(itemParameterName, cellKey);
+                        oleDbCommand.Parameters.AddWithValue(contentParameterName, "4");
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
-                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatBorder");
-                        oleDbCommand.Parameters.AddWithValue(parameterName3, item6);
-                        oleDbCommand.Parameters.AddWithValue(parameterName4, string.Empty);
+                        oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatBorder");
+                        oleDbCommand.Parameters.AddWithValue(itemParameterName, cellKey);
+                        oleDbCommand.Parameters.AddWithValue(contentParameterName, string.Empty);
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
                     }
                     ChangeExamReporParaProgressBar.Value = 0;
-                    foreach (string item7 in hashSet)
+                    foreach (string cellKey in cellKeys)
                     {
                         ChangeExamReporParaProgressBar.PerformStep();
-                        foreach (string item8 in hashSet2)
+                        foreach (string dataString in dataStrings)
                         {
                             if (!ColMode_InsertSameItemItem)
                             {
-                                if (!dictionary.ContainsKey(item7) && !dictionary.ContainsValue(item8))
+                                if (!cellDataStrings.ContainsKey(cellKey) && !cellDataStrings.ContainsValue(dataString))
                                 {
-                                    dictionary.Add(item7, item8);
+                                    cellDataStrings.Add(cellKey, dataString);
                                 }
                             }
-                            else if (!dictionary.ContainsKey(item7))
+                            else if (!cellDataStrings.ContainsKey(cellKey))
                             {
-                                dictionary.Add(item7, item8);
+                                cellDataStrings.Add(cellKey, dataString);
                             }
                         }
                     }
                     ChangeExamReporParaProgressBar.Value = 0;
-                    foreach (KeyValuePair<string, string> item9 in dictionary)
+                    foreach (KeyValuePair<string, string> cellEntry in cellDataStrings)
                     {
                         ChangeExamReporParaProgressBar.PerformStep();
-                        oleDbCommand.Parameters.AddWithValue(parameterName, ReportId);
-                        oleDbCommand.Parameters.AddWithValue(parameterName2, "GridFormatData");
-                        oleDbCommand.Parameters.AddWithValue(parameterName3, item9.Key);
-                        oleDbCommand.Parameters.AddWithValue(parameterName4, item9.Value);
+                        oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
+                        oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatData");
+                        oleDbCommand.Parameters.AddWithValue(itemParameterName, cellEntry.Key);
+                        oleDbCommand.Parameters.AddWithValue(contentParameterName, cellEntry.Value);
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
                     }
