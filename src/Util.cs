@@ -1223,22 +1223,22 @@ namespace DocumentTools
                 }
                 // Only .jpg, .jpeg, .png, .bmp, .svg and .tif targets are written; any other
                 // target extension writes nothing.
-                string extension2 = Path.GetExtension(SavedFileName);
-                if (!(extension2 == ".jpg" || extension2 == ".jpeg"))
+                string targetExtension = Path.GetExtension(SavedFileName);
+                if (!(targetExtension == ".jpg" || targetExtension == ".jpeg"))
                 {
-                    if (extension2 == ".png")
+                    if (targetExtension == ".png")
                     {
                         image.Save(SavedFileName, pngOptions);
                     }
-                    else if (extension2 == ".bmp")
+                    else if (targetExtension == ".bmp")
                     {
                         image.Save(SavedFileName, bmpOptions);
                     }
-                    else if (extension2 == ".svg")
+                    else if (targetExtension == ".svg")
                     {
                         image.Save(SavedFileName);
                     }
-                    else if (extension2 == ".tif")
+                    else if (targetExtension == ".tif")
                     {
                         // One 8-bit sample with MinIsBlack saves the TIFF as grayscale.
                         tiffOptions.BitsPerSample = new ushort[1] { 8 };
@@ -1309,7 +1309,7 @@ namespace DocumentTools
         /// </summary>
         public static void ConvertEPUB2Pdf(string DocumentFileName, string SavedFileName)
         {
-            Aspose.Html.HTMLDocument hTMLDocument = new Aspose.Html.HTMLDocument(DocumentFileName);
+            Aspose.Html.HTMLDocument epubDocument = new Aspose.Html.HTMLDocument(DocumentFileName);
             Aspose.Html.Saving.PdfSaveOptions pdfSaveOptions = new Aspose.Html.Saving.PdfSaveOptions
             {
                 JpegQuality = 100
@@ -1372,8 +1372,8 @@ namespace DocumentTools
                         // "out.pdf" with sheet "Sheet1" gives "out_Sheet1.pdf". Replace is
                         // case-sensitive and hits every ".pdf" in the path, so the extension must
                         // be lower case.
-                        string text = SavePdfFileName.Replace(".pdf", "_" + workbook.Worksheets[j].Name + ".pdf");
-                        workbook.Save(text, pdfSaveOptions);
+                        string sheetPdfFileName = SavePdfFileName.Replace(".pdf", "_" + workbook.Worksheets[j].Name + ".pdf");
+                        workbook.Save(sheetPdfFileName, pdfSaveOptions);
                     }
                 }
                 else
@@ -1895,19 +1895,19 @@ namespace DocumentTools
                 PageSet = new PageSet(0),
                 Resolution = CoverImageDpi
             };
-            byte[] array;
+            byte[] coverImageBytes;
             if (!string.IsNullOrEmpty(CoverImageFileName) && File.Exists(CoverImageFileName))
             {
-                array = File.ReadAllBytes(CoverImageFileName);
+                coverImageBytes = File.ReadAllBytes(CoverImageFileName);
             }
             else
             {
                 MemoryStream memoryStream = new MemoryStream();
                 document.Save(memoryStream, imageSaveOptions);
-                array = memoryStream.ToArray();
+                coverImageBytes = memoryStream.ToArray();
                 memoryStream.Close();
             }
-            document.BuiltInDocumentProperties.Thumbnail = array;
+            document.BuiltInDocumentProperties.Thumbnail = coverImageBytes;
             document.BuiltInDocumentProperties.Title = "Title";
             // An empty author name falls back to "DocumentTools".
             document.BuiltInDocumentProperties.Author = ((string.Compare(AuthorName, string.Empty, StringComparison.Ordinal) == 0) ? "DocumentTools" : AuthorName);
