@@ -1612,33 +1612,33 @@ namespace DocumentTools
             {
                 return "零";
             }
-            string[] array = new string[10] { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
-            string[] array2 = new string[3] { "", "十", "百" };
-            string text = string.Empty;
-            int num = 0;
+            string[] digitNames = new string[10] { "零", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
+            string[] unitNames = new string[3] { "", "十", "百" };
+            string chineseText = string.Empty;
+            int position = 0;
             while (number > 0)
             {
-                int num2 = number % 10;
+                int digit = number % 10;
                 // Zero digits add a single 零, and only between non-zero digits. 105 builds 五, then
                 // 零五, then 一百零五. 100 adds nothing for its zeros and gives 一百.
-                if (num2 != 0)
+                if (digit != 0)
                 {
-                    text = array[num2] + array2[num] + text;
+                    chineseText = digitNames[digit] + unitNames[position] + chineseText;
                 }
-                else if (!string.IsNullOrEmpty(text) && !text.StartsWith("零"))
+                else if (!string.IsNullOrEmpty(chineseText) && !chineseText.StartsWith("零"))
                 {
-                    text = "零" + text;
+                    chineseText = "零" + chineseText;
                 }
                 number /= 10;
-                num++;
+                position++;
             }
-            text = text.TrimEnd('零');
+            chineseText = chineseText.TrimEnd('零');
             // A leading 一十 is shortened: 10 gives 十 and 15 gives 十五, while 110 stays 一百一十.
-            if (text.StartsWith("一十"))
+            if (chineseText.StartsWith("一十"))
             {
-                text = text.Substring(1);
+                chineseText = chineseText.Substring(1);
             }
-            return text;
+            return chineseText;
         }
 
         /// <summary>
@@ -1647,18 +1647,18 @@ namespace DocumentTools
         /// </summary>
         public static string ConvertMoney2ChineseYulan(decimal num)
         {
-            string text = "零壹贰叁肆伍陆柒捌玖";
-            string text2 = "万仟佰拾亿仟佰拾万仟佰拾元角分";
-            string text3 = string.Empty;
-            string text4 = string.Empty;
-            string text5 = string.Empty;
-            string text6 = string.Empty;
-            string text7 = string.Empty;
-            int num2 = 0;
+            string digitChars = "零壹贰叁肆伍陆柒捌玖";
+            string unitChars = "万仟佰拾亿仟佰拾万仟佰拾元角分";
+            string digitText = string.Empty;
+            string fenDigits = string.Empty;
+            string moneyText = string.Empty;
+            string digitPart = string.Empty;
+            string unitPart = string.Empty;
+            int pendingZeros = 0;
             num = Math.Round(Math.Abs(num), 2);
             // The amount in whole fen: 1234.56 gives "123456".
-            text4 = ((long)(num * 100m)).ToString();
-            int length = text4.Length;
+            fenDigits = ((long)(num * 100m)).ToString();
+            int length = fenDigits.Length;
             // More than 15 digits means 10,000,000,000,000 yuan or more, and returns the overflow
             // text.
             if (length > 15)
@@ -1667,83 +1667,83 @@ namespace DocumentTools
             }
             // The tail of the unit string is lined up with the digits so the last digit always
             // gets 分. Six digits take 仟佰拾元角分.
-            text2 = text2.Substring(15 - length);
+            unitChars = unitChars.Substring(15 - length);
             for (int i = 0; i < length; i++)
             {
-                text3 = text4.Substring(i, 1);
-                int num3 = Convert.ToInt32(text3);
+                digitText = fenDigits.Substring(i, 1);
+                int digit = Convert.ToInt32(digitText);
                 // Positions length-3, -7, -11 and -15 hold the 元, 万, 亿 and leading 万 group units,
                 // which are written even when their digit is zero. Zero digits elsewhere write
                 // nothing and are counted as pending zeros.
                 if (i != length - 3 && i != length - 7 && i != length - 11 && i != length - 15)
                 {
-                    if (string.Compare(text3, "0", StringComparison.Ordinal) == 0)
+                    if (string.Compare(digitText, "0", StringComparison.Ordinal) == 0)
                     {
-                        text6 = string.Empty;
-                        text7 = string.Empty;
-                        num2++;
+                        digitPart = string.Empty;
+                        unitPart = string.Empty;
+                        pendingZeros++;
                     }
-                    else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 != 0)
+                    else if (string.Compare(digitText, "0", StringComparison.Ordinal) != 0 && pendingZeros != 0)
                     {
                         // A non-zero digit after pending zeros gets one 零 in front. 1005.00 gives
                         // 壹仟, then two pending zeros, then 零伍元, then 整.
-                        text6 = "零" + text.Substring(num3, 1);
-                        text7 = text2.Substring(i, 1);
-                        num2 = 0;
+                        digitPart = "零" + digitChars.Substring(digit, 1);
+                        unitPart = unitChars.Substring(i, 1);
+                        pendingZeros = 0;
                     }
                     else
                     {
-                        text6 = text.Substring(num3, 1);
-                        text7 = text2.Substring(i, 1);
-                        num2 = 0;
+                        digitPart = digitChars.Substring(digit, 1);
+                        unitPart = unitChars.Substring(i, 1);
+                        pendingZeros = 0;
                     }
                 }
-                else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 != 0)
+                else if (string.Compare(digitText, "0", StringComparison.Ordinal) != 0 && pendingZeros != 0)
                 {
-                    text6 = "零" + text.Substring(num3, 1);
-                    text7 = text2.Substring(i, 1);
-                    num2 = 0;
+                    digitPart = "零" + digitChars.Substring(digit, 1);
+                    unitPart = unitChars.Substring(i, 1);
+                    pendingZeros = 0;
                 }
-                else if (string.Compare(text3, "0", StringComparison.Ordinal) != 0 && num2 == 0)
+                else if (string.Compare(digitText, "0", StringComparison.Ordinal) != 0 && pendingZeros == 0)
                 {
-                    text6 = text.Substring(num3, 1);
-                    text7 = text2.Substring(i, 1);
-                    num2 = 0;
+                    digitPart = digitChars.Substring(digit, 1);
+                    unitPart = unitChars.Substring(i, 1);
+                    pendingZeros = 0;
                 }
-                else if (string.Compare(text3, "0", StringComparison.Ordinal) == 0 && num2 >= 3)
+                else if (string.Compare(digitText, "0", StringComparison.Ordinal) == 0 && pendingZeros >= 3)
                 {
-                    text6 = string.Empty;
-                    text7 = string.Empty;
-                    num2++;
+                    digitPart = string.Empty;
+                    unitPart = string.Empty;
+                    pendingZeros++;
                 }
                 else if (length >= 11)
                 {
-                    text6 = string.Empty;
-                    num2++;
+                    digitPart = string.Empty;
+                    pendingZeros++;
                 }
                 else
                 {
-                    text6 = string.Empty;
-                    text7 = text2.Substring(i, 1);
-                    num2++;
+                    digitPart = string.Empty;
+                    unitPart = unitChars.Substring(i, 1);
+                    pendingZeros++;
                 }
                 if (i == length - 11 || i == length - 3)
                 {
-                    text7 = text2.Substring(i, 1);
+                    unitPart = unitChars.Substring(i, 1);
                 }
-                text5 = text5 + text6 + text7;
+                moneyText = moneyText + digitPart + unitPart;
                 // A zero in the 分 place appends 整. 1.50 gives 壹元伍角整, while 1.55 gives 壹元伍角伍分.
-                if (i == length - 1 && string.Compare(text3, "0", StringComparison.Ordinal) == 0)
+                if (i == length - 1 && string.Compare(digitText, "0", StringComparison.Ordinal) == 0)
                 {
-                    text5 += "整";
+                    moneyText += "整";
                 }
             }
             // Zero gives 零元整 whatever the loop produced.
             if (num == decimal.Zero)
             {
-                text5 = "零元整";
+                moneyText = "零元整";
             }
-            return text5;
+            return moneyText;
         }
 
         /// <summary>
