@@ -1955,12 +1955,12 @@ namespace DocumentTools
             Aspose.Words.Document document = null;
             Workbook workbook = null;
             Aspose.Cells.Rendering.ImageOrPrintOptions cellSaveOptions = new Aspose.Cells.Rendering.ImageOrPrintOptions();
-            Aspose.Pdf.Document document2 = null;
+            Aspose.Pdf.Document pdfDocument = null;
             ImageDevice imageDevice = null;
             Resolution resolution = new Resolution(DpiValue);
-            JpegOptions saveOptions = new JpegOptions();
-            PngOptions saveOptions2 = new PngOptions();
-            BmpOptions saveOptions3 = new BmpOptions();
+            JpegOptions jpegSaveOptions = new JpegOptions();
+            PngOptions pngSaveOptions = new PngOptions();
+            BmpOptions bmpSaveOptions = new BmpOptions();
             LoadOptions loadOptions = new LoadOptions
             {
                 ConvertMetafilesToPng = false,
@@ -1982,7 +1982,7 @@ namespace DocumentTools
                     document.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
                     break;
                 case ".pdf":
-                    document2 = new Aspose.Pdf.Document(DocumentsFileName);
+                    pdfDocument = new Aspose.Pdf.Document(DocumentsFileName);
                     break;
                 case ".xls":
                     workbook = new Workbook(DocumentsFileName);
@@ -2049,30 +2049,30 @@ namespace DocumentTools
                         {
                             // The gray option also writes an 8-bit gray BMP of each page into a
                             // "word_8_bmp_image" folder next to the output.
-                            string text = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "word_8_bmp_image");
-                            Directory.CreateDirectory(text);
-                            string outputFile2 = Path.Combine(text, Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp"));
+                            string grayFolder = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "word_8_bmp_image");
+                            Directory.CreateDirectory(grayFolder);
+                            string grayBmpFile = Path.Combine(grayFolder, Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp"));
                             using Bitmap inputBitmap = new Bitmap(outputFile);
-                            using Bitmap bitmap = ConvertTo256Color(inputBitmap);
-                            bitmap.Save(outputFile2, System.Drawing.Imaging.ImageFormat.Bmp);
+                            using Bitmap grayBitmap = ConvertTo256Color(inputBitmap);
+                            grayBitmap.Save(grayBmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                     }
                 }
                 else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
                 {
-                    for (int j = 0; j < document2.Pages.Count; j++)
+                    for (int j = 0; j < pdfDocument.Pages.Count; j++)
                     {
-                        string text2 = SavedImageFileName.Replace(ConvertImageType, $"_第{j + 1}页{ConvertImageType}");
+                        string outputFile = SavedImageFileName.Replace(ConvertImageType, $"_第{j + 1}页{ConvertImageType}");
                         // PDF pages are 1-based, hence j + 1.
-                        imageDevice.Process(document2.Pages[j + 1], text2);
+                        imageDevice.Process(pdfDocument.Pages[j + 1], outputFile);
                         if (SetGrayMode)
                         {
-                            string text3 = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "pdf_8_bmp_image");
-                            Directory.CreateDirectory(text3);
-                            string outputFile3 = Path.Combine(text3, Path.GetFileName(text2).Replace(ConvertImageType, ".bmp"));
-                            using Bitmap inputBitmap2 = new Bitmap(text2);
-                            using Bitmap bitmap2 = ConvertTo256Color(inputBitmap2);
-                            bitmap2.Save(outputFile3, System.Drawing.Imaging.ImageFormat.Bmp);
+                            string grayFolder = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "pdf_8_bmp_image");
+                            Directory.CreateDirectory(grayFolder);
+                            string grayBmpFile = Path.Combine(grayFolder, Path.GetFileName(outputFile).Replace(ConvertImageType, ".bmp"));
+                            using Bitmap inputBitmap = new Bitmap(outputFile);
+                            using Bitmap grayBitmap = ConvertTo256Color(inputBitmap);
+                            grayBitmap.Save(grayBmpFile, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                     }
                 }
@@ -2092,7 +2092,7 @@ namespace DocumentTools
             {
                 // Outside page mode, only Word sources produce output. The document is saved as
                 // SVG next to the output, then rasterized at that SVG's size and DpiValue.
-                string text4 = SavedImageFileName.Replace(ConvertImageType, ".svg");
+                string svgFile = SavedImageFileName.Replace(ConvertImageType, ".svg");
                 if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
                 {
                     imageSaveOptions = new ImageSaveOptions(SaveFormat.Svg)
@@ -2100,8 +2100,8 @@ namespace DocumentTools
                         HorizontalResolution = DpiValue,
                         VerticalResolution = DpiValue
                     };
-                    document.Save(text4, imageSaveOptions);
-                    using (Image image = Image.Load(text4))
+                    document.Save(svgFile, imageSaveOptions);
+                    using (Image image = Image.Load(svgFile))
                     {
                         using SvgRasterizationOptions svgRasterizationOptions = new SvgRasterizationOptions();
                         svgRasterizationOptions.PageHeight = image.Height;
@@ -2111,20 +2111,20 @@ namespace DocumentTools
                         switch (ConvertImageType)
                         {
                             case ".jpg":
-                                saveOptions.Quality = 100;
-                                saveOptions.VectorRasterizationOptions = svgRasterizationOptions;
-                                saveOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
-                                image.Save(SavedImageFileName, saveOptions);
+                                jpegSaveOptions.Quality = 100;
+                                jpegSaveOptions.VectorRasterizationOptions = svgRasterizationOptions;
+                                jpegSaveOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, jpegSaveOptions);
                                 break;
                             case ".png":
-                                saveOptions2.VectorRasterizationOptions = svgRasterizationOptions;
-                                saveOptions2.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
-                                image.Save(SavedImageFileName, saveOptions2);
+                                pngSaveOptions.VectorRasterizationOptions = svgRasterizationOptions;
+                                pngSaveOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, pngSaveOptions);
                                 break;
                             case ".bmp":
-                                saveOptions3.VectorRasterizationOptions = svgRasterizationOptions;
-                                saveOptions3.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
-                                image.Save(SavedImageFileName, saveOptions3);
+                                bmpSaveOptions.VectorRasterizationOptions = svgRasterizationOptions;
+                                bmpSaveOptions.ResolutionSettings = new Aspose.Imaging.ResolutionSetting(DpiValue, DpiValue);
+                                image.Save(SavedImageFileName, bmpSaveOptions);
                                 break;
                         }
                     }
@@ -2132,10 +2132,10 @@ namespace DocumentTools
             }
             // The log is recreated on every run and holds warnings from Word sources only, since
             // only those documents get the callback.
-            string text5 = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "告警日志_WORD转图片.log");
-            if (File.Exists(text5))
+            string logFile = Path.Combine(Path.GetDirectoryName(SavedImageFileName), "告警日志_WORD转图片.log");
+            if (File.Exists(logFile))
             {
-                File.Delete(text5);
+                File.Delete(logFile);
             }
             foreach (WarningInfo warning in warningCallBack.Warnings)
             {
@@ -2147,7 +2147,7 @@ namespace DocumentTools
                 stringBuilder.AppendLine($"[告警类型：{warning.WarningType}]");
                 stringBuilder.AppendLine(string.Empty);
                 stringBuilder.AppendLine("[告警内容：" + warning.Description + "]");
-                using StreamWriter streamWriter = File.AppendText(text5);
+                using StreamWriter streamWriter = File.AppendText(logFile);
                 streamWriter.WriteLine(stringBuilder.ToString());
             }
             warningCallBack.Warnings.Clear();
