@@ -2328,8 +2328,8 @@ namespace DocumentTools
         {
             OleDbConnection accessConnection = OpenAccessConnection(DataBaseFile);
             accessConnection.Open();
-            int item = new OleDbCommand(ExecuteSqlString, accessConnection).ExecuteNonQuery();
-            return (item: item, item2: accessConnection);
+            int affectedRows = new OleDbCommand(ExecuteSqlString, accessConnection).ExecuteNonQuery();
+            return (item: affectedRows, item2: accessConnection);
         }
 
         private static (int, OleDbConnection) ExecuteAccessSqlWithParameters(string DataBaseFile, string ExecuteSqlString, params object[] QueryParameters)
@@ -2338,8 +2338,8 @@ namespace DocumentTools
             accessConnection.Open();
             OleDbCommand oleDbCommand = new OleDbCommand(ExecuteSqlString, accessConnection);
             AddAccessParameters(oleDbCommand, QueryParameters);
-            int item = oleDbCommand.ExecuteNonQuery();
-            return (item: item, item2: accessConnection);
+            int affectedRows = oleDbCommand.ExecuteNonQuery();
+            return (item: affectedRows, item2: accessConnection);
         }
 
         /// <summary>
@@ -2349,64 +2349,64 @@ namespace DocumentTools
         /// </summary>
         public static string GenChinaCard(string card_pac_code, string card_birthday, string card_end_code)
         {
-            string text = card_pac_code + card_birthday + card_end_code;
-            int num = int.Parse(text[0].ToString());
-            int num2 = int.Parse(text[1].ToString());
-            int num3 = int.Parse(text[2].ToString());
-            int num4 = int.Parse(text[3].ToString());
-            int num5 = int.Parse(text[4].ToString());
-            int num6 = int.Parse(text[5].ToString());
-            int num7 = int.Parse(text[6].ToString());
-            int num8 = int.Parse(text[7].ToString());
-            int num9 = int.Parse(text[8].ToString());
-            int num10 = int.Parse(text[9].ToString());
-            int num11 = int.Parse(text[10].ToString());
-            int num12 = int.Parse(text[11].ToString());
-            int num13 = int.Parse(text[12].ToString());
-            int num14 = int.Parse(text[13].ToString());
-            int num15 = int.Parse(text[14].ToString());
-            int num16 = int.Parse(text[15].ToString());
-            int num17 = int.Parse(text[16].ToString());
+            string cardNumber = card_pac_code + card_birthday + card_end_code;
+            int digit1 = int.Parse(cardNumber[0].ToString());
+            int digit2 = int.Parse(cardNumber[1].ToString());
+            int digit3 = int.Parse(cardNumber[2].ToString());
+            int digit4 = int.Parse(cardNumber[3].ToString());
+            int digit5 = int.Parse(cardNumber[4].ToString());
+            int digit6 = int.Parse(cardNumber[5].ToString());
+            int digit7 = int.Parse(cardNumber[6].ToString());
+            int digit8 = int.Parse(cardNumber[7].ToString());
+            int digit9 = int.Parse(cardNumber[8].ToString());
+            int digit10 = int.Parse(cardNumber[9].ToString());
+            int digit11 = int.Parse(cardNumber[10].ToString());
+            int digit12 = int.Parse(cardNumber[11].ToString());
+            int digit13 = int.Parse(cardNumber[12].ToString());
+            int digit14 = int.Parse(cardNumber[13].ToString());
+            int digit15 = int.Parse(cardNumber[14].ToString());
+            int digit16 = int.Parse(cardNumber[15].ToString());
+            int digit17 = int.Parse(cardNumber[16].ToString());
             // Weights are 7 9 10 5 8 4 2 1 6 3 7 9 10 5 8 4 2, and the sum mod 11 maps to 1 0 X 9
             // 8 7 6 5 4 3 2. ValidateChinaCard uses the same table, so both must change together.
             // "00000000000000001" sums to 2, which gives X.
-            switch ((num * 7 + num2 * 9 + num3 * 10 + num4 * 5 + num5 * 8 + num6 * 4 + num7 * 2 + num8 + 6 * num9 + 3 * num10 + 7 * num11 + 9 * num12 + 10 * num13 + 5 * num14 + 8 * num15 + 4 * num16 + 2 * num17) % 11)
+            switch ((digit1 * 7 + digit2 * 9 + digit3 * 10 + digit4 * 5 + digit5 * 8 + digit6 * 4 + digit7 * 2 + digit8 + 6 * digit9 + 3 * digit10 + 7 * digit11 + 9 * digit12 + 10 * digit13 + 5 * digit14 + 8 * digit15 + 4 * digit16 + 2 * digit17) % 11)
             {
                 case 0:
-                    text += "1";
+                    cardNumber += "1";
                     break;
                 case 1:
-                    text += "0";
+                    cardNumber += "0";
                     break;
                 case 2:
-                    text += "X";
+                    cardNumber += "X";
                     break;
                 case 3:
-                    text += "9";
+                    cardNumber += "9";
                     break;
                 case 4:
-                    text += "8";
+                    cardNumber += "8";
                     break;
                 case 5:
-                    text += "7";
+                    cardNumber += "7";
                     break;
                 case 6:
-                    text += "6";
+                    cardNumber += "6";
                     break;
                 case 7:
-                    text += "5";
+                    cardNumber += "5";
                     break;
                 case 8:
-                    text += "4";
+                    cardNumber += "4";
                     break;
                 case 9:
-                    text += "3";
+                    cardNumber += "3";
                     break;
                 case 10:
-                    text += "2";
+                    cardNumber += "2";
                     break;
             }
-            return text;
+            return cardNumber;
         }
 
         /// <summary>
@@ -2562,16 +2562,16 @@ namespace DocumentTools
         {
             Aspose.Words.Document document = new Aspose.Words.Document(DocumentStream);
             DocumentBuilder documentBuilder = new DocumentBuilder(document);
-            List<string> list = new List<string>();
-            list.Add("序号");
-            list.Add(Report_Table_Name_Desc);
-            list.Add(Report_Table_Agree_Desc);
-            list.Add(Report_Table_UnAgree_Desc);
-            list.Add(Report_Table_Abdon_Desc);
-            List<string> list2 = new List<string>();
-            list2.Add("序号");
-            list2.Add("另选人姓名");
-            list2.Add(Report_Table_Agree_Desc);
+            List<string> tableHeaders = new List<string>();
+            tableHeaders.Add("序号");
+            tableHeaders.Add(Report_Table_Name_Desc);
+            tableHeaders.Add(Report_Table_Agree_Desc);
+            tableHeaders.Add(Report_Table_UnAgree_Desc);
+            tableHeaders.Add(Report_Table_Abdon_Desc);
+            List<string> writeInTableHeaders = new List<string>();
+            writeInTableHeaders.Add("序号");
+            writeInTableHeaders.Add("另选人姓名");
+            writeInTableHeaders.Add(Report_Table_Agree_Desc);
             document.Range.Replace("%Report_Title%", Report_Title);
             document.Range.Replace("%Report_Start%", Report_Start_Text);
             document.Range.Replace("%Report_End%", Report_End_Text);
@@ -2581,10 +2581,10 @@ namespace DocumentTools
             // Without the index column, the first header entry is dropped from both tables.
             if (!Report_NumberIndex_Keep)
             {
-                list.RemoveAt(0);
-                list2.RemoveAt(0);
+                tableHeaders.RemoveAt(0);
+                writeInTableHeaders.RemoveAt(0);
             }
-            foreach (string item in list)
+            foreach (string header in tableHeaders)
             {
                 documentBuilder.InsertCell();
                 table.RelativeHorizontalAlignment = Aspose.Words.Drawing.HorizontalAlignment.Center;
@@ -2603,16 +2603,16 @@ namespace DocumentTools
                 documentBuilder.CellFormat.WrapText = false;
                 documentBuilder.Font.Size = Report_Table_FontSize;
                 documentBuilder.Font.Name = "SimSun";
-                documentBuilder.Write(item);
+                documentBuilder.Write(header);
             }
             documentBuilder.EndRow();
-            int num = 1;
+            int rowNumber = 1;
             Random random = new Random();
             string[] report_FillNames = Report_FillNames;
-            foreach (string text in report_FillNames)
+            foreach (string fillName in report_FillNames)
             {
                 // Empty names create no row and use up no number.
-                if (!(text != string.Empty))
+                if (!(fillName != string.Empty))
                 {
                     continue;
                 }
@@ -2622,25 +2622,25 @@ namespace DocumentTools
                 documentBuilder.Font.Name = "SimSun";
                 if (Report_NumberIndex_Keep)
                 {
-                    documentBuilder.Write(num.ToString());
+                    documentBuilder.Write(rowNumber.ToString());
                 }
                 else
                 {
-                    documentBuilder.Write(text);
+                    documentBuilder.Write(fillName);
                 }
-                for (int j = 1; j < list.Count; j++)
+                for (int j = 1; j < tableHeaders.Count; j++)
                 {
                     documentBuilder.InsertCell();
                     if (j == 1 && Report_NumberIndex_Keep)
                     {
-                        documentBuilder.Write(text);
+                        documentBuilder.Write(fillName);
                     }
                     else if (Report_Random_VoteCounts)
                     {
                         // Random counts run from the row number up to ten times it, exclusive: row
                         // 1 gets 1-9, row 3 gets 3-29.
-                        int num2 = random.Next(num, num * 10);
-                        documentBuilder.Write(num2.ToString());
+                        int voteCount = random.Next(rowNumber, rowNumber * 10);
+                        documentBuilder.Write(voteCount.ToString());
                     }
                     else
                     {
@@ -2648,7 +2648,7 @@ namespace DocumentTools
                     }
                 }
                 documentBuilder.EndRow();
-                num++;
+                rowNumber++;
             }
             documentBuilder.EndTable();
             if (Report_Need_Another_Table)
@@ -2660,13 +2660,13 @@ namespace DocumentTools
                 documentBuilder.Font.Size = 16.0;
                 documentBuilder.Font.Name = "FangSong_GB2312";
                 documentBuilder.Write("另选人得票情况如下：");
-                Table table2 = documentBuilder.StartTable();
-                foreach (string item2 in list2)
+                Table writeInTable = documentBuilder.StartTable();
+                foreach (string writeInHeader in writeInTableHeaders)
                 {
                     documentBuilder.InsertCell();
-                    table2.RelativeHorizontalAlignment = Aspose.Words.Drawing.HorizontalAlignment.Center;
-                    table2.TextWrapping = TextWrapping.None;
-                    table2.AllowAutoFit = false;
+                    writeInTable.RelativeHorizontalAlignment = Aspose.Words.Drawing.HorizontalAlignment.Center;
+                    writeInTable.TextWrapping = TextWrapping.None;
+                    writeInTable.AllowAutoFit = false;
                     documentBuilder.ParagraphFormat.SpaceAfter = 0.0;
                     documentBuilder.RowFormat.Height = Report_Table_Height * 28.4;
                     documentBuilder.RowFormat.HeightRule = HeightRule.Exactly;
@@ -2678,7 +2678,7 @@ namespace DocumentTools
                     documentBuilder.CellFormat.WrapText = false;
                     documentBuilder.Font.Size = Report_Table_FontSize;
                     documentBuilder.Font.Name = "SimSun";
-                    documentBuilder.Write(item2);
+                    documentBuilder.Write(writeInHeader);
                 }
                 documentBuilder.EndRow();
                 // The second table always gets three blank rows for write-in candidates.
@@ -2696,7 +2696,7 @@ namespace DocumentTools
                     {
                         documentBuilder.Write(string.Empty);
                     }
-                    for (int l = 1; l < list2.Count; l++)
+                    for (int l = 1; l < writeInTableHeaders.Count; l++)
                     {
                         documentBuilder.InsertCell();
                         if (l == 1 && Report_NumberIndex_Keep)
@@ -2728,14 +2728,14 @@ namespace DocumentTools
         /// </summary>
         public static string GenRandomBirthday(Random random_obj, bool only_gen_18_year)
         {
-            int num = random_obj.Next(1900, DateTime.Now.Year);
+            int year = random_obj.Next(1900, DateTime.Now.Year);
             if (only_gen_18_year)
             {
-                num = random_obj.Next(1900, DateTime.Now.Year - 18);
+                year = random_obj.Next(1900, DateTime.Now.Year - 18);
             }
             int month = random_obj.Next(1, 13);
-            int day = random_obj.Next(1, DateTime.DaysInMonth(num, month) + 1);
-            DateTime dateTime = new DateTime(num, month, day);
+            int day = random_obj.Next(1, DateTime.DaysInMonth(year, month) + 1);
+            DateTime dateTime = new DateTime(year, month, day);
             return dateTime.ToString("yyyyMMdd");
         }
 
