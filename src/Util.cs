@@ -2788,12 +2788,12 @@ namespace DocumentTools
         /// </summary>
         public static (List<string>, List<string>, List<string>, string, string, string, bool) GetCard_Information(string NetworkCardName)
         {
-            List<string> list = new List<string>();
-            List<string> list2 = new List<string>();
-            List<string> list3 = new List<string>();
-            List<string> list4 = new List<string>();
-            string item = string.Empty;
-            string item2 = string.Empty;
+            List<string> ipAddresses = new List<string>();
+            List<string> subnetMasks = new List<string>();
+            List<string> gateways = new List<string>();
+            List<string> dnsServers = new List<string>();
+            string primaryDns = string.Empty;
+            string secondaryDns = string.Empty;
             string macAddress = string.Empty;
             bool enabled = false;
             NetworkInterface networkInterface = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault((NetworkInterface n) => string.Compare(n.Description, NetworkCardName, StringComparison.Ordinal) == 0);
@@ -2803,13 +2803,13 @@ namespace DocumentTools
                 {
                     if (unicastAddress.Address.AddressFamily == AddressFamily.InterNetwork)
                     {
-                        list.Add(unicastAddress.Address.ToString());
-                        list2.Add(unicastAddress.IPv4Mask.ToString());
+                        ipAddresses.Add(unicastAddress.Address.ToString());
+                        subnetMasks.Add(unicastAddress.IPv4Mask.ToString());
                         foreach (GatewayIPAddressInformation gatewayAddress in networkInterface.GetIPProperties().GatewayAddresses)
                         {
                             if (gatewayAddress.Address.AddressFamily == AddressFamily.InterNetwork)
                             {
-                                list3.Add(gatewayAddress.Address.ToString());
+                                gateways.Add(gatewayAddress.Address.ToString());
                             }
                         }
                     }
@@ -2818,11 +2818,11 @@ namespace DocumentTools
                 IPAddressCollection dnsAddresses = iPProperties.DnsAddresses;
                 // An adapter without IPv4 has no IPv4 properties.
                 enabled = iPProperties.GetIPv4Properties()?.IsDhcpEnabled ?? false;
-                foreach (IPAddress item3 in dnsAddresses)
+                foreach (IPAddress dnsAddress in dnsAddresses)
                 {
-                    if (item3.AddressFamily == AddressFamily.InterNetwork)
+                    if (dnsAddress.AddressFamily == AddressFamily.InterNetwork)
                     {
-                        list4.Add(item3.ToString());
+                        dnsServers.Add(dnsAddress.ToString());
                     }
                 }
                 // SetInterfaceInformation changes the adapter through WMI, so addresses, masks,
@@ -2832,19 +2832,19 @@ namespace DocumentTools
                     using ManagementObjectCollection configs = configSearcher.Get();
                     foreach (ManagementObject config in configs)
                     {
-                        list = (config.GetPropertyValue("IPAddress") as string[] ?? new string[0]).Where(a => a.Contains(".")).ToList();
-                        list2 = (config.GetPropertyValue("IPSubnet") as string[] ?? new string[0]).Where(m => m.Contains(".")).ToList();
-                        list3 = (config.GetPropertyValue("DefaultIPGateway") as string[] ?? new string[0]).Where(g => g.Contains(".")).ToList();
-                        list4 = (config.GetPropertyValue("DNSServerSearchOrder") as string[] ?? new string[0]).Where(d => d.Contains(".")).ToList();
+                        ipAddresses = (config.GetPropertyValue("IPAddress") as string[] ?? new string[0]).Where(a => a.Contains(".")).ToList();
+                        subnetMasks = (config.GetPropertyValue("IPSubnet") as string[] ?? new string[0]).Where(m => m.Contains(".")).ToList();
+                        gateways = (config.GetPropertyValue("DefaultIPGateway") as string[] ?? new string[0]).Where(g => g.Contains(".")).ToList();
+                        dnsServers = (config.GetPropertyValue("DNSServerSearchOrder") as string[] ?? new string[0]).Where(d => d.Contains(".")).ToList();
                         enabled = (bool)config.GetPropertyValue("DHCPEnabled");
                     }
                 }
                 // Only the first two IPv4 DNS servers are kept; a missing one is empty, which the
                 // callers show as "未获取到" (info) or "0.0.0.0" (set boxes).
-                item = ((list4.Count > 0) ? list4[0] : string.Empty);
-                item2 = ((list4.Count > 1) ? list4[1] : string.Empty);
+                primaryDns = ((dnsServers.Count > 0) ? dnsServers[0] : string.Empty);
+                secondaryDns = ((dnsServers.Count > 1) ? dnsServers[1] : string.Empty);
                 macAddress = BitConverter.ToString(networkInterface.GetPhysicalAddress().GetAddressBytes());
-                return (item: list, item2: list2, item3: list3, item4: item, item5: item2, item6: macAddress, item7: enabled);
+                return (item: ipAddresses, item2: subnetMasks, item3: gateways, item4: primaryDns, item5: secondaryDns, item6: macAddress, item7: enabled);
             }
             return (item: new List<string> { "未获取到" }, item2: new List<string> { "未获取到" }, item3: new List<string> { "未获取到" }, item4: "未获取到", item5: "未获取到", item6: "未获取到", item7: false);
         }
@@ -2856,32 +2856,32 @@ namespace DocumentTools
         public static string GetDocumentPages(string FileName)
         {
             string extension = Path.GetExtension(FileName);
-            int num = 0;
+            int pageCount = 0;
             switch (extension)
             {
                 case ".doc":
-                    num = new Aspose.Words.Document(FileName).PageCount;
+                    pageCount = new Aspose.Words.Document(FileName).PageCount;
                     break;
                 case ".docx":
-                    num = new Aspose.Words.Document(FileName).PageCount;
+                    pageCount = new Aspose.Words.Document(FileName).PageCount;
                     break;
                 case ".wps":
-                    num = new Aspose.Words.Document(FileName).PageCount;
+                    pageCount = new Aspose.Words.Document(FileName).PageCount;
                     break;
                 case ".xls":
-                    num = new Workbook(FileName).Worksheets.Count;
+                    pageCount = new Workbook(FileName).Worksheets.Count;
                     break;
                 case ".xlsx":
-                    num = new Workbook(FileName).Worksheets.Count;
+                    pageCount = new Workbook(FileName).Worksheets.Count;
                     break;
                 case ".pdf":
-                    num = new Aspose.Pdf.Document(FileName).Pages.Count;
+                    pageCount = new Aspose.Pdf.Document(FileName).Pages.Count;
                     break;
                 case ".ppt":
-                    num = new Presentation(FileName).Slides.Count;
+                    pageCount = new Presentation(FileName).Slides.Count;
                     break;
             }
-            return num.ToString();
+            return pageCount.ToString();
         }
 
         /// <summary>
