@@ -2904,11 +2904,11 @@ namespace DocumentTools
         {
             DataTable dataTable = new DataTable();
             string querySqlString = "SELECT Report_Ess.ReportID AS 报表ID, Report_Ess.ReportName AS 报表名称,Exam_EssInfo.ExamID AS 考评表ID,Exam_EssInfo.ExamName AS 所属考评表 FROM Report_Ess INNER JOIN Exam_EssInfo ON Report_Ess.ExamID = Exam_EssInfo.ExamID";
-            (OleDbDataAdapter item, OleDbConnection item2) = GetAccessDataAdapter(DataBaseFile, querySqlString);
-            using (item)
+            (OleDbDataAdapter dataAdapter, OleDbConnection connection) = GetAccessDataAdapter(DataBaseFile, querySqlString);
+            using (dataAdapter)
             {
-                item.Fill(dataTable);
-                item2.Close();
+                dataAdapter.Fill(dataTable);
+                connection.Close();
                 return dataTable;
             }
         }
@@ -2917,9 +2917,9 @@ namespace DocumentTools
         {
             DataTable dataTable = new DataTable();
             string querySqlString = "SELECT Exam_EssInfo.ExamId AS 考评表ID,Exam_EssInfo.ExamName AS 考评表名称,Exam_EssInfo.TypeMode AS 排版类型 FROM Exam_EssInfo";
-            (OleDbDataAdapter item, OleDbConnection item2) = GetAccessDataAdapter(DataBaseFile, querySqlString);
-            item.Fill(dataTable);
-            item2.Close();
+            (OleDbDataAdapter dataAdapter, OleDbConnection connection) = GetAccessDataAdapter(DataBaseFile, querySqlString);
+            dataAdapter.Fill(dataTable);
+            connection.Close();
             return dataTable;
         }
 
@@ -2930,17 +2930,17 @@ namespace DocumentTools
         /// </summary>
         public static int GetAccessFieldMaxValue(string DataBaseFile, string FieldName, string TableName, string LimitQueryString = "")
         {
-            string text = "SELECT MAX(" + FieldName + ") FROM " + TableName + " ";
+            string querySqlString = "SELECT MAX(" + FieldName + ") FROM " + TableName + " ";
             if (!string.IsNullOrEmpty(LimitQueryString))
             {
-                text += LimitQueryString;
+                querySqlString += LimitQueryString;
             }
-            (object item, OleDbConnection item2) = GetAccessDataByOne(DataBaseFile, text);
-            object obj = item;
-            item2.Close();
-            if (!string.IsNullOrEmpty(obj.ToString()))
+            (object queryResult, OleDbConnection connection) = GetAccessDataByOne(DataBaseFile, querySqlString);
+            object maxValue = queryResult;
+            connection.Close();
+            if (!string.IsNullOrEmpty(maxValue.ToString()))
             {
-                return int.Parse(obj.ToString());
+                return int.Parse(maxValue.ToString());
             }
             return 0;
         }
@@ -2951,24 +2951,24 @@ namespace DocumentTools
         /// </summary>
         public static int InsertExamEssInfo(string DataBaseFile, string ExamTableName, string ExamTypeMode)
         {
-            string text = "Exam_EssInfo";
-            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamId", text);
-            string text2 = $"SELECT ExamId FROM {text} WHERE ExamID={accessFieldMaxValue}";
-            (object item, OleDbConnection item2) = GetAccessDataByOne(DataBaseFile, text2);
-            object obj = item;
-            OleDbConnection connection = item2;
-            if (obj != null && int.Parse(obj.ToString()) >= 0)
+            string tableName = "Exam_EssInfo";
+            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamId", tableName);
+            string querySqlString = $"SELECT ExamId FROM {tableName} WHERE ExamID={accessFieldMaxValue}";
+            (object queryResult, OleDbConnection queryConnection) = GetAccessDataByOne(DataBaseFile, querySqlString);
+            object existingExamId = queryResult;
+            OleDbConnection connection = queryConnection;
+            if (existingExamId != null && int.Parse(existingExamId.ToString()) >= 0)
             {
                 accessFieldMaxValue++;
             }
-            else if (obj == null)
+            else if (existingExamId == null)
             {
                 accessFieldMaxValue++;
             }
-            string executeSqlString = $"INSERT INTO {text} (ExamId,ExamName,TypeMode) Values (?,?,?)";
-            OleDbConnection item3 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, accessFieldMaxValue, ExamTableName, ExamTypeMode).Item2;
+            string executeSqlString = $"INSERT INTO {tableName} (ExamId,ExamName,TypeMode) Values (?,?,?)";
+            OleDbConnection insertConnection = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, accessFieldMaxValue, ExamTableName, ExamTypeMode).Item2;
             connection.Close();
-            item3.Close();
+            insertConnection.Close();
             return accessFieldMaxValue;
         }
 
@@ -2977,16 +2977,16 @@ namespace DocumentTools
         /// </summary>
         public static void InsertExamRuler(string DatabaseFile, int ExamId)
         {
-            int num = 2;
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("单项不填规则", "自动当作弃权");
-            dictionary.Add("单项多填规则", "只记录最前被选项后再交给人工");
-            dictionary.Add("多项不填规则", "自动当作弃权");
-            dictionary.Add("全部无效规则", "无效票False");
-            dictionary.Add("全部弃权规则", "无效票False");
-            foreach (KeyValuePair<string, string> item in dictionary)
+            int rulerOrder = 2;
+            Dictionary<string, string> defaultRules = new Dictionary<string, string>();
+            defaultRules.Add("单项不填规则", "自动当作弃权");
+            defaultRules.Add("单项多填规则", "只记录最前被选项后再交给人工");
+            defaultRules.Add("多项不填规则", "自动当作弃权");
+            defaultRules.Add("全部无效规则", "无效票False");
+            defaultRules.Add("全部弃权规则", "无效票False");
+            foreach (KeyValuePair<string, string> rule in defaultRules)
             {
-                string executeSqlString = $"INSERT INTO Exam_Ruler (ExamId,RulerKind,RulerPara,RulerOrder) VALUES ('{ExamId}','{item.Key}','{item.Value}','{num++}')";
+                string executeSqlString = $"INSERT INTO Exam_Ruler (ExamId,RulerKind,RulerPara,RulerOrder) VALUES ('{ExamId}','{rule.Key}','{rule.Value}','{rulerOrder++}')";
                 ExecuteAccessSql(DatabaseFile, executeSqlString).Item2.Close();
             }
         }
