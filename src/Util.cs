@@ -2999,48 +2999,48 @@ namespace DocumentTools
         /// </summary>
         public static (bool, int) ChangeTableIndex(string DataBaseFile, string OrginTableIndex, string ChangeTableIndex, TextBox ChangeProgressTextBox)
         {
-            bool item = false;
-            List<string> list = new List<string> { "Exam_BoolItem", "Exam_CharItem", "Exam_EssInfo", "Exam_People", "Exam_PeopleDes", "Exam_RaidInfo", "Exam_Ruler", "Exam_Score", "Exam_VerifyCode", "Report_Ess" };
-            string querySqlString = $"SELECT ExamName FROM {list[2]} WHERE ExamID={int.Parse(ChangeTableIndex)}";
-            (object item2, OleDbConnection item3) = GetAccessDataByOne(DataBaseFile, querySqlString);
-            object obj = item2;
-            OleDbConnection connection = item3;
-            int item4 = -1;
-            if (obj == null)
+            bool changed = false;
+            List<string> examTableNames = new List<string> { "Exam_BoolItem", "Exam_CharItem", "Exam_EssInfo", "Exam_People", "Exam_PeopleDes", "Exam_RaidInfo", "Exam_Ruler", "Exam_Score", "Exam_VerifyCode", "Report_Ess" };
+            string querySqlString = $"SELECT ExamName FROM {examTableNames[2]} WHERE ExamID={int.Parse(ChangeTableIndex)}";
+            (object queryResult, OleDbConnection queryConnection) = GetAccessDataByOne(DataBaseFile, querySqlString);
+            object targetExamName = queryResult;
+            OleDbConnection connection = queryConnection;
+            int swapTempId = -1;
+            if (targetExamName == null)
             {
-                list.ForEach(delegate (string TempTableName)
+                examTableNames.ForEach(delegate (string TempTableName)
                 {
-                    string executeSqlString = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, executeSqlString);
+                    string originToTargetSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, originToTargetSql);
                 });
-                item = true;
+                changed = true;
             }
             else
             {
                 // The temporary id comes from Exam_EssInfo alone, so it must also be higher than
                 // every ExamID in the other nine tables.
-                int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamID", list[2]);
+                int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "ExamID", examTableNames[2]);
                 int TempUpdateMaxId = accessFieldMaxValue + 1;
                 ChangeProgressTextBox.BackColor = SystemColors.Control;
-                list.ForEach(delegate (string TempTableName)
+                examTableNames.ForEach(delegate (string TempTableName)
                 {
                     ChangeProgressTextBox.ForeColor = Color.Red;
                     ChangeProgressTextBox.Text = "正在修改数据表<" + TempTableName + ">...";
-                    string executeSqlString = $"UPDATE {TempTableName} SET ExamID={TempUpdateMaxId} WHERE ExamID={int.Parse(ChangeTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, executeSqlString);
-                    string executeSqlString2 = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, executeSqlString2);
-                    string executeSqlString3 = $"UPDATE {TempTableName} SET ExamID={int.Parse(OrginTableIndex)} WHERE ExamID={TempUpdateMaxId}";
-                    ExecuteAccessSql(DataBaseFile, executeSqlString3);
+                    string targetToTempSql = $"UPDATE {TempTableName} SET ExamID={TempUpdateMaxId} WHERE ExamID={int.Parse(ChangeTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, targetToTempSql);
+                    string originToTargetSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
+                    ExecuteAccessSql(DataBaseFile, originToTargetSql);
+                    string tempToOriginSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(OrginTableIndex)} WHERE ExamID={TempUpdateMaxId}";
+                    ExecuteAccessSql(DataBaseFile, tempToOriginSql);
                     ChangeProgressTextBox.ForeColor = Color.ForestGreen;
                     ChangeProgressTextBox.Text = "数据表<" + TempTableName + ">修改完毕";
                 });
                 ChangeProgressTextBox.Text = "执行完毕，等待操作中...";
-                item4 = ++accessFieldMaxValue;
-                item = true;
+                swapTempId = ++accessFieldMaxValue;
+                changed = true;
             }
             connection.Close();
-            return (item: item, item2: item4);
+            return (item: changed, item2: swapTempId);
         }
 
         /// <summary>
