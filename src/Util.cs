@@ -3050,73 +3050,73 @@ namespace DocumentTools
         /// </summary>
         public static void InsertExamItemAndSelector(string DataBaseFile, string ExamTableName, string TableFlowClass, JObject ExamJsonInfo, TextBox ProgressTextBox, ProgressBar ProgressBarTip)
         {
-            int num = -1;
+            int examId = -1;
             string querySqlString = "SELECT ExamID FROM Exam_EssInfo WHERE ExamName=?";
-            (object item, OleDbConnection item2) = GetAccessDataByOneWithParameters(DataBaseFile, querySqlString, ExamTableName);
-            object obj = item;
-            OleDbConnection connection = item2;
-            if (obj != null)
+            (object queryResult, OleDbConnection queryConnection) = GetAccessDataByOneWithParameters(DataBaseFile, querySqlString, ExamTableName);
+            object existingExamId = queryResult;
+            OleDbConnection connection = queryConnection;
+            if (existingExamId != null)
             {
-                num = int.Parse(obj.ToString());
+                examId = int.Parse(existingExamId.ToString());
             }
             else
             {
-                num = InsertExamEssInfo(DataBaseFile, ExamTableName, TableFlowClass);
-                InsertExamRuler(DataBaseFile, num);
+                examId = InsertExamEssInfo(DataBaseFile, ExamTableName, TableFlowClass);
+                InsertExamRuler(DataBaseFile, examId);
             }
             connection.Close();
             // Item order continues after the exam's current highest ItemOrder.
-            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "itemorder", "Exam_BoolItem", $"WHERE ExamId={num}");
-            foreach (KeyValuePair<string, JToken> item3 in ExamJsonInfo)
+            int accessFieldMaxValue = GetAccessFieldMaxValue(DataBaseFile, "itemorder", "Exam_BoolItem", $"WHERE ExamId={examId}");
+            foreach (KeyValuePair<string, JToken> examItem in ExamJsonInfo)
             {
-                string key = item3.Key;
-                JObject jObject = item3.Value as JObject;
-                string str = ExamJsonInfo[key]["Type"].Value<string>();
-                string str2 = ExamJsonInfo[key]["Score"].Value<string>();
-                JObject jObject2 = jObject["Selectors"] as JObject;
-                string executeSqlString = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
-                foreach (KeyValuePair<string, JToken> item4 in jObject2)
+                string itemName = examItem.Key;
+                JObject itemInfo = examItem.Value as JObject;
+                string itemType = ExamJsonInfo[itemName]["Type"].Value<string>();
+                string itemScore = ExamJsonInfo[itemName]["Score"].Value<string>();
+                JObject selectors = itemInfo["Selectors"] as JObject;
+                string itemScoreSql = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
+                foreach (KeyValuePair<string, JToken> selector in selectors)
                 {
-                    string key2 = item4.Key;
+                    string selectorName = selector.Key;
                     // "无效" and "弃权" get no Exam_BoolItem row and do not advance the order.
-                    if (key2 != "无效" && key2 != "弃权")
+                    if (selectorName != "无效" && selectorName != "弃权")
                     {
                         accessFieldMaxValue++;
                     }
-                    JObject jObject3 = item4.Value as JObject;
-                    string str3 = jObject3["Type"].Value<string>();
-                    string str4 = jObject3["ScorePer"].Value<string>();
-                    bool flag = jObject3["CalcAvg"].Value<bool>();
-                    string executeSqlString2 = "INSERT INTO Exam_BoolItem (ExamId,AtKind,ItemName,SelName,ItemOrder) VALUES (?,'测评',?,?,?)";
-                    string executeSqlString3 = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
-                    string executeSqlString4 = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,'选项不计入得票率',?,?,'1')";
+                    JObject selectorInfo = selector.Value as JObject;
+                    string selectorType = selectorInfo["Type"].Value<string>();
+                    string scorePer = selectorInfo["ScorePer"].Value<string>();
+                    bool calcAvg = selectorInfo["CalcAvg"].Value<bool>();
+                    string boolItemSql = "INSERT INTO Exam_BoolItem (ExamId,AtKind,ItemName,SelName,ItemOrder) VALUES (?,'测评',?,?,?)";
+                    string selectorScoreSql = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,?,?,?,?)";
+                    string excludedSelectorSql = "INSERT INTO Exam_Score (ExamId,Kind,ItemName,SelName,Score) VALUES (?,'选项不计入得票率',?,?,'1')";
                     // One progress step per selector; the bar is reset after each item.
                     ProgressBarTip.PerformStep();
                     ProgressTextBox.BackColor = SystemColors.Control;
                     ProgressTextBox.ForeColor = Color.Red;
-                    ProgressTextBox.Text = "正在将<" + key2 + ">添加到<" + key + ">中...";
-                    if (key2 != "无效" && key2 != "弃权")
+                    ProgressTextBox.Text = "正在将<" + selectorName + ">添加到<" + itemName + ">中...";
+                    if (selectorName != "无效" && selectorName != "弃权")
                     {
-                        ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString2, num, key, key2, accessFieldMaxValue).Item2.Close();
+                        ExecuteAccessSqlWithParameters(DataBaseFile, boolItemSql, examId, itemName, selectorName, accessFieldMaxValue).Item2.Close();
                     }
                     // Selectors with CalcAvg false get an extra row marking them as excluded from
                     // the vote rate.
-                    if (flag)
+                    if (calcAvg)
                     {
-                        ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString3, num, str3, key, key2, str4).Item2.Close();
+                        ExecuteAccessSqlWithParameters(DataBaseFile, selectorScoreSql, examId, selectorType, itemName, selectorName, scorePer).Item2.Close();
                     }
                     else
                     {
-                        OleDbConnection item5 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString3, num, str3, key, key2, str4).Item2;
-                        OleDbConnection item6 = ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString4, num, key, key2).Item2;
-                        item5.Close();
-                        item6.Close();
+                        OleDbConnection scoreConnection = ExecuteAccessSqlWithParameters(DataBaseFile, selectorScoreSql, examId, selectorType, itemName, selectorName, scorePer).Item2;
+                        OleDbConnection excludedConnection = ExecuteAccessSqlWithParameters(DataBaseFile, excludedSelectorSql, examId, itemName, selectorName).Item2;
+                        scoreConnection.Close();
+                        excludedConnection.Close();
                     }
                 }
                 // The item's own 项目 row, once per item.
-                ExecuteAccessSqlWithParameters(DataBaseFile, executeSqlString, num, str, key, key, str2).Item2.Close();
+                ExecuteAccessSqlWithParameters(DataBaseFile, itemScoreSql, examId, itemType, itemName, itemName, itemScore).Item2.Close();
                 ProgressTextBox.ForeColor = Color.ForestGreen;
-                ProgressTextBox.Text = "<" + key + ">添加完毕";
+                ProgressTextBox.Text = "<" + itemName + ">添加完毕";
                 ProgressBarTip.Value = 0;
             }
             ProgressTextBox.Text = "执行完毕，等待操作中...";
