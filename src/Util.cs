@@ -3129,39 +3129,39 @@ namespace DocumentTools
         /// </summary>
         public static List<string> GetExamItems_Selectors(string DataBaseFile, string ExamId, string ExamText)
         {
-            List<string> list = new List<string>();
+            List<string> selectorNames = new List<string>();
             // Access accepts double-quoted text literals, as in Kind = "选项".
             string querySqlString = "SELECT SelName FROM Exam_Score WHERE ExamID = " + ExamId + " AND ItemName = ? AND Kind = \"选项\"";
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString, ExamText);
-            using (item)
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString, ExamText);
+            using (reader)
             {
-                while (item.Read())
+                while (reader.Read())
                 {
-                    string text = item["SelName"].ToString();
-                    if (string.Compare(text, "无效", StringComparison.Ordinal) != 0)
+                    string selectorName = reader["SelName"].ToString();
+                    if (string.Compare(selectorName, "无效", StringComparison.Ordinal) != 0)
                     {
-                        list.Add(text);
+                        selectorNames.Add(selectorName);
                     }
                 }
-                item2.Close();
-                return list;
+                connection.Close();
+                return selectorNames;
             }
         }
 
         public static List<string> GetExamItemsAndExamSelectors(string DataBaseFile, string ExamId)
         {
-            List<string> list = new List<string>();
+            List<string> itemNames = new List<string>();
             string querySqlString = "SELECT ItemName FROM Exam_Score WHERE ExamID = " + ExamId + " AND Kind = \"项目\"";
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
-            using (item)
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString);
+            using (reader)
             {
-                while (item.Read())
+                while (reader.Read())
                 {
-                    string item3 = item["ItemName"].ToString();
-                    list.Add(item3);
+                    string itemName = reader["ItemName"].ToString();
+                    itemNames.Add(itemName);
                 }
-                item2.Close();
-                return list;
+                connection.Close();
+                return itemNames;
             }
         }
 
@@ -3175,28 +3175,28 @@ namespace DocumentTools
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("RaidShow");
             dataTable.Columns.Add("RaidValue");
-            List<string> list = new List<string>();
+            List<string> raidNames = new List<string>();
             string querySqlString = "SELECT RaidName FROM Exam_RaidInfo WHERE ExamID = " + ExamId;
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
-            using (item)
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString);
+            using (reader)
             {
-                while (item.Read())
+                while (reader.Read())
                 {
-                    string item3 = item["RaidName"].ToString();
-                    dataTable.Rows.Add(new object[2] { item3, item3 });
-                    list.Add(item3);
+                    string raidName = reader["RaidName"].ToString();
+                    dataTable.Rows.Add(new object[2] { raidName, raidName });
+                    raidNames.Add(raidName);
                 }
-                string text = string.Join("，", list);
-                string item4 = "合计";
-                string text2 = string.Join("|", list) + "|" + text;
-                string item5 = "批量设置全部身份";
-                if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2))
+                string allRaidNames = string.Join("，", raidNames);
+                string totalLabel = "合计";
+                string batchValue = string.Join("|", raidNames) + "|" + allRaidNames;
+                string batchLabel = "批量设置全部身份";
+                if (string.IsNullOrEmpty(allRaidNames) || string.IsNullOrEmpty(batchValue))
                 {
-                    item4 = "无测评身份";
+                    totalLabel = "无测评身份";
                 }
-                dataTable.Rows.Add(new object[2] { item4, text });
-                dataTable.Rows.Add(new object[2] { item5, text2 });
-                item2.Close();
+                dataTable.Rows.Add(new object[2] { totalLabel, allRaidNames });
+                dataTable.Rows.Add(new object[2] { batchLabel, batchValue });
+                connection.Close();
                 return dataTable;
             }
         }
@@ -3207,17 +3207,17 @@ namespace DocumentTools
         /// </summary>
         public static (List<int>, List<int>) GetExamReportColumnsAndRows(string DataBaseFile, string ExamReportId)
         {
-            int num = 0;
-            int num2 = 0;
+            int columnCount = 0;
+            int rowCount = 0;
             string querySqlString = "SELECT ColWidthStr,RowHeightStr FROM Report_Ess WHERE ReportId=" + ExamReportId;
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
-            while (item.Read())
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (reader.Read())
             {
-                num = item["ColWidthStr"].ToString().Split(new char[1] { '，' }).Length - 1;
-                num2 = item["RowHeightStr"].ToString().Split(new char[1] { '，' }).Length - 1;
+                columnCount = reader["ColWidthStr"].ToString().Split(new char[1] { '，' }).Length - 1;
+                rowCount = reader["RowHeightStr"].ToString().Split(new char[1] { '，' }).Length - 1;
             }
-            item2.Close();
-            return (item: Enumerable.Range(1, num).ToList(), item2: Enumerable.Range(1, num2).ToList());
+            connection.Close();
+            return (item: Enumerable.Range(1, columnCount).ToList(), item2: Enumerable.Range(1, rowCount).ToList());
         }
 
         public static string GetExcelInformation(string DocumentFileName)
