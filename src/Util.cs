@@ -3276,20 +3276,20 @@ namespace DocumentTools
         /// </summary>
         public static List<string> GetNetWorkCardList(bool OnlyShowNormal)
         {
-            List<string> list = new List<string>();
-            string text = "SELECT * FROM Win32_NetworkAdapter";
+            List<string> cardNames = new List<string>();
+            string wqlQuery = "SELECT * FROM Win32_NetworkAdapter";
             if (OnlyShowNormal)
             {
-                text += " WHERE NetConnectionStatus = 2";
+                wqlQuery += " WHERE NetConnectionStatus = 2";
             }
-            using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(text);
+            using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher(wqlQuery);
             using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
-            foreach (ManagementObject item in managementObjectCollection)
+            foreach (ManagementObject networkAdapter in managementObjectCollection)
             {
-                string item2 = item.GetPropertyValue("Description") as string ?? "无法加载网卡";
-                list.Add(item2);
+                string description = networkAdapter.GetPropertyValue("Description") as string ?? "无法加载网卡";
+                cardNames.Add(description);
             }
-            return list;
+            return cardNames;
         }
 
         public static string GetNowDateTime()
@@ -3374,10 +3374,10 @@ namespace DocumentTools
         public static (double TotalMemory, double FreeMemory, double Used) GetProcessUsedMemory()
         {
             Microsoft.VisualBasic.Devices.ComputerInfo computerInfo = new Microsoft.VisualBasic.Devices.ComputerInfo();
-            double item = Byte2GB((long)computerInfo.TotalPhysicalMemory);
-            double item2 = Byte2GB((long)computerInfo.AvailablePhysicalMemory);
-            double item3 = System.Diagnostics.Process.GetCurrentProcess().PrivateMemorySize64;
-            return (item: item, item2: item2, item3: item3);
+            double totalMemory = Byte2GB((long)computerInfo.TotalPhysicalMemory);
+            double freeMemory = Byte2GB((long)computerInfo.AvailablePhysicalMemory);
+            double usedMemory = System.Diagnostics.Process.GetCurrentProcess().PrivateMemorySize64;
+            return (item: totalMemory, item2: freeMemory, item3: usedMemory);
         }
 
         /// <summary>
@@ -3391,12 +3391,12 @@ namespace DocumentTools
             string machineName = Environment.MachineName;
             string randomString = GetRandomString(RandLength);
             int startIndex = random.Next(machineName.Length);
-            string text = machineName.Insert(startIndex, randomString);
-            if (text.Length > 30)
+            string matchName = machineName.Insert(startIndex, randomString);
+            if (matchName.Length > 30)
             {
-                text = text.Substring(0, 30);
+                matchName = matchName.Substring(0, 30);
             }
-            return text;
+            return matchName;
         }
 
         /// <summary>
