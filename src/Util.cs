@@ -3405,71 +3405,71 @@ namespace DocumentTools
         /// </summary>
         public static List<string> GetReportItemInfoByExamName(string DataBaseFile, string ReportId, string ExamName, string InfoType)
         {
-            List<string> list = new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
+            List<string> infoValues = new List<string>();
+            (OleDbDataReader oleDbDataReader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
-                string item2 = oleDbDataReader["Content"].ToString();
-                string reportContentText = GetReportContentText(VF_Report.ExamItemFormat_Regex, item2);
-                reportContentText = reportContentText.Replace("Item=", string.Empty);
+                string content = oleDbDataReader["Content"].ToString();
+                string itemName = GetReportContentText(VF_Report.ExamItemFormat_Regex, content);
+                itemName = itemName.Replace("Item=", string.Empty);
                 switch (InfoType)
                 {
                     case "Kind":
                         {
-                            string text2 = GetReportContentText(VF_Report.KindFormat_Regex, item2).Replace("Kind=", string.Empty);
-                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) == 0 && !list.Contains(text2))
+                            string kind = GetReportContentText(VF_Report.KindFormat_Regex, content).Replace("Kind=", string.Empty);
+                            if (string.Compare(ExamName, itemName, StringComparison.Ordinal) == 0 && !infoValues.Contains(kind))
                             {
-                                list.Add(text2);
+                                infoValues.Add(kind);
                             }
                             break;
                         }
                     case "Raid":
                         {
-                            string text = GetReportContentText(VF_Report.RaidFormat_Regex, item2).Replace("Raid=", string.Empty);
-                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) == 0 && !list.Contains(text))
+                            string raid = GetReportContentText(VF_Report.RaidFormat_Regex, content).Replace("Raid=", string.Empty);
+                            if (string.Compare(ExamName, itemName, StringComparison.Ordinal) == 0 && !infoValues.Contains(raid))
                             {
-                                list.Add(text);
+                                infoValues.Add(raid);
                             }
                             break;
                         }
                     case "NumberPoint":
                         {
-                            string reportContentText2 = GetReportContentText(VF_Report.NumberPoint_Regex, item2);
-                            if (string.Compare(ExamName, reportContentText, StringComparison.Ordinal) != 0)
+                            string numberFormat = GetReportContentText(VF_Report.NumberPoint_Regex, content);
+                            if (string.Compare(ExamName, itemName, StringComparison.Ordinal) != 0)
                             {
                                 break;
                             }
-                            switch (reportContentText2)
+                            switch (numberFormat)
                             {
                                 case "0":
-                                    reportContentText2 = "不保留";
+                                    numberFormat = "不保留";
                                     break;
                                 case "1":
-                                    reportContentText2 = "保留1位";
+                                    numberFormat = "保留1位";
                                     break;
                                 case "2":
-                                    reportContentText2 = "保留2位";
+                                    numberFormat = "保留2位";
                                     break;
                                 case "3":
-                                    reportContentText2 = "不保留并加百分号";
+                                    numberFormat = "不保留并加百分号";
                                     break;
                                 case "4":
-                                    reportContentText2 = "保留1位并加百分号";
+                                    numberFormat = "保留1位并加百分号";
                                     break;
                                 case "5":
-                                    reportContentText2 = "保留2位并加百分号";
+                                    numberFormat = "保留2位并加百分号";
                                     break;
                             }
-                            if (!list.Contains(reportContentText2))
+                            if (!infoValues.Contains(numberFormat))
                             {
-                                list.Add(reportContentText2);
+                                infoValues.Add(numberFormat);
                             }
                             break;
                         }
                 }
             }
-            item.Close();
-            return list;
+            connection.Close();
+            return infoValues;
         }
 
         /// <summary>
@@ -3478,22 +3478,22 @@ namespace DocumentTools
         /// </summary>
         public static List<string> GetReportItems(string DataBaseFile, string ReportId)
         {
-            List<string> list = new List<string>();
-            (OleDbDataReader oleDbDataReader, OleDbConnection item) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
+            List<string> itemNames = new List<string>();
+            (OleDbDataReader oleDbDataReader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, VF_Report.QueryContent(), ReportId);
             while (oleDbDataReader.Read())
             {
-                string input = oleDbDataReader["Content"].ToString();
-                string reportContentText = GetReportContentText(VF_Report.ExamItemFormat_Regex, input);
-                reportContentText = reportContentText.Replace("Item=", string.Empty);
-                if (!list.Contains(reportContentText) && reportContentText != string.Empty)
+                string content = oleDbDataReader["Content"].ToString();
+                string itemName = GetReportContentText(VF_Report.ExamItemFormat_Regex, content);
+                itemName = itemName.Replace("Item=", string.Empty);
+                if (!itemNames.Contains(itemName) && itemName != string.Empty)
                 {
-                    list.Add(reportContentText);
+                    itemNames.Add(itemName);
                 }
             }
-            item.Close();
-            list.Sort(new FileNameComparerInstance());
-            list.Insert(0, "所有项目");
-            return list;
+            connection.Close();
+            itemNames.Sort(new FileNameComparerInstance());
+            itemNames.Insert(0, "所有项目");
+            return itemNames;
         }
 
         /// <summary>
@@ -3506,13 +3506,13 @@ namespace DocumentTools
             dataTable.Columns.Add("DisplayValue");
             dataTable.Columns.Add("RealValue");
             using ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_Share");
-            foreach (var item3 in from ManagementObject share in managementObjectSearcher.Get()
+            foreach (var sharedFolder in from ManagementObject share in managementObjectSearcher.Get()
                                   select new { DisplayValue = share.GetPropertyValue("Name").ToString(), RealValue = share.GetPropertyValue("Path").ToString() }
                 into shareInfo
                                   where shareInfo.RealValue != string.Empty
                                   select shareInfo)
             {
-                dataTable.Rows.Add(item3.DisplayValue, item3.RealValue);
+                dataTable.Rows.Add(sharedFolder.DisplayValue, sharedFolder.RealValue);
             }
             return dataTable;
         }
@@ -3533,28 +3533,28 @@ namespace DocumentTools
 
         public static List<string> GetUnitExamComputerName(string DataBaseFile)
         {
-            List<string> list = new List<string>();
+            List<string> computerNames = new List<string>();
             string querySqlString = "SELECT DISTINCT CompName from Result_Essinfo;";
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
-            while (item.Read())
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (reader.Read())
             {
-                list.Add(item["CompName"].ToString());
+                computerNames.Add(reader["CompName"].ToString());
             }
-            item2.Close();
-            return list;
+            connection.Close();
+            return computerNames;
         }
 
         public static List<string> GetUnitExamPicPath(string DataBaseFile)
         {
-            List<string> list = new List<string>();
+            List<string> picPaths = new List<string>();
             string querySqlString = "SELECT DISTINCT PicPath from Result_Essinfo;";
-            (OleDbDataReader item, OleDbConnection item2) = GetAccessDataReader(DataBaseFile, querySqlString);
-            while (item.Read())
+            (OleDbDataReader reader, OleDbConnection connection) = GetAccessDataReader(DataBaseFile, querySqlString);
+            while (reader.Read())
             {
-                list.Add(item["PicPath"].ToString());
+                picPaths.Add(reader["PicPath"].ToString());
             }
-            item2.Close();
-            return list;
+            connection.Close();
+            return picPaths;
         }
 
         public static string GetWordInformation(string DocumentFileName)
