@@ -3585,57 +3585,57 @@ namespace DocumentTools
             int result = -1;
             if (DataBaseFile != string.Empty && DataBaseFile != null && ImageFileName != string.Empty && ImageFileName != null && VoteId != string.Empty && VoteId != null && VoteName != string.Empty && VoteName != null)
             {
-                string cmdText = "INSERT INTO Vote_PageInfo (VoteID,PageIndex,MatrixCode,PicContent) VALUES(?,?,?,?)";
-                string cmdText2 = $"DELETE FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
-                string cmdText3 = $"SELECT COUNT(*) FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
-                string cmdText4 = "SELECT COUNT(*) FROM Vote_EssInfo WHERE VoteID=" + VoteId;
-                string cmdText5 = "INSERT INTO Vote_EssInfo (VoteID,VoteName,Threshold,HxrScore,LxrScore,OutsideThreshold,SelName,HxrWidth,HxrHeight,LxrWidth,LxrHeight) VALUES (?,?,?,?,?,?,?,?,?,?,?)";
+                string insertPageSql = "INSERT INTO Vote_PageInfo (VoteID,PageIndex,MatrixCode,PicContent) VALUES(?,?,?,?)";
+                string deletePageSql = $"DELETE FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
+                string countPageSql = $"SELECT COUNT(*) FROM Vote_PageInfo WHERE VoteID={VoteId} AND PageIndex={int.Parse(pageIndex)}";
+                string countVoteSql = "SELECT COUNT(*) FROM Vote_EssInfo WHERE VoteID=" + VoteId;
+                string insertVoteSql = "INSERT INTO Vote_EssInfo (VoteID,VoteName,Threshold,HxrScore,LxrScore,OutsideThreshold,SelName,HxrWidth,HxrHeight,LxrWidth,LxrHeight) VALUES (?,?,?,?,?,?,?,?,?,?,?)";
                 using (Bitmap bitmap = new Bitmap(ImageFileName))
                 {
-                    using Bitmap bitmap2 = ConvertTo256Color(bitmap);
+                    using Bitmap grayBitmap = ConvertTo256Color(bitmap);
                     // The temporary BMP goes into the current directory under a fixed name and is
                     // deleted after the insert.
-                    bitmap2.Save("Vote_Gray.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
-                    byte[] value = File.ReadAllBytes("Vote_Gray.bmp");
+                    grayBitmap.Save("Vote_Gray.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    byte[] grayBmpBytes = File.ReadAllBytes("Vote_Gray.bmp");
                     using OleDbConnection oleDbConnection = OpenAccessConnection(DataBaseFile);
                     oleDbConnection.Open();
-                    using OleDbCommand oleDbCommand = new OleDbCommand(cmdText3, oleDbConnection);
+                    using OleDbCommand countPageCommand = new OleDbCommand(countPageSql, oleDbConnection);
                     // Any existing row for the same vote and page is deleted first, so the call
                     // replaces the page.
-                    if (Convert.ToInt32(oleDbCommand.ExecuteScalar()) > 0)
+                    if (Convert.ToInt32(countPageCommand.ExecuteScalar()) > 0)
                     {
-                        using OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText2, oleDbConnection);
-                        oleDbCommand2.ExecuteNonQuery();
+                        using OleDbCommand deletePageCommand = new OleDbCommand(deletePageSql, oleDbConnection);
+                        deletePageCommand.ExecuteNonQuery();
                     }
-                    OleDbCommand oleDbCommand3 = new OleDbCommand(cmdText4, oleDbConnection);
+                    OleDbCommand countVoteCommand = new OleDbCommand(countVoteSql, oleDbConnection);
                     try
                     {
                         // When the vote has no Vote_EssInfo row yet, one is created with default
                         // thresholds and box sizes.
-                        if (Convert.ToInt32(oleDbCommand3.ExecuteScalar()) == 0)
+                        if (Convert.ToInt32(countVoteCommand.ExecuteScalar()) == 0)
                         {
-                            using OleDbCommand oleDbCommand4 = new OleDbCommand(cmdText5, oleDbConnection);
-                            oleDbCommand4.Parameters.AddWithValue("@VoteID", VoteId);
-                            oleDbCommand4.Parameters.AddWithValue("@VoteName", VoteName);
-                            oleDbCommand4.Parameters.AddWithValue("@Threshold", 45);
-                            oleDbCommand4.Parameters.AddWithValue("@HxrScore", 15);
-                            oleDbCommand4.Parameters.AddWithValue("@LxrScore", 20);
-                            oleDbCommand4.Parameters.AddWithValue("@OutsideThreshold", 1);
-                            oleDbCommand4.Parameters.AddWithValue("@SelName", pageSquareType);
-                            oleDbCommand4.Parameters.AddWithValue("@HxrWidth", 42);
-                            oleDbCommand4.Parameters.AddWithValue("@HxrHeight", 42);
-                            oleDbCommand4.Parameters.AddWithValue("@LxrWidth", 150);
-                            oleDbCommand4.Parameters.AddWithValue("@LxrHeight", 45);
-                            oleDbCommand4.ExecuteNonQuery();
+                            using OleDbCommand insertVoteCommand = new OleDbCommand(insertVoteSql, oleDbConnection);
+                            insertVoteCommand.Parameters.AddWithValue("@VoteID", VoteId);
+                            insertVoteCommand.Parameters.AddWithValue("@VoteName", VoteName);
+                            insertVoteCommand.Parameters.AddWithValue("@Threshold", 45);
+                            insertVoteCommand.Parameters.AddWithValue("@HxrScore", 15);
+                            insertVoteCommand.Parameters.AddWithValue("@LxrScore", 20);
+                            insertVoteCommand.Parameters.AddWithValue("@OutsideThreshold", 1);
+                            insertVoteCommand.Parameters.AddWithValue("@SelName", pageSquareType);
+                            insertVoteCommand.Parameters.AddWithValue("@HxrWidth", 42);
+                            insertVoteCommand.Parameters.AddWithValue("@HxrHeight", 42);
+                            insertVoteCommand.Parameters.AddWithValue("@LxrWidth", 150);
+                            insertVoteCommand.Parameters.AddWithValue("@LxrHeight", 45);
+                            insertVoteCommand.ExecuteNonQuery();
                         }
-                        OleDbCommand oleDbCommand5 = new OleDbCommand(cmdText, oleDbConnection);
+                        OleDbCommand insertPageCommand = new OleDbCommand(insertPageSql, oleDbConnection);
                         try
                         {
-                            oleDbCommand5.Parameters.AddWithValue("@VoteID", VoteId);
-                            oleDbCommand5.Parameters.AddWithValue("@PageIndex", int.Parse(pageIndex));
-                            oleDbCommand5.Parameters.AddWithValue("@MatrixCode", VoteIndex);
-                            oleDbCommand5.Parameters.AddWithValue("@PicContent", value);
-                            oleDbCommand5.ExecuteNonQuery();
+                            insertPageCommand.Parameters.AddWithValue("@VoteID", VoteId);
+                            insertPageCommand.Parameters.AddWithValue("@PageIndex", int.Parse(pageIndex));
+                            insertPageCommand.Parameters.AddWithValue("@MatrixCode", VoteIndex);
+                            insertPageCommand.Parameters.AddWithValue("@PicContent", grayBmpBytes);
+                            insertPageCommand.ExecuteNonQuery();
                             File.Delete("Vote_Gray.bmp");
                             // BeginInvoke moves the message and the grid refresh onto the UI
                             // thread; the grid then scrolls to its last row.
@@ -3649,12 +3649,12 @@ namespace DocumentTools
                         }
                         finally
                         {
-                            oleDbCommand5?.Dispose();
+                            insertPageCommand?.Dispose();
                         }
                     }
                     finally
                     {
-                        oleDbCommand3?.Dispose();
+                        countVoteCommand?.Dispose();
                     }
                 }
             }
@@ -3747,10 +3747,10 @@ namespace DocumentTools
         {
             string result = string.Empty;
             using BarCodeReader barCodeReader = new BarCodeReader(barcodeImage, DecodeType.AllSupportedTypes.Exclude(DecodeType.MicrE13B));
-            BarCodeResult[] array = barCodeReader.ReadBarCodes();
-            for (int i = 0; i < array.Length; i++)
+            BarCodeResult[] barCodeResults = barCodeReader.ReadBarCodes();
+            for (int i = 0; i < barCodeResults.Length; i++)
             {
-                BarCodeResult barCodeResult = array[i];
+                BarCodeResult barCodeResult = barCodeResults[i];
                 result += barCodeResult.CodeText;
             }
             if (string.Compare(result, string.Empty, StringComparison.Ordinal) == 0)
@@ -3775,14 +3775,14 @@ namespace DocumentTools
             dataTable.Columns.Add("内容");
             for (int i = 1; i <= worksheet.Cells.MaxDataRow; i++)
             {
-                Aspose.Cells.Cell cell = worksheet.Cells.CheckCell(i, 0);
-                Aspose.Cells.Cell cell2 = worksheet.Cells.CheckCell(i, 1);
-                Aspose.Cells.Cell cell3 = worksheet.Cells.CheckCell(i, 2);
-                if (cell != null && cell3 != null)
+                Aspose.Cells.Cell numberCell = worksheet.Cells.CheckCell(i, 0);
+                Aspose.Cells.Cell titleCell = worksheet.Cells.CheckCell(i, 1);
+                Aspose.Cells.Cell contentCell = worksheet.Cells.CheckCell(i, 2);
+                if (numberCell != null && contentCell != null)
                 {
-                    if (cell.StringValue != string.Empty && cell3.StringValue != string.Empty)
+                    if (numberCell.StringValue != string.Empty && contentCell.StringValue != string.Empty)
                     {
-                        dataTable.Rows.Add(cell.StringValue, cell2?.StringValue, cell3.StringValue);
+                        dataTable.Rows.Add(numberCell.StringValue, titleCell?.StringValue, contentCell.StringValue);
                     }
                 }
                 else
