@@ -3803,24 +3803,24 @@ namespace DocumentTools
             TreeNode treeNode = new TreeNode();
             TreeNode TempDocumentNameRootNode = treeNode.Nodes.Add(DocumentFileName);
             string extension = Path.GetExtension(DocumentFileName).ToLowerInvariant();
-            int num = 0;
-            Aspose.Words.Document document = null;
-            Aspose.Pdf.Document document2 = null;
+            int TotalPages = 0;
+            Aspose.Words.Document WordDocument = null;
+            Aspose.Pdf.Document PdfDocument = null;
             if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
             {
-                document = new Aspose.Words.Document(DocumentFileName);
-                num = document.PageCount;
+                WordDocument = new Aspose.Words.Document(DocumentFileName);
+                TotalPages = WordDocument.PageCount;
             }
             else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
             {
-                document2 = new Aspose.Pdf.Document(DocumentFileName);
-                num = document2.Pages.Count;
+                PdfDocument = new Aspose.Pdf.Document(DocumentFileName);
+                TotalPages = PdfDocument.Pages.Count;
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < TotalPages; i++)
             {
-                TreeNode treeNode2 = TempDocumentNameRootNode.Nodes.Add($"第{i + 1}页");
+                TreeNode PageNode = TempDocumentNameRootNode.Nodes.Add($"第{i + 1}页");
                 using MemoryStream memoryStream = new MemoryStream();
-                treeNode2.ForeColor = Color.ForestGreen;
+                PageNode.ForeColor = Color.ForestGreen;
                 if (string.Compare(extension, ".doc", StringComparison.Ordinal) == 0 || string.Compare(extension, ".docx", StringComparison.Ordinal) == 0)
                 {
                     ImageSaveOptions saveOptions = new ImageSaveOptions(SaveFormat.Png)
@@ -3828,54 +3828,54 @@ namespace DocumentTools
                         PageSet = new PageSet(i),
                         Resolution = 300f
                     };
-                    document.Save(memoryStream, saveOptions);
+                    WordDocument.Save(memoryStream, saveOptions);
                     memoryStream.Position = 0L;
                 }
                 else if (string.Compare(extension, ".pdf", StringComparison.Ordinal) == 0)
                 {
-                    new JpegDevice(new Resolution(300), 100).Process(document2.Pages[i + 1], memoryStream);
+                    new JpegDevice(new Resolution(300), 100).Process(PdfDocument.Pages[i + 1], memoryStream);
                     memoryStream.Position = 0L;
                 }
                 using BarCodeReader barCodeReader = new BarCodeReader(memoryStream, DecodeType.DataMatrix);
-                BarCodeResult[] array = barCodeReader.ReadBarCodes();
-                for (int j = 0; j < array.Length; j++)
+                BarCodeResult[] BarCodeResults = barCodeReader.ReadBarCodes();
+                for (int j = 0; j < BarCodeResults.Length; j++)
                 {
-                    BarCodeResult barCodeResult = array[j];
+                    BarCodeResult barCodeResult = BarCodeResults[j];
                     string codeText = barCodeResult.CodeText;
-                    string text = string.Empty;
-                    string text2 = string.Empty;
-                    string text3 = string.Empty;
+                    string FormType = string.Empty;
+                    string PageCode = string.Empty;
+                    string PersonCode = string.Empty;
                     // "A01" and "B" are form types, codes starting with T are page codes, and
                     // anything else is a person code.
                     if (string.Compare(codeText, "A01", StringComparison.Ordinal) == 0)
                     {
-                        text = "测评";
+                        FormType = "测评";
                     }
                     else if (string.Compare(codeText, "B", StringComparison.Ordinal) == 0)
                     {
-                        text = "选举/推荐";
+                        FormType = "选举/推荐";
                     }
                     else if (codeText.StartsWith("T"))
                     {
                         // Replace drops every T, not only the first: "T12" gives "12", and "T1T2"
                         // also gives "12".
-                        text2 = codeText.Replace("T", string.Empty);
+                        PageCode = codeText.Replace("T", string.Empty);
                     }
                     else
                     {
-                        text3 = codeText;
+                        PersonCode = codeText;
                     }
-                    if (text != string.Empty)
+                    if (FormType != string.Empty)
                     {
-                        treeNode2.Nodes.Add("表格类型").Nodes.Add(text).ForeColor = Color.Red;
+                        PageNode.Nodes.Add("表格类型").Nodes.Add(FormType).ForeColor = Color.Red;
                     }
-                    if (text2 != string.Empty)
+                    if (PageCode != string.Empty)
                     {
-                        treeNode2.Nodes.Add("页面编码").Nodes.Add(text2).ForeColor = Color.Red;
+                        PageNode.Nodes.Add("页面编码").Nodes.Add(PageCode).ForeColor = Color.Red;
                     }
-                    if (text3 != string.Empty)
+                    if (PersonCode != string.Empty)
                     {
-                        treeNode2.Nodes.Add("单人码编码").Nodes.Add(text3).ForeColor = Color.Red;
+                        PageNode.Nodes.Add("单人码编码").Nodes.Add(PersonCode).ForeColor = Color.Red;
                     }
                 }
             }
@@ -3910,8 +3910,8 @@ namespace DocumentTools
         /// </summary>
         public static void RemoveShort()
         {
-            string environmentVariable = Environment.GetEnvironmentVariable("systemroot");
-            SetRegistryValue(RegistryHive.LocalMachine, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Icons", "29", environmentVariable + "\\system32\\imageres.dll,197", RegistryValueKind.String);
+            string systemRoot = Environment.GetEnvironmentVariable("systemroot");
+            SetRegistryValue(RegistryHive.LocalMachine, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Icons", "29", systemRoot + "\\system32\\imageres.dll,197", RegistryValueKind.String);
             SetIconCacheAttr();
         }
 
