@@ -3959,7 +3959,7 @@ namespace DocumentTools
             }
             Workbook workbook = new Workbook(DocumentsFileName);
             ReplaceOptions replaceOptions = new ReplaceOptions();
-            Aspose.Cells.OoxmlSaveOptions saveOptions2 = new Aspose.Cells.OoxmlSaveOptions();
+            Aspose.Cells.OoxmlSaveOptions WorkbookSaveOptions = new Aspose.Cells.OoxmlSaveOptions();
             replaceOptions.MatchEntireCellContents = ExcelReplace_MatchWholeWord;
             replaceOptions.CaseSensitive = NoIgnoreCase;
             // UseRegex applies to Excel only.
@@ -3985,7 +3985,7 @@ namespace DocumentTools
             }
             // Formulas are recalculated after the edits so cached results match the new values.
             workbook.CalculateFormula();
-            workbook.Save(SavedDoucmentFileName, saveOptions2);
+            workbook.Save(SavedDoucmentFileName, WorkbookSaveOptions);
         }
 
         public static void RestoreShort()
@@ -4017,21 +4017,21 @@ namespace DocumentTools
         {
             using ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
             using ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();
-            foreach (ManagementObject item in managementObjectCollection)
+            foreach (ManagementObject adapterConfig in managementObjectCollection)
             {
-                if ((bool)item.GetPropertyValue("IPEnabled") && string.Compare(item.GetPropertyValue("Description").ToString(), NetworkCardName, StringComparison.Ordinal) == 0)
+                if ((bool)adapterConfig.GetPropertyValue("IPEnabled") && string.Compare(adapterConfig.GetPropertyValue("Description").ToString(), NetworkCardName, StringComparison.Ordinal) == 0)
                 {
                     ManagementBaseObject methodParameters;
                     if (UseStatic)
                     {
-                        methodParameters = item.GetMethodParameters("EnableStatic");
+                        methodParameters = adapterConfig.GetMethodParameters("EnableStatic");
                         methodParameters["IPAddress"] = new string[1] { ipaddress };
                         methodParameters["SubnetMask"] = new string[1] { mask };
-                        item.InvokeMethod("EnableStatic", methodParameters, null);
-                        methodParameters = item.GetMethodParameters("SetGateways");
+                        adapterConfig.InvokeMethod("EnableStatic", methodParameters, null);
+                        methodParameters = adapterConfig.GetMethodParameters("SetGateways");
                         methodParameters["DefaultIPGateway"] = new string[1] { gateway };
-                        item.InvokeMethod("SetGateways", methodParameters, null);
-                        methodParameters = item.GetMethodParameters("SetDNSServerSearchOrder");
+                        adapterConfig.InvokeMethod("SetGateways", methodParameters, null);
+                        methodParameters = adapterConfig.GetMethodParameters("SetDNSServerSearchOrder");
                         if (string.Compare(dns1, "0.0.0.0", StringComparison.Ordinal) == 0 || string.Compare(dns1, string.Empty, StringComparison.Ordinal) == 0)
                         {
                             methodParameters["DNSServerSearchOrder"] = new string[1] { dns2 };
@@ -4044,15 +4044,15 @@ namespace DocumentTools
                         {
                             methodParameters["DNSServerSearchOrder"] = new string[2] { dns1, dns2 };
                         }
-                        item.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
+                        adapterConfig.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
                     }
                     else
                     {
-                        methodParameters = item.GetMethodParameters("EnableDHCP");
-                        item.InvokeMethod("EnableDHCP", methodParameters, null);
-                        methodParameters = item.GetMethodParameters("SetDNSServerSearchOrder");
+                        methodParameters = adapterConfig.GetMethodParameters("EnableDHCP");
+                        adapterConfig.InvokeMethod("EnableDHCP", methodParameters, null);
+                        methodParameters = adapterConfig.GetMethodParameters("SetDNSServerSearchOrder");
                         methodParameters["DNSServerSearchOrder"] = null;
-                        item.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
+                        adapterConfig.InvokeMethod("SetDNSServerSearchOrder", methodParameters, null);
                     }
                 }
             }
@@ -4067,9 +4067,9 @@ namespace DocumentTools
             using (ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapter WHERE Description='" + EscapeWqlText(NetworkCardName) + "'"))
             {
                 using ManagementObjectCollection managementObjectCollection = managementObjectSearcher.Get();
-                foreach (ManagementObject item in managementObjectCollection)
+                foreach (ManagementObject networkAdapter in managementObjectCollection)
                 {
-                    item.InvokeMethod(StatusMethodText, null);
+                    networkAdapter.InvokeMethod(StatusMethodText, null);
                 }
             }
         }
