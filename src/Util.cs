@@ -4135,10 +4135,10 @@ namespace DocumentTools
             {
                 if (child.IsImage && child.AlternativeText != string.Empty)
                 {
-                    string[] array = ReplacePersonCodeTitles;
-                    foreach (string text in array)
+                    string[] personCodeTitles = ReplacePersonCodeTitles;
+                    foreach (string title in personCodeTitles)
                     {
-                        if (string.Compare(text, child.AlternativeText, StringComparison.Ordinal) == 0)
+                        if (string.Compare(title, child.AlternativeText, StringComparison.Ordinal) == 0)
                         {
                             child.ImageData.SetImage(PersonImageFileName);
                         }
@@ -4155,10 +4155,10 @@ namespace DocumentTools
             {
                 if (child.IsImage && child.AlternativeText != string.Empty)
                 {
-                    string[] array = ReplacePersonCodeTitles;
-                    foreach (string text in array)
+                    string[] personCodeTitles = ReplacePersonCodeTitles;
+                    foreach (string title in personCodeTitles)
                     {
-                        if (string.Compare(text, child.AlternativeText, StringComparison.Ordinal) == 0)
+                        if (string.Compare(title, child.AlternativeText, StringComparison.Ordinal) == 0)
                         {
                             child.ImageData.SetImage(PersonImageStream);
                         }
@@ -4177,33 +4177,33 @@ namespace DocumentTools
             PdfFileEditor pdfFileEditor = new PdfFileEditor();
             if (SplitSignle)
             {
-                int num = 0;
+                int partNumber = 0;
                 int count = document.Pages.Count;
                 // Splits into chunks of SplitPageCount pages, numbered from 1. Ten pages in threes
                 // give files 1-4 holding pages 1-3, 4-6, 7-9 and 10. SplitPageCount must be at
                 // least 1.
                 for (int i = 1; i <= count; i += SplitPageCount)
                 {
-                    num++;
-                    int num2 = i + SplitPageCount - 1;
-                    if (num2 > count)
+                    partNumber++;
+                    int lastPage = i + SplitPageCount - 1;
+                    if (lastPage > count)
                     {
-                        num2 = count;
+                        lastPage = count;
                     }
-                    using Aspose.Pdf.Document document2 = new Aspose.Pdf.Document();
-                    for (int j = i; j <= num2; j++)
+                    using Aspose.Pdf.Document partDocument = new Aspose.Pdf.Document();
+                    for (int j = i; j <= lastPage; j++)
                     {
-                        document2.Pages.Add(document.Pages[j]);
+                        partDocument.Pages.Add(document.Pages[j]);
                     }
-                    string fileName = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{num}页.pdf";
-                    document2.Save(fileName);
+                    string fileName = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{partNumber}页.pdf";
+                    partDocument.Save(fileName);
                 }
             }
-            if (SplitRange && int.TryParse(Range_Start, out int result) && int.TryParse(Range_End, out int result2))
+            if (SplitRange && int.TryParse(Range_Start, out int startPage) && int.TryParse(Range_End, out int endPage))
             {
-                string outputFile = Path.Combine(SavedPath, $"{Path.GetFileNameWithoutExtension(DocumentFileName)}_第{result}到{result2}页.pdf") ?? "";
+                string outputFile = Path.Combine(SavedPath, $"{Path.GetFileNameWithoutExtension(DocumentFileName)}_第{startPage}到{endPage}页.pdf") ?? "";
                 // Extract takes 1-based, inclusive page numbers.
-                pdfFileEditor.Extract(DocumentFileName, result, result2, outputFile);
+                pdfFileEditor.Extract(DocumentFileName, startPage, endPage, outputFile);
             }
             if (!SplitByBookMark)
             {
@@ -4214,24 +4214,24 @@ namespace DocumentTools
             Bookmarks Marks = pdfBookmarkEditor.ExtractBookmarks();
             // The first part starts at page 1, so pages before the first bookmark go into it.
             int pageStart = 1;
-            int num3 = 0;
-            foreach (Bookmark item in Marks)
+            int bookmarkNumber = 0;
+            foreach (Bookmark bookmark in Marks)
             {
                 // Tabs and "/" are removed from the title; other characters that file names do not
                 // allow are left in.
-                string text = item.Title.Replace("\t", string.Empty).Replace("/", string.Empty);
-                string fileName2 = Path.Combine(SavedPath, $"{++num3}、{Path.GetFileNameWithoutExtension(DocumentFileName)}_{text}.pdf") ?? "";
+                string title = bookmark.Title.Replace("\t", string.Empty).Replace("/", string.Empty);
+                string bookmarkFileName = Path.Combine(SavedPath, $"{++bookmarkNumber}、{Path.GetFileNameWithoutExtension(DocumentFileName)}_{title}.pdf") ?? "";
                 // Each part runs to the page before the next bookmark, and the last part runs to
                 // the end. A bookmark on the same page as the next one produces a file with no
                 // pages.
-                int num4 = GetPdfNextBookMark(Marks, item) != null ? (GetPdfNextBookMark(Marks, item).PageNumber - 1) : document.Pages.Count;
-                using Aspose.Pdf.Document document3 = new Aspose.Pdf.Document();
-                for (int k = pageStart; k <= num4; k++)
+                int pageEnd = GetPdfNextBookMark(Marks, bookmark) != null ? (GetPdfNextBookMark(Marks, bookmark).PageNumber - 1) : document.Pages.Count;
+                using Aspose.Pdf.Document bookmarkDocument = new Aspose.Pdf.Document();
+                for (int k = pageStart; k <= pageEnd; k++)
                 {
-                    document3.Pages.Add(document.Pages[k]);
+                    bookmarkDocument.Pages.Add(document.Pages[k]);
                 }
-                document3.Save(fileName2);
-                pageStart = num4 + 1;
+                bookmarkDocument.Save(bookmarkFileName);
+                pageStart = pageEnd + 1;
             }
         }
 
