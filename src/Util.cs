@@ -4242,8 +4242,8 @@ namespace DocumentTools
         public static void SplitPPT(string DocumentFileName, string SavePath, bool SplitSignle, string Range_Start, string Range_End, SlideSizeType SplitSizeType, SlideSizeScaleType SplitScaleMode)
         {
             using Presentation presentation = new Presentation();
-            using Presentation presentation2 = new Presentation(DocumentFileName);
-            ISlideCollection slides = presentation2.Slides;
+            using Presentation sourcePresentation = new Presentation(DocumentFileName);
+            ISlideCollection slides = sourcePresentation.Slides;
             // The slide size is set before cloning so clones are scaled according to
             // SplitScaleMode.
             presentation.SlideSize.SetSize(SplitSizeType, SplitScaleMode);
@@ -4253,12 +4253,12 @@ namespace DocumentTools
             {
                 for (int i = 0; i < count; i++)
                 {
-                    using Presentation presentation3 = new Presentation();
-                    presentation3.SlideSize.SetSize(SplitSizeType, SplitScaleMode);
+                    using Presentation singlePresentation = new Presentation();
+                    singlePresentation.SlideSize.SetSize(SplitSizeType, SplitScaleMode);
                     string fileName = $"{Path.Combine(SavePath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{i + 1}页.pptx";
-                    presentation3.Slides.RemoveAt(0);
-                    presentation3.Slides.AddClone(slides[i]);
-                    presentation3.Save(fileName, Aspose.Slides.Export.SaveFormat.Pptx);
+                    singlePresentation.Slides.RemoveAt(0);
+                    singlePresentation.Slides.AddClone(slides[i]);
+                    singlePresentation.Save(fileName, Aspose.Slides.Export.SaveFormat.Pptx);
                 }
             }
             else
@@ -4289,43 +4289,43 @@ namespace DocumentTools
             };
             if (SplitSignle)
             {
-                int num = 0;
+                int partNumber = 0;
                 int pageCount = document.PageCount;
                 for (int i = 0; i < document.PageCount; i += SplitPerCount)
                 {
-                    num++;
-                    int num2 = pageCount - i;
-                    int num3 = Math.Min(SplitPerCount, num2);
-                    if (num3 > 0)
+                    partNumber++;
+                    int remainingPages = pageCount - i;
+                    int partPageCount = Math.Min(SplitPerCount, remainingPages);
+                    if (partPageCount > 0)
                     {
-                        string outputFile = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{num}页.docx";
-                        Aspose.Words.Document document2 = document.ExtractPages(i, num3);
-                        document2.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
-                        document2.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                        string outputFile = $"{Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName))}_第{partNumber}页.docx";
+                        Aspose.Words.Document partDocument = document.ExtractPages(i, partPageCount);
+                        partDocument.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                        partDocument.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
                         if (UpdatePageNumber)
                         {
                             // Restarts the page numbering of the extracted part at 1.
-                            document2.FirstSection.PageSetup.PageStartingNumber = 1;
+                            partDocument.FirstSection.PageSetup.PageStartingNumber = 1;
                         }
-                        document2.UpdatePageLayout();
-                        document2.Save(outputFile, saveOptions);
+                        partDocument.UpdatePageLayout();
+                        partDocument.Save(outputFile, saveOptions);
                     }
                 }
             }
             else
             {
-                string outputFile2 = Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName)) + "_第" + Range_Start + "到" + Range_End + "页.docx";
-                if (int.TryParse(Range_Start, out int result) && int.TryParse(Range_End, out int result2))
+                string rangeOutputFile = Path.Combine(SavedPath, Path.GetFileNameWithoutExtension(DocumentFileName)) + "_第" + Range_Start + "到" + Range_End + "页.docx";
+                if (int.TryParse(Range_Start, out int startPage) && int.TryParse(Range_End, out int endPage))
                 {
-                    Aspose.Words.Document document3 = document.ExtractPages(result - 1, Math.Max(1, result2 - result + 1));
-                    document3.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
-                    document3.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
+                    Aspose.Words.Document rangeDocument = document.ExtractPages(startPage - 1, Math.Max(1, endPage - startPage + 1));
+                    rangeDocument.CompatibilityOptions.OptimizeFor(MsWordVersion.Word2010);
+                    rangeDocument.CompatibilityOptions.BalanceSingleByteDoubleByteWidth = true;
                     if (UpdatePageNumber)
                     {
-                        document3.FirstSection.PageSetup.PageStartingNumber = 1;
+                        rangeDocument.FirstSection.PageSetup.PageStartingNumber = 1;
                     }
-                    document3.UpdatePageLayout();
-                    document3.Save(outputFile2, saveOptions);
+                    rangeDocument.UpdatePageLayout();
+                    rangeDocument.Save(rangeOutputFile, saveOptions);
                 }
             }
         }
