@@ -4437,17 +4437,17 @@ namespace DocumentTools
                                          // With subfolders, the source folder path minus its drive
                                          // root is recreated under the target. D:\scan\a\1.jpg
                                          // goes to <target>\scan\a\<pattern>.
-                                         string text = Directory.GetParent(TempImageFileName).FullName.Replace(Directory.GetDirectoryRoot(TempImageFileName), string.Empty);
+                                         string RelativeDirectory = Directory.GetParent(TempImageFileName).FullName.Replace(Directory.GetDirectoryRoot(TempImageFileName), string.Empty);
                                          // The OCR pattern text also serves as the folder name.
-                                         string text2 = Path.Combine(TargetSaveDirectory, MatchOcrString);
+                                         string TargetDirectory = Path.Combine(TargetSaveDirectory, MatchOcrString);
                                          if (RecognSubDirectory)
                                          {
-                                             text2 = Path.Combine(TargetSaveDirectory, text, MatchOcrString);
+                                             TargetDirectory = Path.Combine(TargetSaveDirectory, RelativeDirectory, MatchOcrString);
                                          }
-                                         string text3 = Path.Combine(text2, Path.GetFileName(TempImageFileName));
-                                         if (!Directory.Exists(text2))
+                                         string TargetFileName = Path.Combine(TargetDirectory, Path.GetFileName(TempImageFileName));
+                                         if (!Directory.Exists(TargetDirectory))
                                          {
-                                             Directory.CreateDirectory(text2);
+                                             Directory.CreateDirectory(TargetDirectory);
                                          }
                                          // Marking writes a copy with the matched region boxed in
                                          // orange-red. The source is deleted only if that copy
@@ -4455,19 +4455,19 @@ namespace DocumentTools
                                          if (MatchOcrMark)
                                          {
                                              Cv2.Rectangle(mat, paddleOcrResultRegion.Rect.BoundingRect(), Scalar.OrangeRed, 2);
-                                             Cv2.ImWrite(text3, mat);
-                                             if (!SaveSrcFile && File.Exists(text3))
+                                             Cv2.ImWrite(TargetFileName, mat);
+                                             if (!SaveSrcFile && File.Exists(TargetFileName))
                                              {
                                                  File.Delete(TempImageFileName);
                                              }
                                          }
                                          else if (SaveSrcFile)
                                          {
-                                             File.Copy(TempImageFileName, text3, overwrite: true);
+                                             File.Copy(TempImageFileName, TargetFileName, overwrite: true);
                                          }
                                          else
                                          {
-                                             File.Move(TempImageFileName, text3);
+                                             File.Move(TempImageFileName, TargetFileName);
                                          }
                                      }
                                  }
@@ -4482,51 +4482,51 @@ namespace DocumentTools
                      ProcessControl.Increment(1);
                      using (BarCodeReader barCodeReader = new BarCodeReader(fileName, DecodeType.DataMatrix))
                      {
-                         BarCodeResult[] array = barCodeReader.ReadBarCodes();
-                         for (int i = 0; i < array.Length; i++)
+                         BarCodeResult[] BarCodeResults = barCodeReader.ReadBarCodes();
+                         for (int i = 0; i < BarCodeResults.Length; i++)
                          {
-                             string codeText = array[i].CodeText;
+                             string codeText = BarCodeResults[i].CodeText;
                              if (codeText.StartsWith("T"))
                              {
-                                 string text = Directory.GetParent(fileName).FullName.Replace(Directory.GetDirectoryRoot(fileName), string.Empty);
+                                 string RelativeDirectory = Directory.GetParent(fileName).FullName.Replace(Directory.GetDirectoryRoot(fileName), string.Empty);
                                  // The page code is the text between the first and second T: "T12"
                                  // gives "12" and "T1T2" gives "1".
-                                 string text2 = codeText.Split(new char[1] { 'T' })[1];
-                                 string text3 = Path.Combine(TargetSaveDirectory, "页码-" + text2);
+                                 string PageCode = codeText.Split(new char[1] { 'T' })[1];
+                                 string TargetDirectory = Path.Combine(TargetSaveDirectory, "页码-" + PageCode);
                                  if (RecognSubDirectory)
                                  {
-                                     text3 = Path.Combine(TargetSaveDirectory, text, "页码-" + text2);
+                                     TargetDirectory = Path.Combine(TargetSaveDirectory, RelativeDirectory, "页码-" + PageCode);
                                  }
-                                 string text4 = Path.Combine(text3, Path.GetFileName(fileName));
-                                 if (!Directory.Exists(text3))
+                                 string TargetFileName = Path.Combine(TargetDirectory, Path.GetFileName(fileName));
+                                 if (!Directory.Exists(TargetDirectory))
                                  {
-                                     Directory.CreateDirectory(text3);
+                                     Directory.CreateDirectory(TargetDirectory);
                                  }
                                  if (SaveSrcFile)
                                  {
-                                     File.Copy(fileName, text4, overwrite: true);
+                                     File.Copy(fileName, TargetFileName, overwrite: true);
                                  }
                                  else
                                  {
-                                     File.Move(fileName, text4);
+                                     File.Move(fileName, TargetFileName);
                                  }
                              }
                          }
                          if (barCodeReader.FoundCount == 0)
                          {
-                             string text5 = Path.Combine(TargetSaveDirectory, "异常-无法识别的图片");
-                             string text6 = Path.Combine(text5, Path.GetFileName(fileName));
-                             if (!Directory.Exists(text5))
+                             string UnrecognizedDirectory = Path.Combine(TargetSaveDirectory, "异常-无法识别的图片");
+                             string UnrecognizedFileName = Path.Combine(UnrecognizedDirectory, Path.GetFileName(fileName));
+                             if (!Directory.Exists(UnrecognizedDirectory))
                              {
-                                 Directory.CreateDirectory(text5);
+                                 Directory.CreateDirectory(UnrecognizedDirectory);
                              }
                              if (SaveSrcFile)
                              {
-                                 File.Copy(fileName, text6, overwrite: true);
+                                 File.Copy(fileName, UnrecognizedFileName, overwrite: true);
                              }
                              else
                              {
-                                 File.Move(fileName, text6);
+                                 File.Move(fileName, UnrecognizedFileName);
                              }
                          }
                          ProgressLabelControl.Text = $"共{ImageFilesName.Count}个文件，已处理{++FileCount}个文件";
