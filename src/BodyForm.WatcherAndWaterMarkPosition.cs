@@ -31,10 +31,10 @@ namespace DocumentTools
                 Action action = new(() => LatestWatcherFileNameBox.Text = e.Name);
                 // The delay is the spin box value in milliseconds. If the file is gone by the time
                 // the delay ends, the name box and notifications are left untouched.
-                bool b1 = double.TryParse(WatcherTimeDelayOut.Value.ToString(), out double v1);
-                if (b1)
+                bool TempDelayParsed = double.TryParse(WatcherTimeDelayOut.Value.ToString(), out double TempDelayMilliseconds);
+                if (TempDelayParsed)
                 {
-                    await Task.Delay(TimeSpan.FromMilliseconds(v1));
+                    await Task.Delay(TimeSpan.FromMilliseconds(TempDelayMilliseconds));
                 }
                 if (File.Exists(e.FullPath))
                 {
