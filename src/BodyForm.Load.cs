@@ -89,7 +89,7 @@ namespace DocumentTools
                     UpdateCheckText.IsLink = true;
                     UpdateCheckText.Text = $"当前版本为：{VersionInfo.VersionNumber}，最新版本为：{updateArgs.CurrentVersion}，点击更新";
                     UpdateCheckText.Click -= UpdateCheckTextClick;
-                    UpdateCheckTextClick = (s1, s2) => { System.Diagnostics.Process.Start(updateArgs.DownloadURL); };
+                    UpdateCheckTextClick = (sender, e) => { System.Diagnostics.Process.Start(updateArgs.DownloadURL); };
                     UpdateCheckText.Click += UpdateCheckTextClick;
                 }
             }
@@ -263,15 +263,15 @@ namespace DocumentTools
 
             #region 二维码解析右键菜单
 
-            DecodeDataMatrixView.MouseClick += (s1, s2) =>
+            DecodeDataMatrixView.MouseClick += (eventSender, eventArgs) =>
             {
                 // Only a right click opens the menu, and it appears at the click point relative to
                 // the tree.
-                if (s2.Button == MouseButtons.Right)
+                if (eventArgs.Button == MouseButtons.Right)
                 {
-                    if (s1 is TreeView x)
+                    if (eventSender is TreeView TempTreeView)
                     {
-                        TreeViewContentMenu.Show(x, s2.Location);
+                        TreeViewContentMenu.Show(TempTreeView, eventArgs.Location);
                     }
                 }
             };
