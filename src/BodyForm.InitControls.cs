@@ -627,14 +627,14 @@ namespace DocumentTools
                         {
                             // The lambda captures the listview from this iteration, so each
                             // handler moves items in the list named before the underscore.
-                            TempButton.Click += (s1, s2) =>
+                            TempButton.Click += (sender, e) =>
                             {
                                 UI.MoveUpListViewItem(TempListView);
                             };
                         }
                         else if (SplitButtonName[1].Contains("MoveDown") && (string.Compare(TempListView.Name, SplitButtonName[0], StringComparison.Ordinal)) == 0)
                         {
-                            TempButton.Click += (s1, s2) =>
+                            TempButton.Click += (sender, e) =>
                             {
                                 UI.MoveDownListViewItem(TempListView);
                             };

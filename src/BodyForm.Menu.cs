@@ -213,7 +213,7 @@ namespace DocumentTools
                     ListView TempListView = TempButton.Parent.Controls.OfType<ListView>().SingleOrDefault();
                     if (TempListView != null)
                     {
-                        TempButton.Click += (s1, s2) => UI.RemoveListViewItem(ClearAll, TempListView);
+                        TempButton.Click += (sender, e) => UI.RemoveListViewItem(ClearAll, TempListView);
                     }
                 }
             });
