@@ -403,13 +403,13 @@ namespace DocumentTools
                 if (selectedItem > 0)
                 {
                     // 交换列表项
-                    ListViewItem item1 = ListViewControl.Items[selectedItem];
-                    ListViewItem item2 = ListViewControl.Items[selectedItem - 1];
+                    ListViewItem selectedListItem = ListViewControl.Items[selectedItem];
+                    ListViewItem aboveListItem = ListViewControl.Items[selectedItem - 1];
 
                     ListViewControl.BeginUpdate();
 
                     //转换值
-                    (item2.Text, item1.Text) = (item1.Text, item2.Text);
+                    (aboveListItem.Text, selectedListItem.Text) = (selectedListItem.Text, aboveListItem.Text);
 
                     //索引值
                     ListViewControl.Items[selectedItem - 1].Selected = true;
@@ -435,13 +435,13 @@ namespace DocumentTools
                 if (selectedItem < ListViewControl.Items.Count - 1)
                 {
                     // 交换列表项
-                    ListViewItem item1 = ListViewControl.Items[selectedItem];
-                    ListViewItem item2 = ListViewControl.Items[selectedItem + 1];
+                    ListViewItem selectedListItem = ListViewControl.Items[selectedItem];
+                    ListViewItem belowListItem = ListViewControl.Items[selectedItem + 1];
 
                     ListViewControl.BeginUpdate();
 
                     //转换值
-                    (item2.Text, item1.Text) = (item1.Text, item2.Text);
+                    (belowListItem.Text, selectedListItem.Text) = (selectedListItem.Text, belowListItem.Text);
 
                     //索引值
                     ListViewControl.Items[selectedItem + 1].Selected = true;
@@ -671,12 +671,12 @@ namespace DocumentTools
                                 break;
                             case ConvertFileType.CompressImage:
                                 bool NotUseSelfExt = BodyForm.MainForm.CompressImage_NotUseSelfExt.Checked;
-                                string ilename = string.Empty;
+                                string compressed_file_name = string.Empty;
                                 // Either option makes the output take ExtensionString instead of
                                 // the source extension.
                                 if (NotUseSelfExt || BodyForm.MainForm.CompressIamge_NoCompress.Checked)
                                 {
-                                    ilename = save_file_name;
+                                    compressed_file_name = save_file_name;
                                 }
                                 else
                                 {
@@ -684,9 +684,9 @@ namespace DocumentTools
                                     // in the save folder whatever ExtensionString is. With
                                     // UseSourcePath this path equals the input file's own path.
                                     string targetExt = Path.GetExtension(file_name);
-                                    ilename = Path.Combine(SelectSavePathstring, source_file_name + targetExt);
+                                    compressed_file_name = Path.Combine(SelectSavePathstring, source_file_name + targetExt);
                                 }
-                                Util.CompressImage(file_name, ilename, (Aspose.Imaging.FileFormats.Jpeg.JpegCompressionMode)(Enum.Parse(typeof(Aspose.Imaging.FileFormats.Jpeg.JpegCompressionMode), BodyForm.MainForm.CompressJpegMode_Combox.SelectedItem.ToString())),
+                                Util.CompressImage(file_name, compressed_file_name, (Aspose.Imaging.FileFormats.Jpeg.JpegCompressionMode)(Enum.Parse(typeof(Aspose.Imaging.FileFormats.Jpeg.JpegCompressionMode), BodyForm.MainForm.CompressJpegMode_Combox.SelectedItem.ToString())),
                                     (Aspose.Imaging.FileFormats.Jpeg.JpegCompressionColorMode)(Enum.Parse(typeof(Aspose.Imaging.FileFormats.Jpeg.JpegCompressionColorMode), BodyForm.MainForm.CompressJpegColorMode_Combox.SelectedItem.ToString())),
                                     int.Parse(BodyForm.MainForm.CompressJpegQuailty_Combox.SelectedItem.ToString()),
                                     int.Parse(BodyForm.MainForm.CompressPngLevel_Combox.SelectedItem.ToString()),
