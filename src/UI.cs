@@ -479,8 +479,7 @@ namespace DocumentTools
                     // When UseSourcePath is true this dialog is skipped, and the placeholder value
                     // set above only serves to pass the null/empty check below. Each file's own
                     // directory replaces it inside the loop.
-                    var SelectSavePath = Util.ShowSelectDialog(false, true);
-                    SelectSavePathstring = SelectSavePath.FirstOrDefault();
+                    SelectSavePathstring = Util.ShowSelectDialog(false, true).FirstOrDefault();
                 }
                 //下列情况不做任何处理，直接退出
                 //1.路径为NULL
