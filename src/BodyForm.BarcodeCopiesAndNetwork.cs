@@ -244,14 +244,14 @@ namespace DocumentTools
             string cardName = network_info_card_list.Text;
             Task.Run(() =>
             {
-                var r = Util.GetCard_Information(cardName);
-                var ipaddressList = r.Item1;
-                var ipMaskList = r.Item2;
-                var ipGatewayList = r.Item3;
-                var dns1 = r.Item4;
-                var dns2 = r.Item5;
-                var mac = r.Item6;
-                bool isAuto = r.Item7;
+                var cardInfo = Util.GetCard_Information(cardName);
+                var ipaddressList = cardInfo.Item1;
+                var ipMaskList = cardInfo.Item2;
+                var ipGatewayList = cardInfo.Item3;
+                var dns1 = cardInfo.Item4;
+                var dns2 = cardInfo.Item5;
+                var mac = cardInfo.Item6;
+                bool isAuto = cardInfo.Item7;
 
                 BeginInvoke(new Action(() =>
                 {
@@ -287,12 +287,12 @@ namespace DocumentTools
             string cardName = network_info_card_list.Text;
             Task.Run(() =>
             {
-                var r = Util.GetCard_Information(cardName);
-                var ipaddressList = r.Item1;
-                var ipMaskList = r.Item2;
-                var ipGatewayList = r.Item3;
-                var dns1 = r.Item4;
-                var dns2 = r.Item5;
+                var cardInfo = Util.GetCard_Information(cardName);
+                var ipaddressList = cardInfo.Item1;
+                var ipMaskList = cardInfo.Item2;
+                var ipGatewayList = cardInfo.Item3;
+                var dns1 = cardInfo.Item4;
+                var dns2 = cardInfo.Item5;
 
                 BeginInvoke(new Action(() =>
                 {
@@ -550,7 +550,7 @@ namespace DocumentTools
                 // rewrites it as indented standard JSON. A single quote inside any field ends that
                 // value early and makes the parse throw, which lands in the catch below. The key
                 // names must match the ones read back in set_interface_load_Click.
-                string w = "{" +
+                string configText = "{" +
                            "IPADDRESS:" + $"'{set_interface_ipaddress.Text}'" + "," + Environment.NewLine +
                            "IPMASK:" + $"'{set_interface_mask.Text}'" + "," + Environment.NewLine +
                            "IPGATEWAY:" + $"'{set_interface_gateway.Text}'" + "," + Environment.NewLine +
@@ -561,7 +561,7 @@ namespace DocumentTools
                 // Writes only when a path came back from the dialog.
                 if (selectFile != string.Empty)
                 {
-                    File.WriteAllText(selectFile, JObject.Parse(w).ToString());
+                    File.WriteAllText(selectFile, JObject.Parse(configText).ToString());
                     MessageBox.Show("导出完毕", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -575,20 +575,20 @@ namespace DocumentTools
         {
             try
             {
-                var s = Util.ShowSelectDialog(false, false, "坤Tools网卡配置", "*.KUNNET")
+                var selectFile = Util.ShowSelectDialog(false, false, "坤Tools网卡配置", "*.KUNNET")
                     .FirstOrDefault();
-                if (s != string.Empty && s != null)
+                if (selectFile != string.Empty && selectFile != null)
                 {
-                    var txt = File.ReadAllText(s);
+                    var configText = File.ReadAllText(selectFile);
                     // An empty file is reported and leaves the current fields unchanged.
-                    if (txt != string.Empty)
+                    if (configText != string.Empty)
                     {
-                        var t = JObject.Parse(txt);
-                        set_interface_ipaddress.Text = t.TryGetValue("IPADDRESS", out JToken q) ? q.ToString() : "0.0.0.0";
-                        set_interface_mask.Text = t.TryGetValue("IPMASK", out JToken w) ? w.ToString() : "0.0.0.0";
-                        set_interface_gateway.Text = t.TryGetValue("IPGATEWAY", out JToken g) ? g.ToString() : "0.0.0.0";
-                        set_interface_dns1.Text = t.TryGetValue("DNS1", out JToken r) ? r.ToString() : "0.0.0.0";
-                        set_interface_dns2.Text = t.TryGetValue("DNS2", out JToken y) ? y.ToString() : "0.0.0.0";
+                        var configJson = JObject.Parse(configText);
+                        set_interface_ipaddress.Text = configJson.TryGetValue("IPADDRESS", out JToken ipAddressToken) ? ipAddressToken.ToString() : "0.0.0.0";
+                        set_interface_mask.Text = configJson.TryGetValue("IPMASK", out JToken ipMaskToken) ? ipMaskToken.ToString() : "0.0.0.0";
+                        set_interface_gateway.Text = configJson.TryGetValue("IPGATEWAY", out JToken ipGatewayToken) ? ipGatewayToken.ToString() : "0.0.0.0";
+                        set_interface_dns1.Text = configJson.TryGetValue("DNS1", out JToken dns1Token) ? dns1Token.ToString() : "0.0.0.0";
+                        set_interface_dns2.Text = configJson.TryGetValue("DNS2", out JToken dns2Token) ? dns2Token.ToString() : "0.0.0.0";
                     }
                     else
                     {
@@ -640,8 +640,8 @@ namespace DocumentTools
 
         private void DontateMe_Click(object sender, EventArgs e)
         {
-            var w = new DonateMeFrm();
-            w.ShowDialog();
+            var donateDialog = new DonateMeFrm();
+            donateDialog.ShowDialog();
         }
 
         private void DisableAdminBehavior_Click(object sender, EventArgs e)
@@ -792,10 +792,10 @@ namespace DocumentTools
 
         private void VoteTableHelpDate_Click(object sender, EventArgs e)
         {
-            DateTime d = DateTime.Now;
+            DateTime now = DateTime.Now;
             // Gives the year, then a zero-padded month and day, each followed by its Chinese unit
             // character. For example, month 3 and day 5 become "03月05日".
-            string x = d.ToString("yyyy年MM月dd日");
+            string x = now.ToString("yyyy年MM月dd日");
             VoteTable_GenDate.Text = x;
         }
 
