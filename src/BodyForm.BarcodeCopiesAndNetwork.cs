@@ -795,8 +795,7 @@ namespace DocumentTools
             DateTime now = DateTime.Now;
             // Gives the year, then a zero-padded month and day, each followed by its Chinese unit
             // character. For example, month 3 and day 5 become "03月05日".
-            string x = now.ToString("yyyy年MM月dd日");
-            VoteTable_GenDate.Text = x;
+            VoteTable_GenDate.Text = now.ToString("yyyy年MM月dd日");
         }
 
         private void VoteTable_Render_Click(object sender, EventArgs e)
