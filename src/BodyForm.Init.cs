@@ -62,7 +62,7 @@ namespace DocumentTools
         /// </summary>
         private void OutPutListViewIndex()
         {
-            foreach (TabPage x in MainTabPage.TabPages)
+            foreach (TabPage TempTabPage in MainTabPage.TabPages)
             {
             }
         }
@@ -75,9 +75,9 @@ namespace DocumentTools
             // This only appends and never clears, so a second call would list every tab twice. It
             // runs after InitConfigSettings, so pages hidden by HidePageIndex are already removed
             // and do not appear in the search box.
-            foreach (TabPage x in MainTabPage.TabPages)
+            foreach (TabPage TempTabPage in MainTabPage.TabPages)
             {
-                MenuStringOrign.Add(x.Text);
+                MenuStringOrign.Add(TempTabPage.Text);
             }
             
             MenuSearchTextBox.Items.AddRange(MenuStringOrign.ToArray());
@@ -164,11 +164,11 @@ namespace DocumentTools
         {
             // Setting Parent to null removes the page, so later indices refer to the shortened
             // list. For example, "1,2" hides the original pages 1 and 3.
-            foreach (var x in (ConfigurationManager.AppSettings["HidePageIndex"] ?? string.Empty).Split(',').ToList<string>())
+            foreach (var page_index_text in (ConfigurationManager.AppSettings["HidePageIndex"] ?? string.Empty).Split(',').ToList<string>())
             {
                 // Empty entries are skipped, so an empty value or a trailing comma hides nothing.
-                if(x == string.Empty) continue;
-                if (int.TryParse(x, out var page_index))
+                if(page_index_text == string.Empty) continue;
+                if (int.TryParse(page_index_text, out var page_index))
                 {
                     // The range is checked against the current tab count. Non-numeric or
                     // out-of-range entries are ignored.
@@ -282,64 +282,64 @@ namespace DocumentTools
             SingleDocumentConfigGroupBox.Anchor = AnchorStyles.Top|AnchorStyles.Left|AnchorStyles.Right;
             // Only direct children of each tab page, and the children of a GroupBox one level
             // down, are visited. Controls in deeper containers keep their designer anchors.
-            foreach (var x in MainTabPage.TabPages)
+            foreach (var TempTabPage in MainTabPage.TabPages)
             {
-                foreach (Control y in ((TabPage)x).Controls)
+                foreach (Control TempPageControl in ((TabPage)TempTabPage).Controls)
                 {
-                    if (y is GroupBox)
+                    if (TempPageControl is GroupBox)
                     {
-                        foreach (Control z in ((GroupBox)y).Controls)
+                        foreach (Control TempGroupControl in ((GroupBox)TempPageControl).Controls)
                         {
                             // A Tag that is not a string, or a string not listed below, leaves the
                             // anchor unchanged.
-                            if (z.Tag is string padding_direct)
+                            if (TempGroupControl.Tag is string padding_direct)
                             {
                                 switch (padding_direct)
                                 {
                                     case "anchor_full_fill":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                         break;
                                     case "anchor_left_bottom":
-                                        z.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                                        TempGroupControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
                                         break;
                                     case "anchor_left_top":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                                         break;
                                     case "anchor_right_bottom":
-                                        z.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
                                         break;
                                     case "anchor_right_top":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                                         break;
                                     case "anchor_top":
-                                        z.Anchor = AnchorStyles.Top;
+                                        TempGroupControl.Anchor = AnchorStyles.Top;
                                         break;
                                     case "anchor_bottom":
-                                        z.Anchor = AnchorStyles.Bottom;
+                                        TempGroupControl.Anchor = AnchorStyles.Bottom;
                                         break;
                                     case "anchor_left":
-                                        z.Anchor = AnchorStyles.Left;
+                                        TempGroupControl.Anchor = AnchorStyles.Left;
                                         break;
                                     case "anchor_right":
-                                        z.Anchor = AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Right;
                                         break;
                                     case "anchor_top_bottom":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
                                         break;
                                     case "anchor_top_left_right":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                                         break;
                                     case "anchor_left_right":
-                                        z.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Left | AnchorStyles.Right;
                                         break;
                                     case "anchor_top_left_bottom":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
                                         break;
                                     case "anchor_top_right_bottom":
-                                        z.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
                                         break;
                                     case "anchor_bottom_left_right":
-                                        z.Anchor = AnchorStyles.Bottom | AnchorStyles.Left |AnchorStyles.Right;
+                                        TempGroupControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Left |AnchorStyles.Right;
                                         break;
                                 }
                             }
@@ -347,54 +347,54 @@ namespace DocumentTools
                     }
                     // This also runs for GroupBoxes, so a group box can be anchored by its own Tag
                     // as well as its children.
-                    if (y.Tag is string anchor_combox)
+                    if (TempPageControl.Tag is string anchor_combox)
                     {
                         switch (anchor_combox)
                         {
                             case "anchor_full_fill":
-                                y.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                 break;
                             case "anchor_left_bottom":
-                                y.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                                TempPageControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
                                 break;
                             case "anchor_left_top":
-                                y.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                                TempPageControl.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                                 break;
                             case "anchor_right_bottom":
-                                y.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
                                 break;
                             case "anchor_right_top":
-                                y.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
                                 break;
                             case "anchor_top":
-                                y.Anchor = AnchorStyles.Top;
+                                TempPageControl.Anchor = AnchorStyles.Top;
                                 break;
                             case "anchor_bottom":
-                                y.Anchor = AnchorStyles.Bottom;
+                                TempPageControl.Anchor = AnchorStyles.Bottom;
                                 break;
                             case "anchor_left":
-                                y.Anchor = AnchorStyles.Left;
+                                TempPageControl.Anchor = AnchorStyles.Left;
                                 break;
                             case "anchor_right":
-                                y.Anchor = AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Right;
                                 break;
                             case "anchor_top_bottom":
-                                y.Anchor = AnchorStyles.Top|AnchorStyles.Bottom;
+                                TempPageControl.Anchor = AnchorStyles.Top|AnchorStyles.Bottom;
                                 break;
                             case "anchor_top_left_right":
-                                y.Anchor = AnchorStyles.Top|AnchorStyles.Left|AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Top|AnchorStyles.Left|AnchorStyles.Right;
                                 break;
                             case "anchor_left_right":
-                                y.Anchor = AnchorStyles.Left|AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Left|AnchorStyles.Right;
                                 break;
                             case "anchor_top_left_bottom":
-                                y.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+                                TempPageControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
                                 break;
                             case "anchor_top_right_bottom":
-                                y.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
                                 break;
                             case "anchor_bottom_left_right":
-                                y.Anchor = AnchorStyles.Bottom | AnchorStyles.Left |AnchorStyles.Right;
+                                TempPageControl.Anchor = AnchorStyles.Bottom | AnchorStyles.Left |AnchorStyles.Right;
                                 break;
                         }
                     }
@@ -473,9 +473,9 @@ namespace DocumentTools
         {
             // Every ListView shares the one TempImageList, so the line-height setting applies to
             // all of them together.
-            GetFormMembers(typeof(ListView)).ForEach(x =>
+            GetFormMembers(typeof(ListView)).ForEach(listview =>
             {
-                var TempListView = x as ListView;
+                var TempListView = listview as ListView;
                 TempListView.View = View.Details;
                 TempListView.FullRowSelect = true;
                 TempListView.AllowDrop = true;
