@@ -583,13 +583,13 @@ namespace DocumentTools
             // Only instance fields of this form's runtime type are searched. Controls never stored
             // in a field are missed, and fields still null are skipped, so this must run after the
             // designer has created the controls.
-            this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).ToList().ForEach(x =>
+            this.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).ToList().ForEach(field =>
             {
                 // This is an exact type match, so a field declared as a subclass of controlType is
                 // not returned.
-                if (x.FieldType == controlType)
+                if (field.FieldType == controlType)
                 {
-                    var TempControl = x.GetValue(this);
+                    var TempControl = field.GetValue(this);
                     if (TempControl != null)
                         controlTypes.Add(TempControl);
                 }
@@ -605,10 +605,10 @@ namespace DocumentTools
         {
             // Each call adds another Click handler to the matching buttons, so this must run only
             // once or each click moves an item several times.
-            GetFormMembers(typeof(Button)).ForEach(x =>
+            GetFormMembers(typeof(Button)).ForEach(button =>
             {
 
-                Button TempButton = x as Button;
+                Button TempButton = button as Button;
                 // The wiring depends on the button's Name having the form
                 // "<ListViewName>_<action>". For example, "OrderList_MoveUp" splits into
                 // "OrderList" and "MoveUp". A name with any other number of underscores is

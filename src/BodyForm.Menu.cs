@@ -204,9 +204,9 @@ namespace DocumentTools
         /// </summary>
         private void InitRemoveItemHandler()
         {
-            GetFormMembers(typeof(Button)).ForEach(x =>
+            GetFormMembers(typeof(Button)).ForEach(button =>
             {
-                Button TempButton = x as Button;
+                Button TempButton = button as Button;
                 bool ClearAll = TempButton.Name.EndsWith("_clear", StringComparison.Ordinal);
                 if ((ClearAll || TempButton.Name.EndsWith("_remove", StringComparison.Ordinal)) && TempButton.Parent != null)
                 {
@@ -231,9 +231,9 @@ namespace DocumentTools
                 { "_remove", "删除所选文件" },
                 { "_clear", "清空文件列表" }
             };
-            GetFormMembers(typeof(Button)).ForEach(x =>
+            GetFormMembers(typeof(Button)).ForEach(button =>
             {
-                Button TempButton = x as Button;
+                Button TempButton = button as Button;
                 foreach (var Tip in Tips.Where(t => TempButton.Name.EndsWith(t.Key, StringComparison.Ordinal)))
                 {
                     MainToolsTip.SetToolTip(TempButton, Tip.Value);
