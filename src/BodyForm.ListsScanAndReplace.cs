@@ -43,111 +43,111 @@ namespace DocumentTools
             var senderItem = sender as ListView;
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                var _File = e.Data.GetData(DataFormats.FileDrop, false) as string[];
+                var droppedFiles = e.Data.GetData(DataFormats.FileDrop, false) as string[];
                 //getting all the files
                 switch (senderItem.Name)
                 {
                     // Cases match on the control's Name string. A list whose Name is not listed
                     // here accepts no dropped files, although the sorter below is still assigned.
                     case "WordFileListView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.WordFileListView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.WordFileListView,
                             new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "PdfFileListView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.PdfFileListView, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.PdfFileListView, new string[] { ".pdf" });
                         break;
                     case "ExcelFileListView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.ExcelFileListView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.ExcelFileListView,
                             new string[] { ".xls", ".xlsx", ".et" });
                         break;
                     case "DocumentsListView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.DocumentsListView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.DocumentsListView,
                             new string[] { ".doc", ".docx", ".pdf", ".xls", ".xlsx" });
                         break;
                     case "PDF2ExcelFileView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.PDF2ExcelFileView, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.PDF2ExcelFileView, new string[] { ".pdf" });
                         break;
                     case "MergePdfFileView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.MergePdfFileView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.MergePdfFileView,
                             new string[] { ".pdf", ".jpg", ".png", ".bmp", ".tif" });
                         break;
                     case "ReplaceWordFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.ReplaceWordFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.ReplaceWordFileList,
                             new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "ReplaceExcelFileView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.ReplaceExcelFileView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.ReplaceExcelFileView,
                             new string[] { ".xls", ".xlsx" });
                         break;
                     case "DecodeMatrixWordListView":
-                        UI.AddFilesToListViewWithNotDialog(_File, this.DecodeMatrixWordListView,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, this.DecodeMatrixWordListView,
                             new string[] { ".doc", ".docx", ".pdf" });
                         break;
                     case "IcoFileView":
-                        UI.AddFilesToListViewWithNotDialog(_File, IcoFileView, new string[] { ".jpg", ".png", ".bmp" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, IcoFileView, new string[] { ".jpg", ".png", ".bmp" });
                         break;
                     case "MergeWordFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, MergeWordFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, MergeWordFileList,
                             new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "Word2ExcelFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, Word2ExcelFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, Word2ExcelFileList,
                             new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "Excel2WordFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, Excel2WordFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, Excel2WordFileList,
                             new string[] { ".xls", ".xlsx" });
                         break;
                     case "SplitPdfFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, SplitPdfFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, SplitPdfFileList, new string[] { ".pdf" });
                         break;
                     case "PdfWaterMarkFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, PdfWaterMarkFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, PdfWaterMarkFileList, new string[] { ".pdf" });
                         break;
                     case "RemovePdfWaterMarkFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, RemovePdfWaterMarkFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, RemovePdfWaterMarkFileList, new string[] { ".pdf" });
                         break;
                     case "PPT2PdfFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, PPT2PdfFileList, new string[] { ".ppt", ".pptx" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, PPT2PdfFileList, new string[] { ".ppt", ".pptx" });
                         break;
                     case "PDF2PPTFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, PDF2PPTFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, PDF2PPTFileList, new string[] { ".pdf" });
                         break;
                     case "ConvertPdfComplianceFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, ConvertPdfComplianceFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, ConvertPdfComplianceFileList, new string[] { ".pdf" });
                         break;
                     case "ConvertImage2PDFFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, ConvertImage2PDFFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, ConvertImage2PDFFileList,
                             new string[] { ".jpg", ".jpeg", ".png", ".bmp" });
                         break;
                     case "CompressPdfFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, CompressPdfFileList, new string[] { ".pdf" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, CompressPdfFileList, new string[] { ".pdf" });
                         break;
                     case "CompressImageFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, CompressImageFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, CompressImageFileList,
                             new string[] { ".jpg", ".jpeg", ".png", ".bmp", ".svg" });
                         break;
                     case "Word2EPUBFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, Word2EPUBFileList,
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, Word2EPUBFileList,
                             new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "EPUB2WORDFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, EPUB2WORDFileList, new string[] { ".epub" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, EPUB2WORDFileList, new string[] { ".epub" });
                         break;
                     case "EPUB2PDFFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, EPUB2PDFFileList, new string[] { ".epub" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, EPUB2PDFFileList, new string[] { ".epub" });
                         break;
                     case "HTML2PDFFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, HTML2PDFFileList, new string[] { ".html", ".htm", ".mhtml", ".mht" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, HTML2PDFFileList, new string[] { ".html", ".htm", ".mhtml", ".mht" });
                         break;
                     case "SplitWordFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, SplitWordFileList, new string[] { ".doc", ".docx", ".wps" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, SplitWordFileList, new string[] { ".doc", ".docx", ".wps" });
                         break;
                     case "WebpFileList":
-                        UI.AddFilesToListViewWithNotDialog(_File, WebpFileList, new string[] { ".webp" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, WebpFileList, new string[] { ".webp" });
                         break;
                     case "SplitPPTFilesList":
-                        UI.AddFilesToListViewWithNotDialog(_File, SplitPPTFilesList, new string[] { ".ppt", ".pptx" });
+                        UI.AddFilesToListViewWithNotDialog(droppedFiles, SplitPPTFilesList, new string[] { ".ppt", ".pptx" });
                         break;
                 }
                 //Sort
@@ -156,8 +156,8 @@ namespace DocumentTools
             else if (e.Data.GetDataPresent("ListViewItemArray"))
             {
                 //Get index of item to insert into
-                var index = senderItem.PointToClient(new Point(e.X, e.Y));
-                var item = senderItem.GetItemAt(index.X, index.Y);
+                var dropPoint = senderItem.PointToClient(new Point(e.X, e.Y));
+                var item = senderItem.GetItemAt(dropPoint.X, dropPoint.Y);
 
                 //Check if insert into last item or an empty area
                 var insertIndex = item != null ? item.Index : (senderItem.Items.Count - 1);
@@ -277,12 +277,12 @@ namespace DocumentTools
                         var DebugName = dataSource.Name + "_Support_Capabilities.txt";
                         if (File.Exists(DebugName))
                             File.Delete(DebugName);
-                        dataSource.Capabilities.CapSupportedCaps.GetValues().ToList().ForEach(x =>
+                        dataSource.Capabilities.CapSupportedCaps.GetValues().ToList().ForEach(capability =>
                         {
                             // The file is opened and closed again for every capability line, and
                             // lines are appended in the order the device reports them.
                             var sw = File.AppendText(DebugName);
-                            sw.WriteLine(x);
+                            sw.WriteLine(capability);
                             sw.Close();
                         });
                     }
