@@ -156,10 +156,10 @@ public partial class BodyForm : Form
     {
         Font _tabFont;
         Brush _tabBrushBg, _tabBrushFont;
-        Rectangle _r = e.Bounds;
+        Rectangle _tabRect = e.Bounds;
         // Text is drawn 4 px lower than the tab's top edge. The height shrinks by the same 4 px,
         // so the bottom edge stays put.
-        _r = new Rectangle(_r.X, _r.Y + 4, _r.Width, _r.Height - 4);
+        _tabRect = new Rectangle(_tabRect.X, _tabRect.Y + 4, _tabRect.Width, _tabRect.Height - 4);
         if (e.Index == MainTabPage.SelectedIndex)
         {
             _tabFont = new Font(e.Font, FontStyle.Regular);
@@ -181,7 +181,7 @@ public partial class BodyForm : Form
         // rectangle.
         var sf = new StringFormat();
         e.Graphics.FillRectangle(_tabBrushBg, e.Bounds);
-        e.Graphics.DrawString(tabName, _tabFont, _tabBrushFont, _r, sf);
+        e.Graphics.DrawString(tabName, _tabFont, _tabBrushFont, _tabRect, sf);
     }
 
     private void SelectPPT2PdfFile_Click(object sender, EventArgs e)
@@ -335,10 +335,10 @@ public partial class BodyForm : Form
                                 // Process.Start on a folder opens it in Explorer.
                                 BeginInvoke((() =>
                                 {
-                                    var sres = MessageBox.Show("转换完毕，是否需要打开文件所在目录？", "提示", MessageBoxButtons.YesNo,
+                                    var OpenFolderResult = MessageBox.Show("转换完毕，是否需要打开文件所在目录？", "提示", MessageBoxButtons.YesNo,
                                         MessageBoxIcon.Information);
                                     (sender as Button).Enabled = true;
-                                    if (sres == DialogResult.Yes)
+                                    if (OpenFolderResult == DialogResult.Yes)
                                     {
                                         Process.Start(SavePath);
                                     }
@@ -385,9 +385,9 @@ public partial class BodyForm : Form
                             BeginInvoke((() =>
                             {
                                 (sender as Button).Enabled = true;
-                                var sres = MessageBox.Show("合并完毕，是否需要打开合并文件所在目录？", "提示", MessageBoxButtons.YesNo,
+                                var OpenFolderResult = MessageBox.Show("合并完毕，是否需要打开合并文件所在目录？", "提示", MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Information);
-                                if (sres == DialogResult.Yes)
+                                if (OpenFolderResult == DialogResult.Yes)
                                 {
                                     // The folder that holds the merged file is opened, not the
                                     // file itself.
@@ -547,11 +547,11 @@ public partial class BodyForm : Form
                 {
                     // Every process named exactly "explorer" (compared ordinally, so
                     // case-sensitive) is killed, then a new shell is started so the change shows.
-                    Process.GetProcesses().ToList().ForEach((p =>
+                    Process.GetProcesses().ToList().ForEach((process =>
                     {
-                        if (string.Compare(p.ProcessName, "explorer", StringComparison.Ordinal) == 0)
+                        if (string.Compare(process.ProcessName, "explorer", StringComparison.Ordinal) == 0)
                         {
-                            p.Kill();
+                            process.Kill();
                         }
                     }));
                     // Explorer is started again even if no explorer process was found above.
@@ -580,11 +580,11 @@ public partial class BodyForm : Form
                 ShortStatus.ForeColor = Color.Green;
                 if (AutoRestartExplorer.Checked)
                 {
-                    Process.GetProcesses().ToList().ForEach((p =>
+                    Process.GetProcesses().ToList().ForEach((process =>
                     {
-                        if (string.Compare(p.ProcessName, "explorer", StringComparison.Ordinal) == 0)
+                        if (string.Compare(process.ProcessName, "explorer", StringComparison.Ordinal) == 0)
                         {
-                            p.Kill();
+                            process.Kill();
                         }
                     }));
                     Process.Start("explorer.exe");
