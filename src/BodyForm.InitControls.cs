@@ -565,10 +565,10 @@ namespace DocumentTools
             // Runs last so that it also locks every ComboBox whose style was not set above. It
             // reaches only fields declared exactly as ComboBox or ToolStripComboBox, and it throws
             // if any such field holds a different subtype.
-            GetFormMembers(typeof(ComboBox)).ForEach(x => (x as ComboBox).DropDownStyle = ComboBoxStyle.DropDownList);
+            GetFormMembers(typeof(ComboBox)).ForEach(combobox => (combobox as ComboBox).DropDownStyle = ComboBoxStyle.DropDownList);
             // MenuSearchTextBox is matched by its Name property and keeps its own style, so the
             // search box still accepts typed text.
-            GetFormMembers(typeof(ToolStripComboBox)).ForEach(x => { var TempToolStrip = x as ToolStripComboBox; if (TempToolStrip.Name != "MenuSearchTextBox")  TempToolStrip.DropDownStyle = ComboBoxStyle.DropDownList; });
+            GetFormMembers(typeof(ToolStripComboBox)).ForEach(combobox => { var TempToolStrip = combobox as ToolStripComboBox; if (TempToolStrip.Name != "MenuSearchTextBox")  TempToolStrip.DropDownStyle = ComboBoxStyle.DropDownList; });
             #endregion
         }
 

@@ -56,7 +56,7 @@ namespace DocumentTools
                             .AddText(e.Name, AdaptiveTextStyle.BodySubtle)
                             .AddInlineImage(new Uri(e.FullPath))
                             .AddAppLogoOverride(new Uri(e.FullPath, UriKind.Absolute), ToastGenericAppLogoCrop.Circle)
-                            .Show(x => { x.Group = "补充功能-图片文件监控"; x.Tag = "补充功能-图片文件监控"; });
+                            .Show(toast => { toast.Group = "补充功能-图片文件监控"; toast.Tag = "补充功能-图片文件监控"; });
                         }
                         else
                         {
