@@ -177,8 +177,8 @@ namespace DocumentTools
                     NameArray = NameArray.Distinct().ToArray();
                 }
                 // 双字对齐：两个字的姓名中间加两个空格，与三字姓名等宽
-                string[] TargetLines = NameArray.Select(x => GetChinsesHanPinYin.Checked ? GetNamePinYin(x, GetChinsesHanPinYin_TypeBox.SelectedIndex)
-                    : DoubleTextAlignCheck.Checked && x.Length == 2 ? x[0] + "  " + x[1] : x).ToArray();
+                string[] TargetLines = NameArray.Select(PersonName => GetChinsesHanPinYin.Checked ? GetNamePinYin(PersonName, GetChinsesHanPinYin_TypeBox.SelectedIndex)
+                    : DoubleTextAlignCheck.Checked && PersonName.Length == 2 ? PersonName[0] + "  " + PersonName[1] : PersonName).ToArray();
                 TargetTextBox.Text = string.Join("\n", TargetLines);
                 if (MarkDupName.Checked)
                 {
