@@ -446,14 +446,14 @@ namespace DocumentTools
         private T DynamicControlAdd<T>(Control CntainerControl, string ControlName, Point ControlLocation, Size ControlSize) where T : Control, new()
         {
             // The control is returned so the caller can keep it in a list and remove it later.
-            T T1 = new T
+            T NewControl = new T
             {
                 Location = ControlLocation,
                 Size = ControlSize,
                 Name = ControlName
             };
-            CntainerControl.Controls.Add(T1);
-            return T1;
+            CntainerControl.Controls.Add(NewControl);
+            return NewControl;
         }
 
         /// <summary>
