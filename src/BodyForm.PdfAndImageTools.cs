@@ -127,8 +127,7 @@ public partial class BodyForm : Form
     private void ValidTextBoxContent(object sender, CancelEventArgs e)
     {
         var myTextBox = (TextBox) sender;
-        var inputString = myTextBox.Text;
-        if (!IsNumber(inputString))
+        if (!IsNumber(myTextBox.Text))
         {
             // Cancelling the Validating event keeps focus in the box until it holds digits only.
             e.Cancel = true;
