@@ -399,11 +399,11 @@ namespace DocumentTools
                     ScanStopWatch.Restart();
                     TempImageCount++;
                     TotalTempImageCount++;
-                    var targetImage =
-                        Path.Combine(ScanPictureSavePathBox.Text, string.Format("ScanImage_{0}.jpg",  ++ImageIndex));
-                    while (File.Exists(targetImage))
+                    string targetImage;
+                    do
                         targetImage =
-                            Path.Combine(ScanPictureSavePathBox.Text, string.Format("ScanImage_{0}.jpg", ++ImageIndex));
+                            Path.Combine(ScanPictureSavePathBox.Text, string.Format("ScanImage_{0}.jpg",  ++ImageIndex));
+                    while (File.Exists(targetImage));
                     img.Save(targetImage, ImageFormat.Jpeg);
                     PreviewPictureName.Text = "图片名称：" + Path.GetFileName(targetImage);
                     NowScanNumber.Text = $"本次扫描数量：{TempImageCount}";
