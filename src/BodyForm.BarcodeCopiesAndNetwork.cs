@@ -179,9 +179,8 @@ namespace DocumentTools
             if (Gen_Copied_SourceFileBox.Text != string.Empty && Gen_Copied_TargetPath.Text != string.Empty)
             {
                 (sender as Button).Enabled = false;
-                // The assignment below writes "副本" back into the box
-                // when it is empty. The box then shows the name that is actually passed
-                // on.
+                // The assignment below writes "副本" back into the box when it is empty. The box
+                // then shows the name that is actually passed on.
                 string sourceFile = Gen_Copied_SourceFileBox.Text;
                 decimal copyNumber = Gen_Copied_Number.Value;
                 string namer = Gen_Copied_Namer.Text = Gen_Copied_Namer.Text == string.Empty ? "副本" : Gen_Copied_Namer.Text;
