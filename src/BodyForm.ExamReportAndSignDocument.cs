@@ -76,18 +76,22 @@ namespace DocumentTools
 					try
 					{
 						DataTable reportInfoTable = Util.GetExamInfo(ExamFileText.Text);
-						// A null or empty result leaves the current list as it is.
+						// A null or empty result leaves the current list as it is. The list is
+						// filled on the UI thread.
 						if ((reportInfoTable != null) && (reportInfoTable.Rows.Count > 0))
 						{
-							DALTEDOR_Report_ListView.Items.Clear();
-							foreach (DataRow row in reportInfoTable.Rows)
+							Invoke(new Action(() =>
 							{
-								ListViewItem item = new ListViewItem(row["报表ID"].ToString());
-								item.SubItems.Add(row["报表名称"].ToString());
-								item.SubItems.Add(row["所属考评表"].ToString());
-								item.SubItems.Add(row["考评表ID"].ToString());
-								DALTEDOR_Report_ListView.Items.Add(item);
-							}
+								DALTEDOR_Report_ListView.Items.Clear();
+								foreach (DataRow row in reportInfoTable.Rows)
+								{
+									ListViewItem item = new ListViewItem(row["报表ID"].ToString());
+									item.SubItems.Add(row["报表名称"].ToString());
+									item.SubItems.Add(row["所属考评表"].ToString());
+									item.SubItems.Add(row["考评表ID"].ToString());
+									DALTEDOR_Report_ListView.Items.Add(item);
+								}
+							}));
 						}
 
 					}
@@ -316,10 +320,10 @@ namespace DocumentTools
 					if ((SignPersionDocument.Text != string.Empty) && (SignDocumentFileSaveBox.Text != string.Empty) && (SingPersonImageAlt.Text != string.Empty))
 					{
 						//关闭按钮
-						(sender as Button).Enabled = false;
+						Invoke(new Action(() => (sender as Button).Enabled = false));
 
 						//设置进度条数值
-						SignDocumentProgress.Maximum = (int)SignDocumentNeedCount.Value;
+						Invoke(new Action(() => SignDocumentProgress.Maximum = (int)SignDocumentNeedCount.Value));
 						//下一个按钮时将进度条值重置
 						int PersonCount = 0;
 
@@ -366,7 +370,7 @@ namespace DocumentTools
 								fileStream.Close();
 
 								//进度条加1
-								SignDocumentProgress.PerformStep();
+								Invoke(new Action(SignDocumentProgress.PerformStep));
 								// The progress maximum equals NeedCount, so stopping here keeps
 								// PerformStep within range.
 								if (PersonCount >= SignDocumentNeedCount.Value)
@@ -395,12 +399,11 @@ namespace DocumentTools
 							FilesPaths.Sort(new FileNameComparerInstance());
 							foreach (var file in FilesPaths)
 							{
-								// The first path without an image extension (in any letter case) ends the
-								// loop. Files sorted after it are not processed.
+								// A path without an image extension (in any letter case) is skipped.
 								string lowerFile = file.ToLowerInvariant();
 								if (!(lowerFile.Contains(".jpeg") || lowerFile.Contains(".jpg") || lowerFile.Contains(".png") || lowerFile.Contains(".bmp")))
 								{
-									break;
+									continue;
 								}
 
 								PersonCount++;
@@ -423,7 +426,7 @@ namespace DocumentTools
 								Util.SingleDocumentReplacePersonCode(SignPersionDocument.Text, SingPersonImageAlt.Text.Split('@'), file, saveFilePath);
 
 								//进度条加1
-								SignDocumentProgress.PerformStep();
+								Invoke(new Action(SignDocumentProgress.PerformStep));
 
 								if (PersonCount >= SignDocumentNeedCount.Value)
 								{
@@ -468,7 +471,7 @@ namespace DocumentTools
 								Util.SingleDocumentReplacePersonCode(SignPersionDocument.Text, SingPersonImageAlt.Text.Split('@'), SignDocumentOnlyUseOnlyImageTextBox.Text, saveFilePath);
 
 								//进度条加1
-								SignDocumentProgress.PerformStep();
+								Invoke(new Action(SignDocumentProgress.PerformStep));
 							}
 							BeginInvoke(new Action(() =>
 							{
@@ -482,7 +485,7 @@ namespace DocumentTools
 						}
 						#endregion
 
-						(sender as Button).Enabled = true;
+						Invoke(new Action(() => (sender as Button).Enabled = true));
 					}
 				}
 				catch (Exception ex)
@@ -718,7 +721,7 @@ namespace DocumentTools
 					{
 						try
 						{
-							(sender as Button).Enabled = false;
+							Invoke(new Action(() => (sender as Button).Enabled = false));
 							if (ChangeExamCompNameSelect.Checked)
 							{
 								//生成SQL语句
@@ -767,9 +770,9 @@ namespace DocumentTools
 								}
 							}
 
-							// Reloads both combos after any attempt, including when the path was
-							// not found.
-							LoadUnitCompNameAndPicPathAsync();
+							// Reloads both combos on the UI thread after any attempt, including
+							// when the path was not found.
+							BeginInvoke(new Action(LoadUnitCompNameAndPicPathAsync));
 						}
 						catch (Exception ex)
 						{
@@ -833,7 +836,8 @@ namespace DocumentTools
 		{
 			// While DataSource is set before ValueMember, SelectedValue comes back as the row
 			// object itself. Its type name is filtered out so only real values reach the text box.
-			if (string.Compare(ExamRaidInfoCombox.SelectedValue.ToString(), "System.Data.DataRowView", StringComparison.Ordinal) != 0)
+			// With no selection SelectedValue is null and the text box is left as it is.
+			if (ExamRaidInfoCombox.SelectedValue != null && string.Compare(ExamRaidInfoCombox.SelectedValue.ToString(), "System.Data.DataRowView", StringComparison.Ordinal) != 0)
 			{
 				ExamReplaceRaids.Text = ExamRaidInfoCombox.SelectedValue.ToString();
 			}
@@ -858,7 +862,7 @@ namespace DocumentTools
 					numberstring = Number_Prefix.Text + numberstring + Number_Suffix.Text;
 					IndexList.Add(numberstring);
 				}
-				this.NumberIndexResultBox.Lines = IndexList.ToArray();
+				BeginInvoke(new Action(() => this.NumberIndexResultBox.Lines = IndexList.ToArray()));
 			});
 		}
 

@@ -79,6 +79,7 @@ INSERT INTO Report_Detail VALUES
             WithForm(form =>
             {
                 OpenReport(form, db, 0);
+                form.Get<ComboBox>("ExamRaidInfoCombox").SelectedIndex = -1;
                 Assert.Equal(new[] { "所有项目", "项目9", "项目10" }, form.Get<ComboBox>("ExamReportItems").Items.Cast<object>().Select(x => x.ToString()));
                 Assert.Equal(new[] { "项目10", "项目9" }, form.Get<ComboBox>("ExamReportRowMode_ExamList").Items.Cast<object>().Select(x => x.ToString()));
                 Assert.Equal(4, form.Get<ComboBox>("ExamReportColMode_Col_Combox").Items.Count);
@@ -138,13 +139,28 @@ INSERT INTO Report_Detail VALUES
                 form.Get<TextBox>("ExamReportRowMode_ExamSelectorBox").Text = "好";
                 form.Get<ComboBox>("ExamReportParaRaidInfo_Combox").SelectedIndex = 2;
                 form.Get<ComboBox>("ExamReportParaDataFormatReverse_Combox").SelectedIndex = 4;
+                var button = form.Get<Button>("ChangeExamReportParaButton");
+                var buttonOffThread = FormRunner.ChangedOffUiThread(button);
                 using (var answer = Answer(DialogResult.Yes))
                 {
-                    form.Fire("ChangeExamReportParaButton_Click", form.Get<Button>("ChangeExamReportParaButton"));
-                    // The confirmation, then 执行完成 (shown by the worker once it has written).
+                    form.Fire("ChangeExamReportParaButton_Click", button);
+                    // The confirmation, then 执行完成 (shown once the worker has written).
                     PumpUntil(() => answer.Answered == 2);
+                    // A start column typed as no number: the error is shown and the button comes back.
+                    form.Get<ComboBox>("ExamReportRowMode_Col_Start_Combox").DropDownStyle = ComboBoxStyle.DropDown;
+                    form.Get<ComboBox>("ExamReportRowMode_Col_Start_Combox").Text = "三";
+                    form.Fire("ChangeExamReportParaButton_Click", button);
+                    PumpUntil(() => answer.Answered == 4 && button.Enabled);
                 }
+                Assert.StartsWith("任务执行完毕,但报表未修改成功", FormRunner.Messages[3]);
+                Assert.False(buttonOffThread(), "the button was changed off the UI thread");
+                // A summed selector before a single one: the single one stays 单个项目.
+                Util.ChangeExamReportParaContent(db, "1", true, "该人得票数", "领导", "0", "", "2", "5", "6", "项目10", "好@差|好", false,
+                    "", "", "", "", "", false, form.Get<ProgressBar>("ExamReportParaChangeProcessBar"));
             });
+            Assert.Equal("2|5|Bool:Kind=该人得票数&vftab;Kind2=多项合计&vftab;Raid=领导&vftab;ReserveDec=0&vftab;GridItem=项目10#好，项目10#差;"
+                + "2|6|Bool:Kind=该人得票数&vftab;Kind2=单个项目&vftab;Raid=领导&vftab;ReserveDec=0&vftab;Item=项目10&vftab;Selector=好",
+                Sql(db, "SELECT Item, Content FROM Report_Detail WHERE ReportID=1 AND Item IN ('2|5','2|6') AND Kind = 'GridFormatData' ORDER BY Item"));
             Assert.Equal("1|3|GridFormatText,GridFormatFont,GridFormatTextAlign,GridFormatBorder|999.9%,宋体,11,0,4,;1|4|GridFormatText,GridFormatFont,GridFormatTextAlign,GridFormatBorder|999.9%,宋体,11,0,4,",
                 Sql(db, "SELECT Item, group_concat(Kind), group_concat(Content) FROM Report_Detail WHERE ReportID=1 AND Item LIKE '1|%' AND Kind <> 'GridFormatData' GROUP BY Item"));
             string data = "Bool:Kind=该人得票数&vftab;Kind2=单个项目&vftab;Raid=领导，群众&vftab;ReserveDec=4&vftab;Item={0}&vftab;Selector=好";
@@ -312,6 +328,8 @@ INSERT INTO Report_Detail VALUES
                 form.Call("LoadUnitCompNameAndPicPathAsync");
                 var names = form.Get<ComboBox>("ExamComputerNames");
                 PumpUntil(() => names.Items.Count == 3);
+                var namesOffThread = FormRunner.ChangedOffUiThread(names);
+                var buttonOffThread = FormRunner.ChangedOffUiThread(form.Get<Button>("ExamComputerNameChange"));
                 form.Get<RadioButton>("ChangeExamCompNameSelect").Checked = true;
                 names.SelectedItem = "PC2";
                 form.Get<TextBox>("ExamComputerChangeName").Text = "NEWPC";
@@ -326,6 +344,7 @@ INSERT INTO Report_Detail VALUES
                     form.Fire("ExamComputerNameChange_Click", form.Get<Button>("ExamComputerNameChange"));
                     PumpUntil(() => form.Get<ComboBox>("ExamPicPathCombox").Items.Contains(Path.GetTempPath()));
                 }
+                Assert.False(namesOffThread() || buttonOffThread(), "the names or the button were changed off the UI thread");
             });
             Assert.Equal(@"PC1|D:\pic\;PC1|D:\pic\;NEWPC|D:\pic\;PC3|" + Path.GetTempPath(), Sql(file, "SELECT CompName, PicPath FROM Result_Essinfo"));
         }
@@ -337,9 +356,13 @@ INSERT INTO Report_Detail VALUES
             form.Get<TextBox>("ExamFileText").Text = db;
             form.Call("LoadExamFile_FillReportView");
             var reports = form.Get<ListView>("DALTEDOR_Report_ListView");
+            // The list is filled on the UI thread, so nothing arrives while that thread is busy.
+            Thread.Sleep(1500);
+            Assert.Empty(reports.Items);
             PumpUntil(() => reports.Items.Count == 2);
             reports.Items[row].Selected = true;
-            PumpUntil(() => form.Get<ComboBox>("ExamReportColMode_Row_End_Combox").Items.Count > 0);
+            // Also waits for the first report item's kinds and identities, so they cannot arrive after a later pick.
+            PumpUntil(() => form.Get<ComboBox>("ExamReportColMode_Row_End_Combox").Items.Count > 0 && form.Get<ComboBox>("ExamReportRaids").DataSource != null);
         }
 
         private string MakeDatabase(string name, string rows)

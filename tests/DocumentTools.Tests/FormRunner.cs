@@ -49,6 +49,24 @@ namespace DocumentTools.Tests
             return true;
         }
 
+        /// <summary>
+        /// Notes whether the control's Enabled, Text or DataSource changes from another thread than
+        /// the calling UI thread, which Mono's WinForms lets pass.
+        /// </summary>
+        public static Func<bool> ChangedOffUiThread(Control control)
+        {
+            bool offThread = false;
+            Thread uiThread = Thread.CurrentThread;
+            EventHandler note = (s, e) => offThread |= Thread.CurrentThread != uiThread;
+            control.EnabledChanged += note;
+            control.TextChanged += note;
+            if (control is ListControl list)
+            {
+                list.DataSourceChanged += note;
+            }
+            return () => offThread;
+        }
+
         /// <summary>The answer every message box gets during the next WithForm (then OK again).</summary>
         public static DialogResult Answer = DialogResult.OK;
 

@@ -139,9 +139,12 @@ namespace DocumentTools.Tests
                     form.Get<TextBox>(source + "TextBox").Text = sourcePath;
                 }
                 form.Get<NumericUpDown>("SignDocumentNeedCount").Value = count;
-                form.Fire("SignDocumentReplaceStart_Click", form.Get<Button>("SignDocumentReplaceStart"));
-                Assert.True(FormRunner.PumpUntil(() => FormRunner.Messages.Any()));
+                var button = form.Get<Button>("SignDocumentReplaceStart");
+                var buttonOffThread = FormRunner.ChangedOffUiThread(button);
+                form.Fire("SignDocumentReplaceStart_Click", button);
+                Assert.True(FormRunner.PumpUntil(() => FormRunner.Messages.Any() && button.Enabled));
                 Assert.Equal("生成完毕，是否需要打开文件所在目录？", FormRunner.Messages.Single());
+                Assert.False(buttonOffThread(), "the button was changed off the UI thread");
             });
             return Directory.GetFiles(output).OrderBy(f => f, StringComparer.Ordinal).ToArray();
         }
@@ -168,6 +171,7 @@ namespace DocumentTools.Tests
             string folder = Path.Combine(dir, "单人码");
             Directory.CreateDirectory(folder);
             var images = new[] { Picture(Color.Red, ImageFormat.Png), Picture(Color.Green, ImageFormat.Jpeg), Picture(Color.Blue, ImageFormat.Jpeg) };
+            File.WriteAllText(Path.Combine(folder, "0说明.txt"), "不是图片");
             File.WriteAllBytes(Path.Combine(folder, "1.png"), images[0]);
             File.WriteAllBytes(Path.Combine(folder, "2.JPG"), images[1]);
             File.WriteAllBytes(Path.Combine(folder, "3.jpg"), images[2]);

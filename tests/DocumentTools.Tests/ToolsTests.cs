@@ -289,9 +289,11 @@ namespace DocumentTools.Tests
                 form.Get<TextBox>("Number_Prefix").Text = "第";
                 form.Get<TextBox>("Number_Suffix").Text = "题";
                 var result = form.Get<RichTextBox>("NumberIndexResultBox");
+                var resultOffThread = FormRunner.ChangedOffUiThread(result);
                 form.Fire("GetNumberIndexList_Click");
                 Pump(() => result.Text != string.Empty);
                 Assert.Equal(new[] { "第1题", "第2题", "第3题" }, result.Lines);
+                Assert.False(resultOffThread(), "the list was written off the UI thread");
             });
         }
 
