@@ -163,22 +163,23 @@ namespace DocumentTools
             }
         }
 
-        private void ChangeExamReportParaButton_Click(object sender, EventArgs e)
+        private async void ChangeExamReportParaButton_Click(object sender, EventArgs e)
         {
             try
             {
                 // The confirmation is asked here on the UI thread, before the work starts, and its
                 // result is captured for the background task. Nothing changes unless the user
-                // answers Yes, and edits to the report cannot be undone.
+                // answers Yes, and edits to the report cannot be undone. The task is awaited, so
+                // an error in it reaches the catch below.
                 if (DALTEDOR_Report_ListView.SelectedItems.Count > 0)
                 {
                     DialogResult TempConfirmResult = MessageBox.Show("确定执行修改吗？执行后数据无法恢复", "提示",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    _ = Task.Run(() =>
+                    await Task.Run(() =>
                       {
                           if (TempConfirmResult == DialogResult.Yes)
                           {
-                              ((Button)sender).Enabled = false;
+                              Invoke(new Action(() => ((Button)sender).Enabled = false));
 
 #if FOREIGN_DESIGN // needs classes of another design (see README)
                               // Each case number is the position of an item in
@@ -224,10 +225,13 @@ namespace DocumentTools
                               }
 #else
                               // 行模式：将第[行]行的[起始列]到[结束列]列设置为项目[项目]的[选项]；列模式：将第[列]列的[起始行]到[结束行]行设置为项目[项目]的[选项]
-                              ExamReportParaChangeProcessBar.Step = 1;
-                              ExamReportParaChangeProcessBar.Maximum = Math.Max(0, ExamReportPara_RowMode.Checked
-                                  ? int.Parse(ExamReportRowMode_Col_End_Combox.Text) - int.Parse(ExamReportRowMode_Col_Start_Combox.Text) + 1
-                                  : int.Parse(ExamReportColMode_Row_End_Combox.Text) - int.Parse(ExamReportColMode_Row_Start_Combox.Text) + 1);
+                              Invoke(new Action(() =>
+                              {
+                                  ExamReportParaChangeProcessBar.Step = 1;
+                                  ExamReportParaChangeProcessBar.Maximum = Math.Max(0, ExamReportPara_RowMode.Checked
+                                      ? int.Parse(ExamReportRowMode_Col_End_Combox.Text) - int.Parse(ExamReportRowMode_Col_Start_Combox.Text) + 1
+                                      : int.Parse(ExamReportColMode_Row_End_Combox.Text) - int.Parse(ExamReportColMode_Row_Start_Combox.Text) + 1);
+                              }));
                               Util.ChangeExamReportParaContent(ExamFileText.Text, GET_VFSOFT_ID("report"), ExamReportPara_RowMode.Checked,
                                   ExamReportParaDataFormat_Combox.Text, Convert.ToString(ExamReportParaRaidInfo_Combox.SelectedValue),
                                   ExamReportParaDataFormatReverse_Combox.SelectedIndex.ToString(), ExamReportParaDataFormatFont_Box.Text,
@@ -237,8 +241,11 @@ namespace DocumentTools
                                   ExamReportColMode_ExamBox.Text, ExamReportColMode_ExamSelectorBox.Text, ExamReportRowMode_ExamItemInsertSame.Checked,
                                   ExamReportParaChangeProcessBar);
 #endif
-                              ((Button)sender).Enabled = true;
-                              MessageBox.Show("执行完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                              BeginInvoke(new Action(() =>
+                              {
+                                  ((Button)sender).Enabled = true;
+                                  MessageBox.Show("执行完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                              }));
                           }
                       });
                 }
