@@ -857,7 +857,7 @@ namespace DocumentTools
         /// RowMode_Col_Start to RowMode_Col_End on RowMode_Row. Column mode walks rows
         /// ColMode_Row_Start to ColMode_Row_End in ColMode_Col. Both ends are inclusive and parsed
         /// with int.Parse. The caller sets the progress bar's Maximum and Step, and the bar is
-        /// reset to 0 between phases.
+        /// reset to 0 between phases. The bar is stepped and reset on its own thread.
         /// </summary>
         public static void ChangeExamReportParaContent(string DataBaseFile, string ReportId, bool isRowMode, string DataFormatKind, string DataFormatRaid, string DataFormatNumberPointSelectIndex, string DataFormatFontSetString, string RowMode_Row, string RowMode_Col_Start, string RowMode_Col_End, string RowMode_ItemName, string RowMode_ItemSelector, bool RowMode_InsertSameItemSelector, string ColMode_Col, string ColMode_Row_Start, string ColMode_Row_End, string ColMode_ItemName, string ColMode_ItemSelector, bool ColMode_InsertSameItemItem, ProgressBar ChangeExamReporParaProgressBar)
         {
@@ -916,7 +916,7 @@ namespace DocumentTools
                     {
                         for (int i = int.Parse(RowMode_Col_Start); i <= int.Parse(RowMode_Col_End); i++)
                         {
-                            ChangeExamReporParaProgressBar.PerformStep();
+                            ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                             // Cell keys are "row|column": row 3, column 5 gives "3|5".
                             string cellKey = string.Format("{0}|{1}", RowMode_Row, i);
                             // In row mode, item names, selectors and kinds are all '|' lists, and
@@ -935,10 +935,11 @@ namespace DocumentTools
                                         // An '@' in a selector marks a multi-selector sum. "X@Y"
                                         // for item A becomes "GridItem=A#X，A#Y" joined with a
                                         // full-width comma, and Kind2 becomes the multi-item sum
-                                        // label.
+                                        // label for that selector alone.
                                         string[] summedSelectors = selector.Split(new char[1] { '@' });
                                         string rowItemPart = "Item=" + itemName + "&vftab;Selector=" + selector;
                                         DataFormatKind = kind;
+                                        kind2Text = "单个项目";
                                         if (summedSelectors.Length > 1)
                                         {
                                             rowItemPart = string.Empty;
@@ -993,10 +994,10 @@ namespace DocumentTools
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
                         }
-                        ChangeExamReporParaProgressBar.Value = 0;
+                        ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                         foreach (string cellKey in cellKeys)
                         {
-                            ChangeExamReporParaProgressBar.PerformStep();
+                            ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                             foreach (string dataString in dataStrings)
                             {
                                 // Each cell key receives at most one data string. With
@@ -1018,10 +1019,10 @@ namespace DocumentTools
                                 }
                             }
                         }
-                        ChangeExamReporParaProgressBar.Value = 0;
+                        ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                         foreach (KeyValuePair<string, string> cellEntry in cellDataStrings)
                         {
-                            ChangeExamReporParaProgressBar.PerformStep();
+                            ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                             oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
                             oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatData");
                             oleDbCommand.Parameters.AddWithValue(itemParameterName, cellEntry.Key);
@@ -1029,7 +1030,7 @@ namespace DocumentTools
                             oleDbCommand.ExecuteNonQuery();
                             oleDbCommand.Parameters.Clear();
                         }
-                        ChangeExamReporParaProgressBar.Value = 0;
+                        ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                         return;
                     }
                     // Column-mode counterpart of the loop above. Here Raid is the '|' list,
@@ -1038,7 +1039,7 @@ namespace DocumentTools
                     string columnItemPart = string.Empty;
                     for (int l = int.Parse(ColMode_Row_Start); l <= int.Parse(ColMode_Row_End); l++)
                     {
-                        ChangeExamReporParaProgressBar.PerformStep();
+                        ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                         string cellKey = string.Format("{0}|{1}", l, ColMode_Col);
                         string[] itemNames = ColMode_ItemName.Split(new char[1] { '|' });
                         string[] raids = DataFormatRaid.Split(new char[1] { '|' });
@@ -1097,10 +1098,10 @@ namespace DocumentTools
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
                     }
-                    ChangeExamReporParaProgressBar.Value = 0;
+                    ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                     foreach (string cellKey in cellKeys)
                     {
-                        ChangeExamReporParaProgressBar.PerformStep();
+                        ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                         foreach (string dataString in dataStrings)
                         {
                             if (!ColMode_InsertSameItemItem)
@@ -1116,10 +1117,10 @@ namespace DocumentTools
                             }
                         }
                     }
-                    ChangeExamReporParaProgressBar.Value = 0;
+                    ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                     foreach (KeyValuePair<string, string> cellEntry in cellDataStrings)
                     {
-                        ChangeExamReporParaProgressBar.PerformStep();
+                        ChangeExamReporParaProgressBar.Invoke(new Action(ChangeExamReporParaProgressBar.PerformStep));
                         oleDbCommand.Parameters.AddWithValue(reportIdParameterName, ReportId);
                         oleDbCommand.Parameters.AddWithValue(kindParameterName, "GridFormatData");
                         oleDbCommand.Parameters.AddWithValue(itemParameterName, cellEntry.Key);
@@ -1127,7 +1128,7 @@ namespace DocumentTools
                         oleDbCommand.ExecuteNonQuery();
                         oleDbCommand.Parameters.Clear();
                     }
-                    ChangeExamReporParaProgressBar.Value = 0;
+                    ChangeExamReporParaProgressBar.Invoke(new Action(() => ChangeExamReporParaProgressBar.Value = 0));
                 }
             }
         }
@@ -3011,7 +3012,7 @@ namespace DocumentTools
                 examTableNames.ForEach(delegate (string TempTableName)
                 {
                     string originToTargetSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, originToTargetSql);
+                    ExecuteAccessSql(DataBaseFile, originToTargetSql).Item2.Close();
                 });
                 changed = true;
             }
@@ -3027,11 +3028,11 @@ namespace DocumentTools
                     ChangeProgressTextBox.ForeColor = Color.Red;
                     ChangeProgressTextBox.Text = "正在修改数据表<" + TempTableName + ">...";
                     string targetToTempSql = $"UPDATE {TempTableName} SET ExamID={TempUpdateMaxId} WHERE ExamID={int.Parse(ChangeTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, targetToTempSql);
+                    ExecuteAccessSql(DataBaseFile, targetToTempSql).Item2.Close();
                     string originToTargetSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(ChangeTableIndex)} WHERE ExamID={int.Parse(OrginTableIndex)}";
-                    ExecuteAccessSql(DataBaseFile, originToTargetSql);
+                    ExecuteAccessSql(DataBaseFile, originToTargetSql).Item2.Close();
                     string tempToOriginSql = $"UPDATE {TempTableName} SET ExamID={int.Parse(OrginTableIndex)} WHERE ExamID={TempUpdateMaxId}";
-                    ExecuteAccessSql(DataBaseFile, tempToOriginSql);
+                    ExecuteAccessSql(DataBaseFile, tempToOriginSql).Item2.Close();
                     ChangeProgressTextBox.ForeColor = Color.ForestGreen;
                     ChangeProgressTextBox.Text = "数据表<" + TempTableName + ">修改完毕";
                 });
@@ -4467,7 +4468,10 @@ namespace DocumentTools
                                          }
                                          else
                                          {
+                                             // Moved once; later matching regions of this image
+                                             // have no file left to move.
                                              File.Move(TempImageFileName, TargetFileName);
+                                             break;
                                          }
                                      }
                                  }

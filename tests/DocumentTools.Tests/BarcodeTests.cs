@@ -159,7 +159,8 @@ namespace DocumentTools.Tests
                 Graphics.FromImage(blank).Clear(Color.White);
                 blank.Save(Path.Combine(source, "blank.bmp"));
                 g.Clear(Color.White);
-                g.DrawString("准考证号 2024001", font, Brushes.Black, 20, 40);
+                g.DrawString("准考证号 2024001", font, Brushes.Black, 20, 20);
+                g.DrawString("准考证 副本", font, Brushes.Black, 20, 90);
                 text.Save(Path.Combine(source, "ocr.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             }
             return source;
@@ -201,6 +202,12 @@ namespace DocumentTools.Tests
                 Util.RecognitionPictureDataMatrix(source, false, target, form.Get<ProgressBar>("Exam_Picture_Class_ProgressBar"), form.Get<Label>("Exam_Picture_Class_StatusText"), "1", 0, true, "准考证", false, true));
             Assert.Equal(new[] { "准考证" + Path.DirectorySeparatorChar + "ocr.jpg" }, Listed(target));
             Assert.Equal(5, Directory.GetFiles(source).Length);
+            // Without keeping the source, the picture is moved once, though both its lines match.
+            string moved = Path.Combine(dir, "moved");
+            FormRunner.WithForm(form =>
+                Util.RecognitionPictureDataMatrix(source, false, moved, form.Get<ProgressBar>("Exam_Picture_Class_ProgressBar"), form.Get<Label>("Exam_Picture_Class_StatusText"), "1", 0, true, "准考证", false, false));
+            Assert.Equal(new[] { "准考证" + Path.DirectorySeparatorChar + "ocr.jpg" }, Listed(moved));
+            Assert.Equal(4, Directory.GetFiles(source).Length);
         }
     }
 }
