@@ -588,7 +588,13 @@ namespace DocumentTools
                         ["CalcAvg"] = this.InsertExam_SelectorAbstain_CalcAvg.Checked,
                     };
                     ((ChildContext["Selectors"] as Newtonsoft.Json.Linq.JObject)).Add("弃权", AbstainObjTemp);
-                    // Two items with the same title also make JObject.Add throw.
+                    // Two items with the same title cannot both be stored, so the insert stops
+                    // with a message.
+                    if (Content.ContainsKey(TempItemTitle))
+                    {
+                        MessageBox.Show("项目名称重复，无法添加：" + TempItemTitle, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     Content.Add(TempItemTitle, ChildContext);
                 }
                 Util.InsertExamItemAndSelector(
